@@ -1,0 +1,9 @@
+namespace VelvoVik.Core.Service.Analytics.Data
+{
+    /// <summary>
+    /// Contextual data source.
+    /// </summary>
+    public class FacebookDataSource : AnalyticsDataSource
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace VelvoVik.Core.Service.Analytics.Events
+{
+    using Event;
+    
+    /// <summary>
+    /// Fired when the app launches.
+    /// </summary>
+    public sealed class AppInitEndEvent : ContextlessEvent
+    {
+    }
+
+    /// <summary>
+    /// Fired when the app launches.
+    /// </summary>
+    public sealed class AppInitStartEvent : ContextlessEvent
+    {
+    }
+}

@@ -1,0 +1,20 @@
+namespace VelvoVik.Core.Service.Analytics.Events
+{
+    using Event;
+
+    /// <summary>
+    /// Dispatched when a social button is pressed.
+    /// </summary>
+    public sealed class SocialClickEvent : IGameEvent, ISocialReferrerEvent
+    {
+        public string SocialReferrer { get; set; }
+
+        /// <summary>
+        /// A null referrer after Reset is reported as "auto_connect" by SocialDataSource.
+        /// </summary>
+        public void Reset()
+        {
+            SocialReferrer = null;
+        }
+    }
+}

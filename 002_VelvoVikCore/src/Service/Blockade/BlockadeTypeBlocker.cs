@@ -1,0 +1,4 @@
+namespace VelvoVik.Core.Service.Blockade
+{
+    public sealed class BlockadeTypeBlocker : Blocker<BlockadeType> {}
+}

@@ -1,0 +1,21 @@
+using VelvoVik.Core.Service.Popup.Config;
+using VelvoVik.Core.Service.Popup.Popups;
+
+namespace VelvoVik.Core.Service
+{
+	public interface IPopupService : ISharedService
+	{
+		bool Showing { get; }
+		IPopup CurrentPopup { get; }
+
+		void Enqueue(PopupConfig config);
+		/// <summary>
+		/// Adds the popup to the queue even where Enqueue might not.
+		/// </summary>
+		void ForceEnqueue(PopupConfig config);
+		/// <summary>
+		/// Puts the popup ahead of those already waiting.
+		/// </summary>
+		void EnqueueInFront(PopupConfig config);
+	}
+}

@@ -1,0 +1,9 @@
+namespace VelvoVik.Core.Service.Placement
+{
+    /// <summary>
+    /// Empty class.
+    /// </summary>
+    public class PlacementType
+    {
+    }
+}

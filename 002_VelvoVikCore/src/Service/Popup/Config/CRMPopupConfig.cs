@@ -1,0 +1,15 @@
+using gs.crm;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace VelvoVik.Core.Service.Popup.Config
+{
+	/// <summary>
+	/// Popup holding CRM events.
+	/// </summary>
+	[DefaultPopupType(PopupType.CRM)]
+	public class CRMPopupConfig : PopupConfig
+	{
+		public List<CustomerRelationshipEvent> Events { get; set; }
+	}
+}

@@ -1,0 +1,14 @@
+using VelvoVik.Core.UI;
+using VelvoVik.Core.Utilities;
+using UnityEngine;
+
+namespace VelvoVik.Core.Service.Popup.Config
+{
+	/// <summary>
+	/// Toast variant of the generic popup.
+	/// </summary>
+	[DefaultPopupType(PopupType.Toast)]
+	public class GenericToastConfig : GenericPopupConfig
+	{
+	}
+}

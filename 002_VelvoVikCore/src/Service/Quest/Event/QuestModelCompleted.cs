@@ -1,0 +1,5 @@
+namespace VelvoVik.Core.Service.Quest.Event
+{
+    public sealed class QuestModelCompleted : BaseQuestModelEvent
+    {}
+}

@@ -1,0 +1,7 @@
+using VelvoVik.Core.Event;
+
+namespace VelvoVik.Core.Service.Quest.Event
+{
+    public class QuestStateControllerCheckComplete : ContextlessEvent
+    {}
+}

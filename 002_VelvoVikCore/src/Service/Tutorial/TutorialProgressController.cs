@@ -1,0 +1,49 @@
+namespace VelvoVik.Core.Service.Tutorial {
+	using VelvoVik.Core.Component;
+    using UnityEngine;
+    using Zenject;
+	using System;
+	using System.Collections.Generic;
+	
+    public sealed class TutorialProgressController : UnityCoreBehaviour {
+        [SerializeField]
+        private List<EventTriggerMapping> mappings;
+
+        [Inject]
+        private IEventService eventService;
+
+
+        public void Start() {
+            mappings.ForEach(m => RegisterMapping(m.eventName, m.trigger));
+        }
+
+
+        /// <summary>
+        /// Type.GetType returns null unless the name is assembly-qualified or the type lives in
+        /// this assembly or mscorlib.
+        /// </summary>
+        private void RegisterMapping(string eventName, int trigger) {
+            Type eventType = Type.GetType(eventName);
+            eventService.Persistent.AddEventHandler(eventType, () => DispatchTrigger(trigger));
+        }
+
+
+        /// <summary>
+        /// Every mapped event yields the same progress event with only its trigger set; level is
+        /// always zero here.
+        /// </summary>
+        private void DispatchTrigger(int trigger) {
+            eventService.Dispatch<TutorialProgressEvent>(e => {
+                e.trigger = trigger;
+                e.level = 0L;
+            });
+        }
+
+
+        [Serializable]
+        public struct EventTriggerMapping {
+            public string eventName;
+            public int trigger;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace VelvoVik.Core.State {
+    using VelvoVik.Core.Event;
+
+    /// <summary>
+    /// Event without context that marks the end of a user state change.
+    /// </summary>
+    public sealed class FinishUserStateChangeEvent : ContextlessEvent { }
+}

@@ -1,0 +1,12 @@
+namespace AldeTix.Map.UI {
+    /// <summary>
+    /// Kinds of clan-related toasts shown on the map.
+    /// </summary>
+    public enum ClanToastType {
+        StandardTask,
+        InboxHearts,
+        InboxReward,
+        ClanTaskNew,
+        ClanTaskUpdate
+    }
+}

@@ -1,0 +1,9 @@
+namespace AldeTix.Scripts.MapObjects
+{
+	/// <summary>
+	/// Map object with no behaviour beyond its base class.
+	/// </summary>
+	public class StandardMapObject : MapObject
+	{
+	}
+}

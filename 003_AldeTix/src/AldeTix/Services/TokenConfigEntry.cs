@@ -1,0 +1,18 @@
+using AldeTix.Model;
+
+namespace AldeTix.Services
+{
+    public class TokenConfigEntry : GameConfigEntry
+    {
+        public override void SetupServicesBindings()
+        {
+            // Binds the piece sprite service, then the piece model is bound separately.
+            ServiceRegistry.Bind(new TokenSpriteService());
+        }
+        
+        public override void SetupModelBindings()
+        {
+            ModelRegistry.Bind(new TokenModel());
+        }
+    }
+}

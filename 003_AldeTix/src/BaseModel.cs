@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public abstract class BaseModel {
+
+	/// <summary>
+	/// Protected, so only subclasses can create instances.
+	/// </summary>
+	protected BaseModel() 
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using Entitas;
+
+/// <summary>
+/// Flag marking a token as big.
+/// </summary>
+[Game]
+public sealed class BigTokenComponent : IComponent
+{
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class CameraTool : MonoBehaviour
+{
+    /// <summary>
+    /// Explicit empty constructor; Unity creates MonoBehaviours itself.
+    /// </summary>
+    public CameraTool()
+    {
+    }
+}

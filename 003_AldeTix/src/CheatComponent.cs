@@ -1,0 +1,10 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Unique flag with no fields.
+/// </summary>
+[GameState]
+[Unique]
+public sealed class CheatComponent : IComponent
+{ }

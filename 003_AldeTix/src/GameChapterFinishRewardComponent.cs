@@ -1,0 +1,12 @@
+using Entitas;
+using AldeTix.Map.CalendarReward;
+using AldeTix.Map.DailyReward;
+
+/// <summary>
+/// Holds the reward balancing data for finishing a chapter.
+/// </summary>
+[StateAttribute]
+public sealed class GameChapterFinishRewardComponent : IComponent
+{
+    public DayCompleteRewardsBalancingData chapterReward;
+}

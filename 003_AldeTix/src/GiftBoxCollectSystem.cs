@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using Entitas;
+using UnityEngine;
+using DG.Tweening;
+
+public class GiftBoxCollectSystem : ReactiveSystem<GameEntity>
+{
+    private readonly IGroup<GameEntity> goals;
+    private readonly IGroup<GameEntity> goalViews;
+
+    public GiftBoxCollectSystem(Contexts contexts) : base(contexts.game)
+    {
+        goals = contexts.game.GetGroup(GameMatcher.Goal);
+        goalViews = contexts.game.GetGroup(GameMatcher.UpdateGoalView);
+    }
+
+    protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
+        context.CreateCollector(GameMatcher.Destroyed);
+
+    /// <summary>
+    /// Each destroyed gift box adds one to every GIFT_BOX goal and copies the new count to goal
+    /// views with the same target and color.
+    /// </summary>
+    protected override bool Filter(GameEntity entity) => entity.hasGiftBoxToken;
+
+    protected override void Execute(List<GameEntity> entities)
+    {
+        foreach (GameEntity ge in entities)
+        {
+            foreach (GameEntity entity in goals.GetEntities())
+            {
+                if (entity.goal.Target == Target.GIFT_BOX)
+                {
+                    GoalComponent goal = entity.goal;
+                    // After the replace, entity.goal holds the values the matching views copy
+                    // below.
+                    entity.ReplaceGoal(goal.Index, goal.Target, goal.Color, goal.Max, goal.Amount + 1);
+
+                    foreach (GameEntity viewEntity in goalViews.GetEntities())
+                    {
+                        if (viewEntity.updateGoalView.Target == entity.goal.Target &&
+                            viewEntity.updateGoalView.Color == entity.goal.Color)
+                        {
+                            UpdateGoalViewComponent updateGoalView = viewEntity.updateGoalView;
+                            viewEntity.ReplaceUpdateGoalView(updateGoalView.Index, updateGoalView.Target,
+                                updateGoalView.Color, entity.goal.Max, entity.goal.Amount);
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

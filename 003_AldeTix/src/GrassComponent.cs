@@ -1,0 +1,10 @@
+using Entitas;
+
+/// <summary>
+/// Lives is the number of remaining grass layers.
+/// </summary>
+[Game]
+public sealed class GrassComponent : IComponent
+{
+    public int Lives;
+}

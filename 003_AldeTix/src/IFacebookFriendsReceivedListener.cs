@@ -1,0 +1,6 @@
+public interface IFacebookFriendsReceivedListener {
+    /// <summary>
+    /// Takes no arguments. The friends data is not passed here.
+    /// </summary>
+    void ReactOnFriendsReceived();
+}

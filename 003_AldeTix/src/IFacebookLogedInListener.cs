@@ -1,0 +1,6 @@
+public interface IFacebookLogedInListener {
+    /// <summary>
+    /// Success only. Failure goes through IFacebookLoginFailedListener.
+    /// </summary>
+    void ReactOnLogedIn();
+}

@@ -1,0 +1,6 @@
+public interface IFacebookLoginFailedListener {
+    /// <summary>
+    /// Failure only, with no reason passed.
+    /// </summary>
+    void ReactOnLoginFailed();
+}

@@ -1,0 +1,6 @@
+public interface IHardCurrencyTransactionDoneListener {
+    /// <summary>
+    /// The status type comes from TransactionComponents.
+    /// </summary>
+    void OnHardCurrencyTransactionDone(StateEntity entity, TransactionComponents.TransactionStatus status);
+}

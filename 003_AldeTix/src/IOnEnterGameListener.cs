@@ -1,0 +1,6 @@
+public interface IOnEnterGameListener {
+	/// <summary>
+	/// Takes no arguments.
+	/// </summary>
+	void OnEnterGame();
+}

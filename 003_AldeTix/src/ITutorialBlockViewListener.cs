@@ -1,0 +1,6 @@
+public interface ITutorialBlockViewListener {
+    /// <summary>
+    /// shouldBlock false lifts the block through the same call.
+    /// </summary>
+    void OnTutorialBlockView(GameEntity entity, bool shouldBlock);
+}

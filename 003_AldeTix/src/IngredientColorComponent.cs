@@ -1,0 +1,10 @@
+using Entitas;
+
+/// <summary>
+/// Flag with no data, unlike TokenColorComponent.
+/// </summary>
+[Game]
+public sealed class IngredientColorComponent : IComponent
+{
+
+}

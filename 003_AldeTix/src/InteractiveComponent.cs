@@ -1,0 +1,9 @@
+using Entitas;
+
+/// <summary>
+/// Flag marking an entity as interactive.
+/// </summary>
+[Game]
+public sealed class InteractiveComponent : IComponent
+{
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Entrance is 0, the default area.
+/// </summary>
+public enum MapAreas {
+    Entrance,
+    Kitchen,
+    DiningRoom,
+    LoungeBar
+}

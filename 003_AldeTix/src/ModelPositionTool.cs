@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ModelPositionTool : MonoBehaviour
+{
+    /// <summary>
+    /// Explicit empty constructor; Unity creates MonoBehaviours itself.
+    /// </summary>
+    public ModelPositionTool()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Entitas;
+
+/// <summary>
+/// Flag marking a token as movable.
+/// </summary>
+[Game]
+public sealed class MovableComponent : IComponent
+{
+}

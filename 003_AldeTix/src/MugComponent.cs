@@ -1,0 +1,9 @@
+using Entitas;
+
+/// <summary>
+/// Flag marking a mug token.
+/// </summary>
+[Game]
+public sealed class MugComponent : IComponent
+{
+}

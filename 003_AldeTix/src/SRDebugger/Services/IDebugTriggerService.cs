@@ -1,0 +1,10 @@
+namespace SRDebugger.Services {
+    public interface IDebugTriggerService {
+        bool IsEnabled { get; set; }
+
+        /// <summary>
+        /// Trigger placement uses the shared PinAlignment values.
+        /// </summary>
+        PinAlignment Position { get; set; }
+    }
+}

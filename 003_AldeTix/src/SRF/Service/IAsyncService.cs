@@ -1,0 +1,8 @@
+namespace SRF.Service {
+    /// <summary>
+    /// Services that load asynchronously expose their loaded state here.
+    /// </summary>
+    public interface IAsyncService {
+        bool IsLoaded { get; }
+    }
+}

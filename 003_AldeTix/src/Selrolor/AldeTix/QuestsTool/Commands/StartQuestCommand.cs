@@ -1,0 +1,36 @@
+using AldeTix.Map.Progress;
+using Zenject;
+
+namespace Selrolor.AldeTix.QuestsTool.Commands
+{
+    /// <summary>
+    /// Marks the quest completed and saves to disk at once, despite the class name.
+    /// </summary>
+    public class StartQuestCommand : Command
+    {
+        private string questId;
+
+        public StartQuestCommand(string argQuestId)
+        {
+            questId = argQuestId;
+        }
+
+        public override void Start()
+        {
+            QuestsManager.Instance.MarkQuestCompleted(questId, shouldSaveToDisk: true);
+        }
+
+        public override void Update()
+        {
+        }
+
+        public override bool IsDone => true;
+
+        public override void FastForward()
+        {
+            // Fast-forward does the same write and save as Start, so skipping leaves the same
+            // saved state.
+            QuestsManager.Instance.MarkQuestCompleted(questId, shouldSaveToDisk: true);
+        }
+    }
+}

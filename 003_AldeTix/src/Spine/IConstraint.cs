@@ -1,0 +1,8 @@
+namespace Spine {
+	public interface IConstraint : IUpdatable {
+		/// <summary>
+		/// Order gives the constraint's place in the skeleton's update sequence.
+		/// </summary>
+		int Order { get; }
+	}
+}

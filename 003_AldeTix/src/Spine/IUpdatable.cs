@@ -1,0 +1,8 @@
+namespace Spine {
+	public interface IUpdatable {
+		/// <summary>
+		/// Shared update entry point; IConstraint builds on it.
+		/// </summary>
+		void Update ();
+	}
+}
