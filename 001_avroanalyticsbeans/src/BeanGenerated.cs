@@ -1,4 +1,3 @@
-using avroanalytics.common;
 using System.IO;
 using System.Collections.Generic;
 

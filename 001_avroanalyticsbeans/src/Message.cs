@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.IO;
 using Newtonsoft.Json;
-using avroanalytics.general;
 using avroanalytics.beans;
 namespace avroanalytics.beans{
 /// <summary>

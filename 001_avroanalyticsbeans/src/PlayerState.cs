@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Newtonsoft.Json;
-using avroanalytics.general;
 using avroanalytics.beans;
 namespace avroanalytics.beans{
 /// <summary>
