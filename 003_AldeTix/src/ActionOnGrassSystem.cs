@@ -32,7 +32,7 @@ public class ActionOnGrassSystem : ReactiveSystem<GameEntity>
             var bubble = gameContext.GetBubbleAtPosition(gameEntity.position.Pos);
 
             // A token that is being switched with another leaves the grass under it intact.
-            var canBreakGrass = bubble is {hasGrass: true} && !gameEntity.isToSwitchWithOtherToken;
+            var canBreakGrass = bubble != null && bubble.hasGrass && !gameEntity.isToSwitchWithOtherToken;
             
             if (canBreakGrass)
             {

@@ -55,7 +55,7 @@ public class AnimateBerryFlySystem : ReactiveSystem<GameEntity>
             // counter.
             viewToBeFlownTowards = ServiceRegistry.Get<CollectingGoalService>().
                                                    GetTargetAndGoalView(viewToBeFlownTowards, 
-                                                                        e, goalViews, out theGoalView, 
+                                                                        e, goalViews, ref theGoalView, 
                                                                         Target.BERRY_BASKET);
             // The detach point is 2 units above the token. The Vector2 cast sets z to 0, e.g. (3,
             // 4, -1) becomes (3, 6, 0).

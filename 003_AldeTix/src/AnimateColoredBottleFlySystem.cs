@@ -58,7 +58,7 @@ public class AnimateColoredBottleFlySystem : ReactiveSystem<GameEntity>
                                                    GetTargetAndGoalView(viewToBeFlownTowards, 
                                                                         e, 
                                                                         goalViews, 
-                                                                        out theGoalView, 
+                                                                        ref theGoalView, 
                                                                         Target.COLOR_BOTTLES);
             // The lift height comes from settings. The Vector2 cast sets z to 0, e.g. height 1.5
             // moves (2, 3, -1) to (2, 4.5, 0).

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Selrolor.Entitas.Facebook;
-using Selrolor.Entitas.SharedLibrary;
 using Selrolor.Helpers;
 using UnityEngine;
 

@@ -1,13 +1,10 @@
 using DarkTonic.MasterAudio;
-using Game;
 using Selrolor.Helpers;
 using AldeTix.Ingame;
 using AldeTix.Ingame.UI;
-using AldeTix.Ingame.Systems;
 using AldeTix.Map.UI;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UpdateDirector.Scripts;
 
 public class AudioController : MonoBehaviour
 {

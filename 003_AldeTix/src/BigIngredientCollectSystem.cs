@@ -65,7 +65,7 @@ public class BigIngredientCollectSystem : ReactiveSystem<GameEntity>
                     GameEntity owner = gameContext.GetEntityWithId(entity.ownerId.Id);
                     Vector2 position2D = (Vector2) owner.viewLink.ViewLinkGameObject.transform.position;
                     // The flying icon starts at the owner's view position and uses its scale.
-                    gameContext.CreateFlyingTarget(Target.BIG_INGREDIENT, amount: 1, targetVector: owner.viewLink.ViewLinkGameObject.gameObject.transform.localScale, position2D, needAnimate: true);
+                    gameContext.CreateFlyingTarget(Target.BIG_INGREDIENT, color: 1, initialScale: owner.viewLink.ViewLinkGameObject.gameObject.transform.localScale, position2D, updateGoalCounter: true);
                     goal.ReplaceGoal(goal.goal.Index, goal.goal.Target, goal.goal.Color, goal.goal.Max, goal.goal.Amount += 1);
                 }
             }

@@ -32,7 +32,7 @@ public class BigPinataCollectSystem : ReactiveSystem<GameEntity>
                     // Needs the first sprite renderer and the view link on the destroyed entity;
                     // the icon is drawn at twice the view scale.
                     Vector2 position2D = (Vector2) ge.spriteRenderersArray.Component.SpriteRenderers[0].transform.position;
-                    gameContext.CreateFlyingTarget(Target.BIG_PINATA, amount: 1, ge.viewLink.ViewLinkGameObject.gameObject.transform.localScale * 2, position2D, needAnimate: true);
+                    gameContext.CreateFlyingTarget(Target.BIG_PINATA, color: 1, ge.viewLink.ViewLinkGameObject.gameObject.transform.localScale * 2, position2D, updateGoalCounter: true);
 					entity.ReplaceGoal(entity.goal.Index, entity.goal.Target, entity.goal.Color, entity.goal.Max, entity.goal.Amount += 1);
 				}
 			}            

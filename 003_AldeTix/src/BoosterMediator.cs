@@ -82,7 +82,7 @@ public class BoosterMediator : BaseUI
 		}
 		
 		// The click sound event fires on both the buy path and the select path.
-		GenericEventHandlerHelper.Fire(OnBoosterClickedSoundToEmit, false, "OnBoosterSelected");
+		GenericEventHandlerHelper.Fire(OnBoosterClickedSoundToEmit, false, new[] { "OnBoosterSelected" });
 	}
 
 	private void CreateTransaction( PowerupType powerupType )

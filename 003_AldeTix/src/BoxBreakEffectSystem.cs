@@ -3,7 +3,6 @@ using Entitas;
 using AldeTix;
 using UnityEngine;
 using AldeTix.Services;
-using System.Collections.Generic.Extended;
 
 /// <summary>
 /// Tints and plays the box break particles, then plays either the big or the small break animation

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using VelvoVik.Core.Service;
 using AldeTix.Core.Service.State;
-using AldeTix.Scripts.Data;
 using AldeTix.Services;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Zenject;
 using Entitas;
-using AldeTix.UI.Ingame.Animations;
 using AldeTix.Core.Service.State;
 using AldeTix.Scripts.Taxonomy;
 using UnityEngine;

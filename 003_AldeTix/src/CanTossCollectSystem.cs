@@ -66,7 +66,7 @@ public class CanTossCollectSystem : ReactiveSystem<GameEntity>
                         // + 1 entries.
                         int index = ((canTossOwner.canToss.Lives + damage) - i);
                         Vector2 position2D = (Vector2) canTossOwner.spriteRenderersArray.Component.SpriteRenderers[index].transform.position;
-                        gameContext.CreateFlyingTarget(Target.CAN_TOSS, amount: 1, canTossOwner.viewLink.ViewLinkGameObject.gameObject.transform.localScale, position2D, needAnimate: true);
+                        gameContext.CreateFlyingTarget(Target.CAN_TOSS, color: 1, canTossOwner.viewLink.ViewLinkGameObject.gameObject.transform.localScale, position2D, updateGoalCounter: true);
                     }
 
                     // The goal grows by the same damage as the number of icons spawned.

@@ -59,16 +59,16 @@ public class CandleCollectSystem : ReactiveSystem<GameEntity>
         {
             if (goalEntity.goal.Target != Target.CANDLE) continue;
             var isSatisfied = false;
-            // ANY_COLOR goals count any coloured candle, NONE goals count only colourless candles,
+            // Any goals count any coloured candle, None goals count only colourless candles,
             // and a specific colour counts only that colour.
-            if (goalEntity.goal.Color == (int)TokenColorId.ANY_COLOR)
+            if (goalEntity.goal.Color == (int)TokenColorId.Any)
             {
-                if (enitity.hasTokenColor && enitity.tokenColor.Value != (int)TokenColorId.NONE)
+                if (enitity.hasTokenColor && enitity.tokenColor.Value != (int)TokenColorId.None)
                     isSatisfied = true;
             }
-            else if (goalEntity.goal.Color == (int) TokenColorId.NONE)
+            else if (goalEntity.goal.Color == (int) TokenColorId.None)
             {
-                if (enitity.hasTokenColor && enitity.tokenColor.Value == (int) TokenColorId.NONE)
+                if (enitity.hasTokenColor && enitity.tokenColor.Value == (int) TokenColorId.None)
                     isSatisfied = true;
             }
             else if (TokenColorIdHelper.IsColor((TokenColorId)goalEntity.goal.Color))

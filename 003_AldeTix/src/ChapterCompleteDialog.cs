@@ -2,6 +2,7 @@ using System.Linq;
 using VelvoVik.Core.Service;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
+using AldeTix.Scripts.Quests;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Serialization;

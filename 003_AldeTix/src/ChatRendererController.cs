@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Core.Utils;
 
 using Selrolor.AldeTix.QuestsTool.Commands;
 

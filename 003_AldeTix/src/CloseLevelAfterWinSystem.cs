@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using DG.Tweening;
 using Entitas;
 using Selrolor.Helpers;
-using MiteNia.Graphics.ViewLink;
 using AldeTix.Ingame;
 using AldeTix.Services;
-using AldeTix.Ingame.JuiceLink;
 using AldeTix.Ingame.UI;
 
 public class CloseLevelAfterWinSystem : ReactiveSystem<GameStateEntity>

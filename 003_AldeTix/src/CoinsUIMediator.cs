@@ -1,10 +1,8 @@
 using Selrolor.Helpers;
 using Selrolor.AldeTix;
-using AldeTix.Core.Config;
 using AldeTix.Core.Service.State;
 using AldeTix.Map;
 using AldeTix.Map.UI;
-using AldeTix.Map.Utils;
 using AldeTix.Scripts;
 using AldeTix.Services;
 using System.Collections;

@@ -46,10 +46,10 @@ public sealed class ContinueGameSystem : ReactiveSystem<GameStateEntity>, IIniti
             ContinueGameDataBalancingData current = cont.GetCurrentContinueData();
             
             //statistics
-            GameStateEntity amountEntity = Contexts.sharedInstance.state.CreateEntity();
+            StateEntity amountEntity = Contexts.sharedInstance.state.CreateEntity();
             amountEntity.AddCoinsUsed(current.Price);
             
-            GameStateEntity gameItemBuyEvent = Contexts.sharedInstance.state.CreateEntity();
+            StateEntity gameItemBuyEvent = Contexts.sharedInstance.state.CreateEntity();
             gameItemBuyEvent.AddGameItemBuyEvent(new GameItemBuyEventData()
             {
                 bundleId = GetBundleID(current.Continuesused),

@@ -50,11 +50,11 @@ public class CreateLineKillerEffectSystem : ReactiveSystem<GameEntity>
                 if (e.isSwitchyRocket)
                 {
                     // A horizontal orientation flies Right; any other orientation flies Down.
-                    GameExtensions.CreateSwitchyRocketEffectEntity(Contexts.sharedInstance.game, position, e.lineKiller.Oriantation == ViewDirection.HORIZONTAL ? Direction.Right : Direction.Down);
+                    GameExtensions.CreateSwitchyRocketEffectEntity(Contexts.sharedInstance.game, position, e.lineKiller.Oriantation == OnGridOriantation.Horizontal ? Direction.Right : Direction.Down);
                 }
                 else
                 {
-                    GameExtensions.CreateLineKillerEffectEntity(Contexts.sharedInstance.game, position, e.lineKiller.Oriantation == ViewDirection.HORIZONTAL ? Direction.Right : Direction.Down);
+                    GameExtensions.CreateLineKillerEffectEntity(Contexts.sharedInstance.game, position, e.lineKiller.Oriantation == OnGridOriantation.Horizontal ? Direction.Right : Direction.Down);
                 }
             }
             else if (e.isMultipleLineKiller)

@@ -1,6 +1,5 @@
 using Entitas;
 using System.Collections.Generic;
-using System.Collections.Generic.Extended;
 using AldeTix;
 using System;
 using AldeTix.Services;

@@ -1,11 +1,6 @@
 using System;
-using VelvoVik.Core.Utils;
 using Selrolor.Helpers;
-using Sirenix.Utilities;
 using AldeTix.Core.Service.State;
-using AldeTix.Cutscene;
-using AldeTix.Data.Locations;
-using AldeTix.Scripts.Calendars.EndOfContent.Scripts;
 using AldeTix.Scripts.EndOfContent;
 using TMPro;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Facebook.Unity;
-using GS;
 using AldeTix.Core.Service.State;
 using AldeTix.Map.UI;
 using AldeTix.Scripts.EndOfContent;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using Facebook.Unity;
-using AldeTix.Client.Services.Core;
 using UnityEngine;
 
 /// <summary>

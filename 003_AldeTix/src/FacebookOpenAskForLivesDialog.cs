@@ -1,6 +1,5 @@
 using AldeTix.UI;
 using UnityEngine;
-using  Selrolor.Entitas.Custom;
 
 public class FacebookOpenAskForLivesDialog : MonoBehaviour {
 

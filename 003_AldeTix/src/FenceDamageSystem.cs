@@ -61,15 +61,15 @@ public class FenceDamageSystem : ReactiveSystem<GameEntity>
                     gameContext.CreateMug(position.x, position.y, entity.fence.TokenColorId);
                     break;
                 case TokenType.Candle:
-                    // Only TokenLives of exactly 0 gives allDead true; any other value gives
+                    // Only TokenLives of exactly 0 gives lit true; any other value gives
                     // false.
                     if (entity.fence.TokenLives == 0)
                     {
-                        gameContext.CreateCandle(position.x, position.y, entity.fence.TokenColorId, allDead: true);
+                        gameContext.CreateCandle(position.x, position.y, entity.fence.TokenColorId, lit: true);
                     }
                     else
                     {
-                        gameContext.CreateCandle(position.x, position.y, entity.fence.TokenColorId, allDead: false);
+                        gameContext.CreateCandle(position.x, position.y, entity.fence.TokenColorId, lit: false);
                     }
                     break;
                 case TokenType.Pinata:

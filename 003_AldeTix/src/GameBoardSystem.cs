@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Entitas;
+using AldeTix.Ingame.GameBoard;
 using Newtonsoft.Json;
 using AldeTix.Core.Service.Config;
-using AldeTix.Core.Service.Event;
-using AldeTix.Core.Service.Platform;
 using AldeTix.Core.Service.State;
-using AldeTix.Core.Service.Tracking;
 using AldeTix.Taxonomy;
 using UnityEngine;
-using UnityEngine.Diagnostics;
 
 /// <summary>
 /// Builds the whole board once per PrepareGame trigger, then keeps listening for game entry so it

@@ -83,8 +83,7 @@ public sealed class GameBoardSystems : Feature {
         //Should be after booster explosion systems
         Add(new PowerupCreationMarkerSystem(contexts));
 
-        // Entities flagged isDestroyed in the damage and placement steps are removed here, before
-        // the effect and collect systems run.
+        // Takes the whole board down when a DestroyBoard request is made.
         Add(new DestroyGameBoardSystem(contexts));
 
         Add(new StandardTokenExplosionEffectSystem(contexts));

@@ -1,5 +1,4 @@
 using Entitas;
-using AldeTix.Map.CalendarReward;
 using AldeTix.Map.DailyReward;
 
 /// <summary>

@@ -1,7 +1,7 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 using System.Collections.Generic;
-using CollapseComponents;
+using static CollapseComponents;
 
 public sealed class GameContext : global::Entitas.Context<GameEntity>
  {

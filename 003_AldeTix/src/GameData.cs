@@ -6,7 +6,6 @@ using AldeTix.Core;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
 using AldeTix.Scripts;
-using AldeTix.Utility;
 using UnityEngine;
 using Random = UnityEngine.Random;
 using Aldetix.Taxonomy;

@@ -3,16 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
 using Entitas;
-using SellaZa.Helpers;
-using Selrolor.Extensions;
 using Selrolor.Helpers;
-using Rotorz.ReorderableList;
-using AldeTix.Data.ScriptableObjects.BoosterAnimations;
-using AldeTix.Extensions;
-using AldeTix.Helpers;
 using AldeTix.Ingame.GameBoard;
 using AldeTix.Services;
-using AldeTix.Utils;
 using TypeSafe;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -437,7 +430,7 @@ public static class GameExtensions
     }
 
     public static GameEntity CreateRainbow(this GameContext context, IntVector2 position,
-        int tokenColor, bool enableOnViewAdded)
+        int tokenColor, bool enableOnViewAdded = true)
     {
         var entity = context.CreateEntity();
         entity.AddPosition(position);
@@ -716,8 +709,8 @@ public static class GameExtensions
         return pinata;
     }
 
-    public static GameEntity CreateSpreadingJelly(this GameContext context, IntVector2 position, bool visibleAtCreate,
-        bool createdFromSpreading, bool justCreatedFromInside)
+    public static GameEntity CreateSpreadingJelly(this GameContext context, IntVector2 position, bool visibleAtCreate = true,
+        bool createdFromSpreading = false, bool justCreatedFromInside = false)
     {
         GameEntity entity = context.CreateEntity();
         entity.isToken = true;
@@ -1273,7 +1266,7 @@ public static class GameExtensions
     /// Keeps whichever timer ends first. A shorter time restarts the timer with that time, and a
     /// longer request is ignored.
     /// </summary>
-    public static void AddDestroyAfterTimeToEntity(GameEntity entity, float time)
+    public static void AddDestroyAfterTimeToEntity(this GameEntity entity, float time)
     {
         if (entity.hasDestroyAfterTime)
         {
@@ -1357,7 +1350,7 @@ public static class GameExtensions
     /// With weights [1,3] and a roll of 2.5, the first step leaves 1.5 and the second leaves -1.5,
     /// so index 1 is picked.
     /// </summary>
-    public static TokenColorId GetRandomTokenColorFromAllowedColors(ColorWeight[] allowedColors)
+    public static TokenColorId GetRandomTokenColorFromAllowedColors(this ColorWeight[] allowedColors)
     {
         // The sum of the weights sets the range of the roll.
         float max = allowedColors.Sum(entry => entry.Weight);
@@ -1380,6 +1373,11 @@ public static class GameExtensions
         }
 
         return allowedColors[counter].ColorId;
+    }
+
+    public static TokenColorId GetRandomTokenColorFromAllowedColors(this GameContext context, ColorWeight[] allowedColors)
+    {
+        return GetRandomTokenColorFromAllowedColors(allowedColors);
     }
 
     public static GameEntity CreateRandomStandardToken(this GameContext context, int column, int row)

@@ -45,7 +45,7 @@ public class GameLevelUpdateSystem : ReactiveSystem<GameStateEntity> {
             // The check runs once per collected entity, so two LevelWon entities collected in the
             // same frame raise MaxLevel by two in normal play and not at all in other gameplay
             // types.
-            if (stateContext.gamePlayType.Type == GameplayType.Normal) {
+            if (stateContext.gamePlayType.Type == GamePlayType.LevelBased) {
                 //increase the level on each Won level
                 GameData.MaxLevel++;
             }

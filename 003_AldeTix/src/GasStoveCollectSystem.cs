@@ -1,6 +1,5 @@
 using Entitas;
 using AldeTix.Core.Service.State;
-using AldeTix.Core.Service.State.Services;
 using AldeTix.Taxonomy.Tasks;
 using System.Collections.Generic;
 using UnityEngine;

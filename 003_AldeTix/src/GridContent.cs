@@ -1,7 +1,6 @@
 using AldeTix.Ingame;
 using System;
 using System.Collections.Generic;
-using AldeTix.Scripts.Ingame.GameBoard;
 
 [Serializable]
 public class GridContent

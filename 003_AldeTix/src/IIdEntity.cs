@@ -1,4 +1,4 @@
-using CollapseComponents;
+using static CollapseComponents;
 
 public interface IIdEntity {
     IdComponent id { get; }

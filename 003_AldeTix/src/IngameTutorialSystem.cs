@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
 using Entitas;
-using GS.Utils;
 using AldeTix.Map.UI;
 using AldeTix.Services;
 using UnityEngine;
@@ -57,7 +56,7 @@ public abstract class IngameTutorialSystem : IExecuteSystem
         return gameContext.GetGroup(GameMatcher.AllOf(GameMatcher.Token, GameMatcher.ViewLink, GameMatcher.Position)).GetEntities();
     }
 
-    protected GameEntity[] GetTokensToHighlight(int tutorialStep)
+    protected GameEntity[] GetTokensToHighlight(int tutorialStep = 0)
     {
         List<GameEntity> tokens = new List<GameEntity>();
 
@@ -74,7 +73,7 @@ public abstract class IngameTutorialSystem : IExecuteSystem
         return tokens.ToArray();
     }
 
-    protected GameEntity[] GetTokensToActivate(int tutorialLevel)
+    protected GameEntity[] GetTokensToActivate(int tutorialLevel = 0)
     {
         List<GameEntity> tokens = new List<GameEntity>();
 
@@ -96,7 +95,7 @@ public abstract class IngameTutorialSystem : IExecuteSystem
         return gameContext.GetGroup(GameMatcher.AllOf(GameMatcher.Grid, GameMatcher.ViewLink)).GetEntities();
     }
 
-    protected GameEntity[] GetGridsToHighlight(int tutorialLevel)
+    protected GameEntity[] GetGridsToHighlight(int tutorialLevel = 0)
     {
         List<GameEntity> grids = new List<GameEntity>();
 
@@ -216,14 +215,14 @@ public abstract class IngameTutorialSystem : IExecuteSystem
         ServiceRegistry.Get<HandTutorialService>().StopTiltTutorial();
     }
 
-    protected TutorialSequencePopup OpenDialog(string dialogKey, bool shouldBlockClosing = false, bool showContinueButton = false, TutorialSequencePopUpShowType type = TutorialSequencePopUpShowType.FromTop)
+    protected TutorialSequencePopup OpenDialog(string dialogKey, bool shouldBlockClosing = false, bool showContinueButton = false, TutorialSequencePopUpShowType showType = TutorialSequencePopUpShowType.FromTop, bool setBackground = true)
     {
         // Each call replaces popup, so CloseDialog always hides the latest one.
         popup = TutorialManager.Instance.GetTutorialSequencePopup();
 
         if (popup != null)
         {
-            popup.ShowDialog(dialogKey, true, shouldBlockClosing, showContinueButton, type);
+            popup.ShowDialog(dialogKey, setBackground, shouldBlockClosing, showContinueButton, showType);
         }
 
         return popup;

@@ -1,7 +1,6 @@
 using Entitas;
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.Playables;
 
 /// <summary>
 /// Bounces one random ingredient token in place. The first bounce comes at 6 seconds, then one

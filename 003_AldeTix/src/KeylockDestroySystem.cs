@@ -62,14 +62,14 @@ public class KeylockDestroySystem : ReactiveSystem<GameEntity>
                     gameContext.CreateMug(position.x, position.y, entity.keylock.TokenColorId);
                     break;
                 case TokenType.Candle:
-                    // Only TokenLives of exactly 0 gives allDead true.
+                    // Only TokenLives of exactly 0 gives lit true.
                     if (entity.keylock.TokenLives == 0)
                     {
-                        gameContext.CreateCandle(position.x, position.y, entity.keylock.TokenColorId, allDead: true);
+                        gameContext.CreateCandle(position.x, position.y, entity.keylock.TokenColorId, lit: true);
                     }
                     else
                     {
-                        gameContext.CreateCandle(position.x, position.y, entity.keylock.TokenColorId, allDead: false);
+                        gameContext.CreateCandle(position.x, position.y, entity.keylock.TokenColorId, lit: false);
                     }
                     break;
                 case TokenType.Pinata:

@@ -1,7 +1,5 @@
-using AldeTix.Core.JamServiceLocatorExtensions;
 using AldeTix.Core.Service.State;
 using AldeTix.Scripts.Taxonomy;
-using AldeTix.Scripts.Taxonomy.Wrappers;
 using AldeTix.Services;
 using UnityEngine;
 

@@ -170,7 +170,7 @@ public class LocationLoadingConfig
         {
             BundleName = "dining-room-location",                // Depends on "hotel-placeholder-location"
             PhBundleName = "dining-room-placeholder-location",  // Depends on "hotel-placeholder-location"
-            NonIntro_SceneName = AldeTix.SRScenes.DiningRoomScene.name,
+            NonIntro_SceneName = SRScenes.DiningRoomScene.name,
             NonIntro_QuestId_Required = "ch_04_q_08",
             NonIntro_QuestId_Desired = "ch_04_q_01",
         },
@@ -195,7 +195,7 @@ public class LocationLoadingConfig
         {
             BundleName = "lounge-bar-location",
             PhBundleName = "lounge-bar-placeholder-location",
-            NonIntro_SceneName = AldeTix.SRScenes.LoungeBarScene.name,
+            NonIntro_SceneName = SRScenes.LoungeBarScene.name,
             NonIntro_QuestId_Required = "ch_05_q_04",
             NonIntro_QuestId_Desired = "ch_04_q_04",
         },
@@ -220,7 +220,7 @@ public class LocationLoadingConfig
         {
             BundleName = "lobby-location",
             PhBundleName = "lobby-placeholder-location",    // Depends on "dining-room-placeholder-location", "lounge-bar-placeholder-location"
-            NonIntro_SceneName = AldeTix.SRScenes.LobbyScene.name,
+            NonIntro_SceneName = SRScenes.LobbyScene.name,
             NonIntro_QuestId_Required = "ch_09_q_07",
             NonIntro_QuestId_Desired = "ch_08_q_07",
         },

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelvoVik.Core.Utilities;
-using AldeTix.Code.Helpers;
-using AldeTix.Code.States.Map;
 using AldeTix.Scripts.MapObjects;
 using UnityEngine;
 
@@ -81,7 +79,7 @@ public class LocationObjectsLoader : MonoBehaviour
             {
                 var data = AldeTix.Core.Service.State.ServiceLocator.UserState.MapObjects[entry.ObjectId];
                 var state = data.Visibility;
-                if ((state == MapObjectStates.Visible) || ((state == MapObjectStates.Unset) && entry.LoadedByDefault))
+                if ((state == MapObjectStates.Visible) || ((state == MapObjectStates.NotSpecified) && entry.LoadedByDefault))
                 {
                     objectsList.Add(entry.ObjectId);
                 }

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 
@@ -28,19 +27,4 @@ public class MapObjectActionSlot : MonoBehaviour
 			return;
         OnInactive(data);
     }
-}
-
-[Serializable]
-public class ActionSlotData
-{
-	public ActionSlotData(String slotName, Vector3 position, Vector3 angle) {
-		this.slotName = slotName;
-		this.position = position;
-		this.angle = angle;
-	}
-
-	public String slotName;
-	public Vector3 position;
-	public Vector3 angle;
-	
 }

@@ -1,10 +1,8 @@
 using Entitas;
 using VelvoVik.Core.Service;
-using VelvoVik.Core.Service.Storage;
 using Spine;
 using Spine.Unity;
 using AldeTix.Core.Service.State;
-using AldeTix.Ingame.Systems;
 using UnityEngine;
 using Selrolor.Entitas.Facebook;
 

@@ -1,5 +1,3 @@
-using VelvoVik.WednesdaySeaMonster.Game.EntitasRelated.Service;
-using VelvoVik.WednesdaySeaMonster.Game.SettingsRelated;
 using UnityEngine;
 
 /// <summary>

@@ -41,21 +41,21 @@ public sealed class MugCollectedSystem : ReactiveSystem<GameEntity>
                 if (goalEntity.goal.Target != Target.MUG)
                     continue;
 
-                // ANY takes any mug with a real colour, NONE only uncoloured ones, and a colour
+                // Any takes any mug with a real colour, None only uncoloured ones, and a colour
                 // only that colour; a mug without a colour component fits no goal.
                 bool goalCompleted = false;
-                if (goalEntity.goal.Color == (int)TokenColorId.ANY)
+                if (goalEntity.goal.Color == (int)TokenColorId.Any)
                 {
-                    if (entity.hasTokenColor && entity.tokenColor.Value != (int)TokenColorId.NONE)
+                    if (entity.hasTokenColor && entity.tokenColor.Value != (int)TokenColorId.None)
                         goalCompleted = true;
                     
                 }
-                else if (goalEntity.goal.Color == (int)TokenColorId.NONE)
+                else if (goalEntity.goal.Color == (int)TokenColorId.None)
                 {
-                    if (entity.hasTokenColor && entity.tokenColor.Value == (int)TokenColorId.NONE)
+                    if (entity.hasTokenColor && entity.tokenColor.Value == (int)TokenColorId.None)
                         goalCompleted = true;
                 }
-                else if (((TokenColorId)goalEntity.goal.Color).IsColor())
+                else if (TokenColorIdHelper.IsColor((TokenColorId)goalEntity.goal.Color))
                 {
                     if (entity.hasTokenColor && entity.tokenColor.Value == goalEntity.goal.Color)
                         goalCompleted = true;

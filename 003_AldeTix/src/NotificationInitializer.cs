@@ -1,7 +1,6 @@
 using VelvoVik.Core.Component;
 using VelvoVik.Core.Service.Analytics.Events;
 using AldeTix.Core.Service.State;
-using AldeTix.Scripts.Utils;
 
 public class NotificationInitializer : UnityCoreBehaviour
 {

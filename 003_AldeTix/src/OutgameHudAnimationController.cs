@@ -1,11 +1,8 @@
 using DG.Tweening;
 using Selrolor.Helpers;
 using AldeTix.Core.Service;
-using AldeTix.Data.Healthy.AllIngredients;
-using AldeTix.Data.Locations;
 using AldeTix.Map.UI;
 using UnityEngine;
-using UnityProject2017_3;
 
 /// <summary>
 /// Moves the map HUD layers between visible, hidden and pick layouts using DOTween, and toggles the

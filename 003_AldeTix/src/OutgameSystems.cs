@@ -13,5 +13,6 @@ public class OutgameSystems: Feature {
         Add(new GameEventSystems(contexts));
         Add(new DialogQueueProcessSystem(contexts));
         Add(new ShowRateUsPopupSystem(contexts));
+        Add(new SetUserStateSocialIdOnFbLogin(contexts));
     }
 }

@@ -1,7 +1,6 @@
 using Entitas;
 using AldeTix.Services;
 using UnityEngine;
-using UnityEngine.Profiling;
 
 public class PizzaCutterAnimationSystem : ReactiveSystem<GameEntity>
 {

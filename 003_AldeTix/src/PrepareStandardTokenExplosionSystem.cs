@@ -1,7 +1,6 @@
 using Entitas;
 using System.Collections.Generic;
 using AldeTix;
-using System.Collections.Generic.Extended;
 using UnityEngine;
 using AldeTix.Services;
 

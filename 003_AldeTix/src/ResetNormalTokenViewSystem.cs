@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using Entitas;
 using AldeTix.Services;
-using AldeTix.Ingame.Tokens;
 using UnityEngine;
 
 /// <summary>

@@ -1,15 +1,14 @@
 using System.ComponentModel;
 using Fabric.Crashlytics;
-using GameAnalyticsSDK;
 using JetBrains.Annotations;
 using Selrolor;
 using Selrolor.Helpers;
-using PointsHelpers;
 using AldeTix.Map;
 using AldeTix.Map.UI;
 using AldeTix.Services;
 using UnityEngine;
 using static SROptions;
+using DisplayNameAttribute = SROptions.DisplayNameAttribute;
 
 // ReSharper disable InconsistentNaming
 public class SROptions_Disabled

@@ -1,6 +1,5 @@
 using System;
 
-using Core.Utils;
 
 using Selrolor.Helpers;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using UnityEngine.Assertions;
 
 public class SetBigGiftBoxViewSystem : ReactiveSystem<GameEntity>
 {

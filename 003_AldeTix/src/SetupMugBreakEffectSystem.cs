@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using AldeTix;
-using System.Collections.Generic.Extended;
 using AldeTix.Services;
 using UnityEngine;
 

@@ -29,6 +29,11 @@ public class SpreadJellyEffectSystem : ReactiveSystem<GameEntity>
 	    {IntVector2.Left, "jelly_dust_to_right"}
     };
 
+    public SpreadJellyEffectSystem(Contexts contexts) : base(contexts.game)
+    {
+	    _gameContext = contexts.game;
+    }
+
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
     {
 	    return context.CreateCollector(GameMatcher.ViewLink);

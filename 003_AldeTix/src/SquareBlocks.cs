@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using AldeTix.Ingame;
+using GameBoard = AldeTix.Ingame.GameBoard;
 using UnityEngine;
 
 /// <summary>

@@ -3,8 +3,6 @@ using Aldetix.Taxonomy;
 using System.Collections.Generic;
 using System.Linq;
 using Entitas;
-using Entitas.Unity.VisualDebugging;
-using Sounds.Scripts;
 using UnityEngine;
 
 /// <summary>

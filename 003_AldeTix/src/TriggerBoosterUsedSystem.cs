@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using UnityEngine;
-using CMF;
 using AldeTix.Services;
 using Aldetix.Taxonomy;
 

@@ -4,7 +4,6 @@ using Entitas;
 using Newtonsoft.Json;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
-using AldeTix.Scripts.Models;
 
 /// <summary>
 /// Turns each BoughtChapterReward entity into one bonus event per reward item with a positive

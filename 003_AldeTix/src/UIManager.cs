@@ -302,7 +302,7 @@ public class UIManager : Singleton<UIManager>  {
 	/// The picker is always refreshed when it opens, but on close it is refreshed only if an object
 	/// id is given.
 	/// </summary>
-	public void ActivateObjectSelectionMenu(bool active, bool calledByTask, string mapObjectId) {
+	public void ActivateObjectSelectionMenu(bool active, bool calledByTask = false, string mapObjectId = null) {
 		if (active) {
 			objectSelectionMenu.SetCancelButtonVisibility(!calledByTask);
 		}
@@ -330,7 +330,7 @@ public class UIManager : Singleton<UIManager>  {
 			// otherwise the outgame animator is driven directly.
 			if (QuestsTool.Instance.IsPlaying) {
 				SequenceManager.Instance.AnimateHUDVisibility(
-					active ? OutgameHudState.PICK_UI_VISIBLE : OutgameHudState.IDLE, false);
+					active ? OutgameHudState.PickUiVisible : OutgameHudState.Visible, false);
 			}
 			else {
 				if (active) {

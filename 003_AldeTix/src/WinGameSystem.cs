@@ -4,7 +4,6 @@ using Selrolor.Helpers;
 using System.Collections.Generic;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
-using AldeTix.Core.Service.Sound;
 using UnityEngine;
 
 public sealed class WinGameSystem : ReactiveSystem<GameStateEntity> {

@@ -1,12 +1,11 @@
 using VelvoVik.Core.Service.Popup.Config;
-using VelvoVik.Core.Service.Popup.Popups;
 
 namespace VelvoVik.Core.Service
 {
 	public interface IPopupService : ISharedService
 	{
 		bool Showing { get; }
-		IPopup CurrentPopup { get; }
+		Popup.Popups.IPopup CurrentPopup { get; }
 
 		void Enqueue(PopupConfig config);
 		/// <summary>

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 namespace VelvoVik.Core.Service
 {
 	public interface ITransformService : ISharedService
@@ -7,9 +5,9 @@ namespace VelvoVik.Core.Service
 		/// <summary>
 		/// One transform is registered per usage index.
 		/// </summary>
-		void Register(Transform transform, int usageIndex);
-		void Unregister(Transform transform, int usageIndex);
-		Transform Get(int usageIndex);
-		T Get<T>(int usageIndex) where T : Transform;
+		void Register(UnityEngine.Transform transform, int usageIndex);
+		void Unregister(UnityEngine.Transform transform, int usageIndex);
+		UnityEngine.Transform Get(int usageIndex);
+		T Get<T>(int usageIndex) where T : UnityEngine.Transform;
 	}
 }

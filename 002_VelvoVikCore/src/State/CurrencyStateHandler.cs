@@ -25,7 +25,7 @@ namespace VelvoVik.Core.State {
                 if (adjustment > 0) {
                     Add(adjustment, DefaultCurrencySource);
                 } else {
-                    Consume(Math.Abs(adjustment));
+                    Consume(System.Math.Abs(adjustment));
                 }
             }
         }

@@ -49,9 +49,9 @@ namespace VelvoVik.Core.State {
         }
 
         /// <summary>
-        /// The cast throws before the write if value is not a T, leaving state unchanged.
+        /// T is taken from the value, so callers need not name it.
         /// </summary>
-        protected virtual void SetValue<T>(string key, object value) {
+        protected virtual void SetValue<T>(string key, T value) {
             state[key] = (T)value;
            
             NotifyListeners();

@@ -2,11 +2,9 @@ using Selrolor.AldeTix.QuestsTool;
 using System;
 using AldeTix.Core;
 using AldeTix.Core.Service.Config;
-using AldeTix.Core.Service.Notifications.Mapper;
 using AldeTix.Core.Service.State;
 using UnityEngine;
 using VelvoVik.Core.Service.Notifications.Local;
-using AldeTix.Core.Service.Config.Services;
 
 namespace AldeTix
 {

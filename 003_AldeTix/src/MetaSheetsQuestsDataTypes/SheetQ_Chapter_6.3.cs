@@ -1,5 +1,4 @@
 namespace MetaSheetsQuestsDataTypes {
-	using MetaSheetsCore;
 	using System;
 	using System.Collections;
 	using UnityEngine;
@@ -7,14 +6,6 @@ namespace MetaSheetsQuestsDataTypes {
 	
 	// SheetQ_Chapter_6 - Store Data type Q_Chapter_6
 	public partial class SheetQ_Chapter_6 : IEnumerable {
-		
-		/// <summary>
-		/// Holds every row of the sheet in sheet order, and every accessor here reads it by
-		/// position. Nothing in this class assigns it, so it must be filled before any member is
-		/// used; while it is null, Length, both indexers, ContainsKey, Random and the named
-		/// accessors all throw a NullReferenceException.
-		/// </summary>
-		private Q_Chapter_6[] _rows;
 		
 		// Iterators
 		public IEnumerator GetEnumerator() {

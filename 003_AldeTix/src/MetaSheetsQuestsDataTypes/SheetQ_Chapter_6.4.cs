@@ -9,14 +9,6 @@ namespace MetaSheetsQuestsDataTypes
 	public partial class SheetQ_Chapter_6 : IEnumerable
 	{
 		/// <summary>
-		/// This array is the only storage behind every property in this file. Nothing here assigns
-		/// it, so it must be set before any getter runs. Reading a property while it is null throws
-		/// NullReferenceException. The array also needs at least 724 elements, because the highest
-		/// position read below is 723. With only 700 elements, none699 still works, but none700
-		/// through none723 throw IndexOutOfRangeException.
-		/// </summary>
-		private Q_Chapter_6[] _rows;
-		/// <summary>
 		/// Each property reads one array slot, and the slot number is written into its name: noneN
 		/// returns _rows[N]. Positions are zero-based, so none357 returns the 358th element. The
 		/// properties here cover positions 357 through 723 inclusive, which is 367 properties with

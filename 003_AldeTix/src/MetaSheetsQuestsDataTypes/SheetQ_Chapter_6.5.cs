@@ -5,12 +5,6 @@ namespace MetaSheetsQuestsDataTypes {
         
            
         /// <summary>
-        /// Rows are read by fixed position, so this array must hold at least 827 entries for every
-        /// property below to work. A shorter array makes the higher-numbered properties throw
-        /// IndexOutOfRangeException when read rather than return null.
-        /// </summary>
-        private Q_Chapter_6[] _rows; 
-        /// <summary>
         /// Each property returns the row at a fixed index that matches the number in its name, so
         /// none724 reads _rows[724]. Reordering or removing rows in the sheet moves which row each
         /// property returns, with no error raised.

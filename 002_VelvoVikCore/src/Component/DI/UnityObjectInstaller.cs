@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 using VelvoVik.Core.Utilities;
 using Zenject;
 using VelvoVik.Core.Utilities.Attributes;

@@ -5,7 +5,7 @@ namespace VelvoVik.Core.Service.Analytics
     using System.Collections.Generic;
     using System.Reflection;
     using gs.analytics;
-    using Event;
+    using Core.Event;
     using Utilities;
     using Utilities.Pool;
     using Logging;

@@ -6,6 +6,7 @@ using VelvoVik.Core.Service.Blockade;
 using VelvoVik.Core.Utilities;
 using gs;
 using gs.data;
+using JSON = gs.data.JSON;
 using Newtonsoft.Json;
 using UnityEngine;
 using Zenject;

@@ -1,4 +1,5 @@
 using VelvoVik.Core.Component;
+using VelvoVik.Core.Utilities;
 using System;
 using UnityEngine;
 
@@ -39,5 +40,6 @@ namespace VelvoVik.Core.Service.Blockade
         [SerializeField]
         private T blockadeType;
         public T BlockadeType => blockadeType;
+        public override int Mask => blockadeType.ToInt();
     }
 }

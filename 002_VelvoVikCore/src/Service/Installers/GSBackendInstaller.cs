@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using gs;
 using gs.data;
+using JSON = gs.data.JSON;
 using VelvoVik.Core.Config;
 using VelvoVik.Core.Model;
 using VelvoVik.Core.Service.Backend;

@@ -1,5 +1,4 @@
 using VelvoVik.Core.Model;
-using System;
 
 namespace VelvoVik.Core.Service.Notifications
 {

@@ -6,6 +6,7 @@ using notifications.api.service;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DateTime = System.DateTime;
 using Zenject;
 
 namespace VelvoVik.Core.Service.Notifications

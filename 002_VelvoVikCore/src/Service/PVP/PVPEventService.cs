@@ -66,7 +66,7 @@ namespace VelvoVik.Core.Service.PVP
         {
             futureBackend.WithValue(backend => {
                 this.backend = backend;
-                saveData = factory.Create(typeof(PVPState)) as PVPState;
+                saveData = factory.Create(typeof(PVPState), null) as PVPState;
                 GetEvents();
             });
         }
@@ -164,7 +164,7 @@ namespace VelvoVik.Core.Service.PVP
                     // Event times are in milliseconds and are converted to seconds here to compare
                     // with the current time; the result never goes below 0.
                     var endTime = Event.endTime / 1000;
-                    timeRemaining = Math.Max(0, endTime - unixNow);
+                    timeRemaining = System.Math.Max(0, endTime - unixNow);
                 }
 
                 return timeRemaining;
@@ -253,7 +253,7 @@ namespace VelvoVik.Core.Service.PVP
         {
             // Everything derived from the response (user map, portraits, positions) is rebuilt
             // from this new snapshot.
-            latestPVPResponse = data.FromGenericObject<PVPResponse>();
+            latestPVPResponse = Serialize.FromGenericObject<PVPResponse>(data);
 
             if (Group != null)
             {
@@ -343,7 +343,7 @@ namespace VelvoVik.Core.Service.PVP
         /// </summary>
         private void OnGetEventsSuccess(IDictionary<string, object> data)
         {
-            latestEventResponse = data.FromGenericObject<PVPEventResponse>();
+            latestEventResponse = Serialize.FromGenericObject<PVPEventResponse>(data);
 
             if (saveData.claimedFinalReward || !Events.ContainsKey(saveData.eventID))
             {

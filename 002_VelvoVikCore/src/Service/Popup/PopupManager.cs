@@ -12,6 +12,8 @@ using UnityEngine;
 using Zenject;
 
 namespace VelvoVik.Core.Service.Popup {
+    using IPopup = Popups.IPopup;
+
     /// <summary>
     /// Queue is kept sorted ascending by priority and the last item is the one shown, so higher
     /// priorities show first.

@@ -25,7 +25,7 @@ namespace VelvoVik.Core.Service.Quest
             if (quest != null)
             {
                 lowestProgress = quest.Aggregate(lowestProgress,
-                    (current, progress) => Math.Min(current, Data.Opt<float>(progress.Value, "progress")));
+                    (current, progress) => System.Math.Min(current, Data.Opt<float>(progress.Value, "progress")));
             }
 
             return normalized ? lowestProgress / 100f : lowestProgress;

@@ -6,7 +6,6 @@ using VelvoVik.Core.Utilities;
 using VelvoVik.Core.Utilities.Attributes;
 using UnityEngine;
 using UnityEngine.Audio;
-using UnityEngine.Assertions;
 using Zenject;
 using ILogger = VelvoVik.Core.Service.Logging.ILogger;
 

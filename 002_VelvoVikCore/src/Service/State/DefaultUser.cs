@@ -67,7 +67,7 @@ namespace VelvoVik.Core.Service.State {
 		/// <summary>
 		/// Every write pushes to the backend and notifies listeners immediately.
 		/// </summary>
-		protected override void SetValue<T>(string key, object value) {
+		protected override void SetValue<T>(string key, T value) {
 			state[key] = (T)value;
 			UpdateBackend();
 			NotifyListeners();

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Velvovik.Storekit.api.models;
-using VelvoVik.Core.Model.Config.Roots.StoreConfig;
+using static VelvoVik.Core.Model.Config.Roots.StoreConfig;
 
 namespace VelvoVik.Core.Service.Store
 {

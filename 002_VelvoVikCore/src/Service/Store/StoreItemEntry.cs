@@ -24,7 +24,7 @@ namespace VelvoVik.Core.Service.Store
         [SerializeField]
         private Image image;
         [SerializeField]
-        private Transform bonusContainer;
+        private UnityEngine.Transform bonusContainer;
         [SerializeField]
         private string defaultAssetName;
         [Inject]
@@ -32,7 +32,7 @@ namespace VelvoVik.Core.Service.Store
         [Inject]
         private IAssetService assetService;
 
-        public Transform BonusContainer
+        public UnityEngine.Transform BonusContainer
         {
             get { return bonusContainer; }
         }

@@ -22,7 +22,7 @@ namespace VelvoVik.Core.Service.Store
         [SerializeField]
         protected StoreClickEventDispatcher itemClickDispatcher;
         [SerializeField]
-        protected Transform entryContainer;
+        protected UnityEngine.Transform entryContainer;
         [SerializeField, WeakReferenceFilter(typeof(GameObject))]
         private WeakReference entryPrefab;
         [Inject]

@@ -37,7 +37,7 @@ namespace VelvoVik.Core.Service.Timebox
         /// Other sources keep the later of the configured and recorded end times.
         /// </summary>
         protected long GetLatestEventEndTime(ITimeboxEventConfig config, ITimeboxEventState latest) {
-            return Math.Max(config.EndTime, latest.EndTime);
+            return System.Math.Max(config.EndTime, latest.EndTime);
         }
     }
 }

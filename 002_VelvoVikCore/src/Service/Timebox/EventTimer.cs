@@ -52,7 +52,7 @@ namespace VelvoVik.Core.Service.Timebox
             do {
                 now = DateTime.GetUnixTime();
                 // Clamped at zero so a past end time shows zeros instead of negative values.
-                var remaining = Math.Max(0, state.EndTime - now);
+                var remaining = System.Math.Max(0, state.EndTime - now);
                 
                 composition.Clear();
                 builder.Length = 0;

@@ -12,7 +12,7 @@ using VelvoVik.Core.Service.Timebox;
 using VelvoVik.Core.Service.Timebox.Config;
 using VelvoVik.Core.Service.Timebox.State;
 using VelvoVik.Core.Utilities;
-using VelvoVik.Core.Utilities.Extensions.ListExtensions;
+using static VelvoVik.Core.Utilities.Extensions.ListExtensions;
 using VelvoVik.Core.Utilities.Validators;
 
 namespace VelvoVik.Core.Service.Timebox

@@ -102,7 +102,7 @@ namespace VelvoVik.Core.Service.Timebox
             {
                 // Waits at most 60 seconds per step, so clock changes are noticed within a minute;
                 // e.g. 150 seconds left gives waits of 60, 60, 30.
-                long delta = Math.Min(60, Math.Max(0, nextExpirationTime - now));
+                long delta = System.Math.Min(60, System.Math.Max(0, nextExpirationTime - now));
                 if (delta > 0)
                 {
                     yield return new WaitForSeconds(delta);

@@ -1,5 +1,4 @@
 using VelvoVik.Core.Model;
-using VelvoVik.Core.Service.UI;
 
 namespace VelvoVik.Core.Service.Tutorial
 {

@@ -18,7 +18,7 @@ namespace AldeTix.Facebook
             UIButton button = GetComponent<UIButton>();
             // Requires a UIButton on the same GameObject; the listener is registered under this
             // GameObject's name.
-            button.AddPressedListener(action: new GenericAction(OpenFriendsDialog), buttonName: name, parameters: null);
+            button.AddPressedListener(handler: new GenericAction(OpenFriendsDialog), srcName: name, itemName: null);
         }
 
         private void OnDestroy()

@@ -1,5 +1,4 @@
 using Facebook.Unity;
-using Selrolor.Entitas.Custom;
 using Selrolor.Entitas.Facebook;
 using AldeTix.Scripts;
 using AldeTix.Scripts.Facebook;

@@ -53,8 +53,7 @@ namespace AldeTix.Ingame
                 case PowerupType.Rainbow:
                     localizedName = "Cupcake";
                     break;
-                // BonusCoins and any unlisted type give an empty string.
-                case PowerupType.BonusCoins:
+                // Any unlisted type gives an empty string.
                 default:
                     break;
             }

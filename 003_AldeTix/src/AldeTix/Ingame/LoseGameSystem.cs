@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using Selrolor.Helpers;
-using AldeTix.Core.Service.Sound;
 
 namespace AldeTix.Ingame
 {

@@ -21,9 +21,9 @@ namespace AldeTix.Init
       if (systemMem < 800) return DeviceQuality.VeryLow;
 
       // Both more than 900 MB and a processor above 1350 MHz are required for High; 800 to 900 MB
-      // is always Medium.
+      // is always Low.
       bool highEnd = systemMem > 900 && SystemInfo.processorFrequency > 1350;
-      return highEnd ? DeviceQuality.High : DeviceQuality.Medium;
+      return highEnd ? DeviceQuality.High : DeviceQuality.Low;
     }
 
     static bool qualityWasSet = false;

@@ -1,5 +1,4 @@
 using System;
-using AldeTix.Scripts.AreaSwitch;
 using UnityEngine;
 
 namespace AldeTix.Map

@@ -1,4 +1,3 @@
-using VelvoVik.ArtTools.Patterns;
 
 using AldeTix.Scripts;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using AldeTix.Core.Service;
 using AldeTix.Core.Service.State;
-using AldeTix.Core.Service.Utils;
 using AldeTix.Data;
 
 namespace AldeTix.Services

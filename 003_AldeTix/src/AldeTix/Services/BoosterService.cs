@@ -1,8 +1,6 @@
 using UnityEngine;
 using Zenject;
-using AldeTix.Models;
 using AldeTix.Data;
-using AldeTix.Constants;
 
 namespace AldeTix.Services
 {

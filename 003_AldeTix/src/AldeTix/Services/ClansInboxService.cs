@@ -5,6 +5,7 @@ using gs.data;
 using gs.inbox;
 using gs.clan;
 using VelvoVik.Core.Utilities;
+using DateTime = System.DateTime;
 using VelvoVik.Core.Event;
 using AldeTix.Map.UI;
 using AldeTix.Services;

@@ -5,6 +5,7 @@ using gs;
 using gs.data;
 using gs.clan;
 using VelvoVik.Core.Utilities;
+using DateTime = System.DateTime;
 using VelvoVik.Core.Service.Analytics.Events;
 using AldeTix.Map.UI;
 using AldeTix.Scripts.UI.Rewards;

@@ -1,8 +1,6 @@
 using AldeTix.Core.Service;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
-using AldeTix.Scripts.Config;
-using AldeTix.Scripts.EndOfContent.ContinueGameData;
 
 namespace AldeTix.Services
 {

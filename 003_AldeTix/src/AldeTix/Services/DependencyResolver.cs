@@ -2,17 +2,9 @@ using System.Collections.Generic;
 using AldeTix.Core.Service;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
+using AldeTix.Facebook;
 using AldeTix.Scripts;
 using AldeTix.Scripts.EndOfContent;
-using AldeTix.Scripts.MapObject.Achievements;
-using AldeTix.Scripts.MapObject.Milestones;
-using AldeTix.Scripts.Editmode;
-using AldeTix.Scripts.Ingame.Camera;
-using AldeTix.Scripts.Ingame.Odds;
-using AldeTix.Scripts.Ingame.Camera.Configuration;
-using AldeTix.Scripts.Services;
-using AldeTix.Services.BundleData;
-using AldeTix.Scripts.Ingame.WebView;
 using AldeTix.Scripts.Quests;
 
 namespace AldeTix.Services

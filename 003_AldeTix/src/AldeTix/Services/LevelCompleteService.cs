@@ -4,10 +4,8 @@ using Aldetix.Taxonomy;
 using AldeTix.Core.Service;
 using AldeTix.Core.Service.State;
 using AldeTix.Data;
-using AldeTix.GameBoard.Interfaces;
 using AldeTix.Ingame;
 using AldeTix.Ingame.UI;
-using AldeTix.Ingame.UI.Bonus;
 using AldeTix.Ingame.UI.LeveComplete;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AldeTix.Core.Service;
 using AldeTix.Map;
-using AldeTix.Scripts.AreaSwitch;
 using UnityEngine;
 
 namespace AldeTix.Services

@@ -1,4 +1,4 @@
-using gs.core.Util;
+using AldeTix.Core.Service.State;
 using Selrolor.AldeTix.QuestsTool;
 using UnityEngine;
 

@@ -5,7 +5,6 @@ using VelvoVik.Core.Model.Data;
 
 using AldeTix.Core.Service.State;
 using AldeTix.Core.Service.Config;
-using AldeTix.Info;
 using AldeTix.Services;
 using AldeTix.Taxonomy;
 

@@ -1,4 +1,3 @@
-using AldeTix.Model;
 
 namespace AldeTix.Services
 {

@@ -5,7 +5,6 @@ using VelvoVik.Core.Event;
 using VelvoVik.Core.Service;
 using VelvoVik.Core.Service.Analytics.Data;
 using VelvoVik.Core.Service.Analytics.Events;
-using VelvoVik.Core.Utilities;
 using AldeTix.Core.Service.State;
 using AldeTix.Scripts.Taxonomy;
 using UnityEngine;

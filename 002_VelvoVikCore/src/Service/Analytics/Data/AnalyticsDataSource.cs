@@ -2,7 +2,7 @@ namespace VelvoVik.Core.Service.Analytics.Data
 {
     using System.Collections.Generic;
     using System.Reflection;
-    using Event;
+    using Core.Event;
 
     /// <summary>
     /// Base class for analytics data sources. Creates delegate data providers from methods tagged with

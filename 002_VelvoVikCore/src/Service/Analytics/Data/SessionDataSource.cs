@@ -2,7 +2,7 @@ namespace VelvoVik.Core.Service.Analytics.Data
 {
     using UnityEngine;
     using System.Collections;
-    using Event;
+    using Core.Event;
     using Events;
     using Utilities;
     using Zenject;

@@ -1,6 +1,6 @@
 namespace VelvoVik.Core.Service.Analytics.Data
 {
-    using Event;
+    using Core.Event;
     using Events;
 
     /// <summary>

@@ -1,6 +1,6 @@
 namespace VelvoVik.Core.Service.Analytics.Events
 {
-    using Event;
+    using Core.Event;
 
     public sealed class ABGroupEvent : IGameEvent
     {

@@ -1,6 +1,6 @@
 namespace VelvoVik.Core.Service.Analytics.Events
 {
-    using Event;
+    using Core.Event;
 
     /// <summary>
     /// Dispatched when an item is purchased with currency inside the app.

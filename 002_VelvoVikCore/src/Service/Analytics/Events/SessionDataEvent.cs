@@ -1,7 +1,7 @@
 namespace VelvoVik.Core.Service.Analytics.Events
 {
     using UnityEngine;
-    using Event;
+    using Core.Event;
 
     /// <summary>
     /// Event to fire when a session starts.

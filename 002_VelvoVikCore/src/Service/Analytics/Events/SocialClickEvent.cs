@@ -1,6 +1,6 @@
 namespace VelvoVik.Core.Service.Analytics.Events
 {
-    using Event;
+    using Core.Event;
 
     /// <summary>
     /// Dispatched when a social button is pressed.

@@ -77,7 +77,7 @@ namespace VelvoVik.Core.Service.Asset.Operation
 
         protected override void CompleteOperation()
         {
-            var result = Successful ? AssetBundleDownloadResult.SUCCESS : AssetBundleDownloadResult.FAILURE;
+            var result = Successful ? AssetBundleDownloadResult.Success : AssetBundleDownloadResult.Fail;
             eventService.Dispatch<AssetBundleDownloadEvent>(e =>
             {
                 e.Operation = this;

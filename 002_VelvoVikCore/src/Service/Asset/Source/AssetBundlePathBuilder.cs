@@ -1,5 +1,4 @@
 using VelvoVik.Core.Service.Logging;
-using VelvoVik.Core.Service.Hardware;
 using UnityEngine;
 using Zenject;
 
@@ -13,7 +12,7 @@ namespace VelvoVik.Core.Service.Asset.Source {
             // name built by the downloader.
             return string.Format("{0}/{1}/{2}_{3}",
                 config.Get<Core.Model.Config.Roots.AssetConfig>().contentDownloadURL,
-                Config.PlatformSelector.PlatformAssetPath,
+                Core.Config.PlatformSelector.PlatformAssetPath,
                 bundleManifest.Name,
                 bundleManifest.FileHash);
         }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using gs;
 using gs.data;
+using JSON = gs.data.JSON;
 using VelvoVik.Core.Model.Config.Roots;
 using VelvoVik.Core.Service.Asset.Operation;
 using VelvoVik.Core.Service.Asset.Source.Directory;

@@ -4,7 +4,6 @@ using VelvoVik.Core.Utilities;
 using Zenject;
 using gs.configurationv2;
 using System;
-using VelvoVik.Core.Model.Config.ModularRoots;
 using UnityEngine;
 using VelvoVik.Core.Model.Config;
 using VelvoVik.Core.Service.Blockade;

@@ -7,7 +7,7 @@ namespace VelvoVik.Core.Service.Popup.Config
 	/// <summary>
 	/// Popup holding CRM events.
 	/// </summary>
-	[DefaultPopupType(PopupType.CRM)]
+	[DefaultPopupType(PopupType.CUSTOMER_RELATIONSHIP)]
 	public class CRMPopupConfig : PopupConfig
 	{
 		public List<CustomerRelationshipEvent> Events { get; set; }

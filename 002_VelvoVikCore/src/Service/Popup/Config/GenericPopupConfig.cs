@@ -1,4 +1,3 @@
-using VelvoVik.Core.Service.Triggers;
 using VelvoVik.Core.UI;
 using VelvoVik.Core.Utilities;
 using UnityEngine;

@@ -7,7 +7,7 @@ namespace VelvoVik.Core.Service.Popup.Config
 	/// <summary>
 	/// Toast variant of the generic popup.
 	/// </summary>
-	[DefaultPopupType(PopupType.Toast)]
+	[DefaultPopupType(PopupType.GENERIC_TOAST)]
 	public class GenericToastConfig : GenericPopupConfig
 	{
 	}

@@ -14,7 +14,7 @@ namespace VelvoVik.Core.Service.Popup.Config
 		{
 			title = "Not Connected";
 			mainText = "Please check your connection and try again.";
-			Type = PopupType.Generic;
+			Type = PopupType.GENERIC;
 			Priority = PopupPriority.High;
 		}
 	}

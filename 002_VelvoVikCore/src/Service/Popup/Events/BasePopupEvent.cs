@@ -9,7 +9,7 @@ namespace VelvoVik.Core.Service.Popup.Events {
     /// after Reset.
     /// </summary>
     public class BasePopupEvent : IPopupConfigEvent, IItemIDEvent, IGameEvent {
-        public IPopup Popup { get; set; }
+        public Popups.IPopup Popup { get; set; }
         public string ItemID {
             get {
                 return Popup.GameObject.name;

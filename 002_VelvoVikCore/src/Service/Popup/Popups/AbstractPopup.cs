@@ -34,7 +34,7 @@ namespace VelvoVik.Core.Service.Popup.Popups {
 
         protected ConfigType Config { get; private set; }
 
-        protected Transform ChildContainerTransform {
+        protected UnityEngine.Transform ChildContainerTransform {
             get {
                 return childContainer.transform;
             }

@@ -8,7 +8,7 @@ namespace VelvoVik.Core.Service.Popup.Popups {
         /// Removes created widgets when hidden so a reuse does not stack duplicates.
         /// </summary>
         protected override void OnHideComplete() {
-            foreach(Transform child in widgetContainer.transform) {
+            foreach(UnityEngine.Transform child in widgetContainer.transform) {
                 Destroy(child.gameObject);
             }
 

@@ -13,7 +13,7 @@ namespace VelvoVik.Core.Service.Popup.Popups {
     public abstract class DynamicWidgetPopup<ConfigType> : AbstractPopup<ConfigType>, IWidgetContainer
         where ConfigType : PopupConfig {
         [SerializeField]
-        protected Transform widgetContainer;
+        protected UnityEngine.Transform widgetContainer;
 
         [Inject]
         private IAssetService assetService;

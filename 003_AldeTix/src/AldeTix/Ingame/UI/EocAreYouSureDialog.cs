@@ -2,9 +2,7 @@ using AldeTix.Core.Service;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
 using AldeTix.Scripts;
-using AldeTix.Scripts.EndOfContent.Legal;
 using AldeTix.Services;
-using AldeTix.Services.Social;
 using TMPro;
 using UnityEngine;
 

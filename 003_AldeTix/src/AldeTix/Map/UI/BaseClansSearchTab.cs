@@ -14,11 +14,8 @@ using VelvoVik.Core.Service.Analytics.Events;
 using Aldetix.Taxonomy;
 using AldeTix.Taxonomy;
 using AldeTix.Core.Service.State;
-using AldeTix.Map.Model;
 using AldeTix.Scripts;
-using AldeTix.Scripts.Models.User.Data;
 using AldeTix.Services;
-using AldeTix.Services.Models;
 
 using Debug = UnityEngine.Debug;
 
@@ -105,7 +102,7 @@ namespace AldeTix.Map.UI
         void OnJoinClan(Clan clan)
         {
             clan.join(
-                (Dictionary<string, object>)Data.Obj(),
+                (Dictionary<string, object>)gs.data.Data.Obj(),
                 (success) => SuccessfullyJoinedClan(clan),
                 (error) => Debug.LogError(error.Message));
         }
@@ -160,7 +157,7 @@ namespace AldeTix.Map.UI
 
         bool CanJoinClan(Clan clan)
         {
-            int clanLevel = Data.Opt<int>(clan.data, "level", 0);
+            int clanLevel = gs.data.Data.Opt<int>(clan.data, "level", 0);
 
             return GameData.CurrentLevel >= clanLevel;
         }

@@ -4,7 +4,6 @@ namespace AldeTix.Map.UI
     using Core.Service;
     using Core.Service.State;
     using Data;
-    using Entitas.Unity.VisualDebugging;
     using Ingame;
     using Ingame.UI;
     using VelvoVik.Core.Service;

@@ -2,7 +2,6 @@ using DG.Tweening;
 using Selrolor.Helpers;
 using AldeTix.Core.Service.State;
 using Aldetix.Taxonomy;
-using AldeTix.Helpers;
 using AldeTix.Scripts;
 using TMPro;
 using AldeTix.Services;

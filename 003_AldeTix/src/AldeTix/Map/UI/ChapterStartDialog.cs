@@ -1,9 +1,7 @@
 using System;
 using Selrolor.Helpers;
 using AldeTix.Core.Service.State;
-using AldeTix.Helpers;
 using AldeTix.Scripts;
-using Aldetix.UI.Scripts;
 using TMPro;
 using UnityEngine;
 

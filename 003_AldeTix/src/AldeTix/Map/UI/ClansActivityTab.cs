@@ -205,7 +205,7 @@ namespace AldeTix.Map.UI
             return new RowMultiPrefabPool<ClansChatRow>(displayArea, delegate (ClansChatRow row)
             {
                 row.Clear();
-            }, messageConfig.PrefabForType(mt, is_self: false), messageConfig.PrefabForType(mt, is_self: true));
+            }, messageConfig.PrefabForType(mt, self: false), messageConfig.PrefabForType(mt, self: true));
         }
 
         private void CheckAdminStatus() {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using VelvoVik.Core.Service.Analytics;
 using AldeTix;
 using AldeTix.Core.Service;

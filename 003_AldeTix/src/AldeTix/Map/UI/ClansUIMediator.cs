@@ -157,7 +157,7 @@ namespace AldeTix.Map.UI
         {
             foreach(var gift in gifts)
             {
-                inboxService.AddGiftMessage(gift);
+                inboxService.AddGiftMessage(gift, 1);
 
             }
             CheckInbox();

@@ -1,7 +1,6 @@
 using AldeTix.Core.Service.State;
 using AldeTix.Scripts;
 using AldeTix.Scripts.EndOfContent;
-using AldeTix.Scripts.EndOfContent.Leaderboard;
 using AldeTix.Scripts.UnityCore.Service.Translation;
 using AldeTix.Services;
 using TMPro;

@@ -270,7 +270,7 @@ namespace AldeTix.Map.UI
 
         private void ShowMessagePopup(string title, string message)
         {
-            UniversalPopup popup = UIManager.Instance.OpenPopup<UniversalPopup>();
+            UniversalPopup popup = UIManager.Instance.OpenPopup<UniversalPopup>() as UniversalPopup;
             ITranslationService translate = ServiceLocator.TranslationService;
 
             StateEntity messageEntity = Contexts.sharedInstance.state.CreateEntity();

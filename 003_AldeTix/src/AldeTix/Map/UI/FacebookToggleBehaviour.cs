@@ -1,11 +1,9 @@
-using Communication.Facebook;
 using Facebook.Unity;
 using VelvoVik.Core.Service;
 using Selrolor.Entitas.Facebook;
 using Selrolor.Helpers;
 using AldeTix.Core.Service;
 using AldeTix.Core.Service.State;
-using AldeTix.Scripts.Data;
 using AldeTix.Scripts.Facebook;
 using TMPro;
 using UnityEngine;

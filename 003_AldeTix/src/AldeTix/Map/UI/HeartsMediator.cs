@@ -1,4 +1,5 @@
 using Selrolor.Helpers;
+using AldeTix.Core.Service.State;
 using TMPro;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System;
 using AldeTix.Core.Service;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
-using AldeTix.Data.Healthy.AllIngredients;
 using UnityEngine;
 
 namespace AldeTix.Map.UI

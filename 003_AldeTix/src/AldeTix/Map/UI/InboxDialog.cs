@@ -227,7 +227,7 @@ namespace AldeTix.Map.UI
 
             var mainReward = rewards.First();
             // Monetary item check
-            if (mainReward.RewardType == RewardType.TaskCoins)
+            if (mainReward.RewardType == RewardType.Coins)
             {
                 ServiceLocator.EventService.Dispatch<GameBonusEvent>(e =>
                 {

@@ -2,8 +2,6 @@ using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
 using DG.Tweening;
-using AldeTix.Scripts.Utils;
-using GameData = AldeTix.Scripts.Level.GameData;
 
 namespace AldeTix.Map.UI
 {

@@ -2,7 +2,6 @@ using VelvoVik.Core.Service;
 using Selrolor.Helpers;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
-using AldeTix.Scripts.UI.Popups.Small;
 using UnityEngine;
 
 namespace AldeTix.Map.UI

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using Selrolor.Helpers;
 using AldeTix.Map.Progress;
-using AldeTix.Scripts.EndOfContent.Achievements;
 using AldeTix.Core.Service.State;
 using AldeTix.Services;
 using TMPro;

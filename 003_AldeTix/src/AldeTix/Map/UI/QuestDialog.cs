@@ -80,7 +80,7 @@ namespace AldeTix.Map.UI
             panel.localScale = scale;
             rectTransform.DOPunchScale(dialogOptions.punchSize, dialogOptions.duration, dialogOptions.vibrato, dialogOptions.elasticity).OnComplete(OnStartComplete);
 
-            GenericEventHandlerHelper.Fire(OnDialogStateChangedSoundToEmit, false, "OnDialogOpened");
+            GenericEventHandlerHelper.Fire(OnDialogStateChangedSoundToEmit, false, new[] { "OnDialogOpened" });
         }
 
         private void OnBackButton()

@@ -5,10 +5,6 @@ using AldeTix.Facebook;
 using AldeTix.Services;
 using Selrolor.UI.Samples;
 using AldeTix.Data;
-using AldeTix.Data.Healthy.AllIngredients;
-using AldeTix.Data.Locations;
-using AldeTix.Scripts.Fairies;
-using AldeTix.Scripts.Orders;
 using UnityEngine;
 
 namespace AldeTix.Map.UI

@@ -1,24 +1,12 @@
 using System.Collections.Generic;
 using DG.Tweening;
 using Helpshift;
-using Helpshift.Internal;
-using VelvoVik.Monetization;
-using VelvoVik.Monetization.Internal;
 using Selrolor.Entitas.Facebook;
 using Selrolor.Helpers;
-using Selrolor.OutgameFramework;
-using Selrolor.OutgameFramework.Scripts.Windows;
 using AldeTix.Core.Service;
 using AldeTix.Core.Service.Config;
 using AldeTix.Data;
-using AldeTix.Helpers.DeviceOperations;
-using AldeTix.Scripts.Achievements.Tasks;
-using AldeTix.Scripts.Outgame;
-using AldeTix.Scripts.Outgame.Map;
-using AldeTix.Scripts.Outgame.SettingsMenu;
-using AldeTix.Scripts.Tracking;
 using AldeTix.Services;
-using Signer.Scripts.Extensions;
 using AldeTix.Core.Service.State;
 using TMPro;
 using UnityEngine;
@@ -94,7 +82,7 @@ namespace AldeTix.Map.UI
 
         private void OnCloseButton()
         {
-            OnCallCloseDialog(animate: true);
+            OnCallCloseDialog(isManual: true);
         }
 
         private void SetPlayerData()

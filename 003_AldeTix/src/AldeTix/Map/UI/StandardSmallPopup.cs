@@ -1,10 +1,8 @@
 using Selrolor.Helpers;
-using GS.Tween;
 using AldeTix.Services;
 using System;
 using TMPro;
 using UnityEngine;
-using static BadgeElement;
 
 namespace AldeTix.Map.UI
 {

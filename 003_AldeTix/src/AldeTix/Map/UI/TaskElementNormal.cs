@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using Selrolor.AldeTix.QuestsTool;
-using Selrolor.AldeTix.ServiceData;
 using AldeTix.Core.Service.Config;
 using AldeTix.Core.Service.State;
 using AldeTix.Services;
-using AldeTix.Core.Service.State.Runtime;
 using TMPro;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Types;
 using TypeSafe;
 
 namespace AldeTix.Scripts.Discovery

@@ -2,10 +2,8 @@ using System.Runtime.InteropServices;
 using Facebook.Unity;
 using AldeTix.Scripts.MapObjects;
 using AldeTix.Services;
-using AldeTix.Services.Analytics;
 using AldeTix.UI;
 using UnityEngine;
-using UserState.SC.Services;
 
 namespace AldeTix.Scripts.MapObjects
 {
@@ -59,7 +57,7 @@ namespace AldeTix.Scripts.MapObjects
         }
 
         /// <summary>
-        /// Stored NotVisible or Visible wins; None means the player never changed it, so
+        /// Stored NotVisible or Visible wins; NotSpecified means the player never changed it, so
         /// visibleByDefault decides.
         /// </summary>
         private void LoadAndApplyVisibilityState()
@@ -75,7 +73,7 @@ namespace AldeTix.Scripts.MapObjects
                 IsVisible = true;
                 ShowLatestSelectedVersion();
             }
-            else if (state.Visibility == MapObjectStates.None)
+            else if (state.Visibility == MapObjectStates.NotSpecified)
             {
                 IsVisible = visibleByDefault;
                 gameObject.SetActive(IsVisible);
@@ -104,7 +102,7 @@ namespace AldeTix.Scripts.MapObjects
         public void ApplyVersion(int version = 0)
         {
             var contextState = Contexts.sharedInstance.state;
-            var gameBonusEvent = contextState.CreateEntity().AddGameBonusEvent(new GameBonusEventData()
+            contextState.CreateEntity().AddGameBonusEvent(new GameBonusEventData()
             {
                 itemId = $"{MapObjectId}_{version}",
                 itemBal = 1, 

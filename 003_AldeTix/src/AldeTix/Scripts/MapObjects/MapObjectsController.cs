@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using AldeTix.Services.Analytics;
 using UnityEngine;
 
 namespace AldeTix.Scripts.MapObjects
@@ -78,7 +77,7 @@ namespace AldeTix.Scripts.MapObjects
                     // Hiding is reported as a bonus event with balance -1, the opposite of
                     // ApplyVersion's +1.
                     var contextState = Contexts.sharedInstance.state;
-                    var gameBonusEvent = contextState.CreateEntity().AddGameBonusEvent(new GameBonusEventData()
+                    contextState.CreateEntity().AddGameBonusEvent(new GameBonusEventData()
                     {
                         itemId = mapObject.Id,
                         itemBal = -1, 
@@ -108,7 +107,7 @@ namespace AldeTix.Scripts.MapObjects
                         break;
                     case "Disappearing":
                         var contextState = Contexts.sharedInstance.state;
-                        var gameBonusEvent = contextState.CreateEntity().AddGameBonusEvent(new GameBonusEventData()
+                        contextState.CreateEntity().AddGameBonusEvent(new GameBonusEventData()
                         {
                             itemId = mapObject.Id,
                             itemBal = -1, 
@@ -168,7 +167,7 @@ namespace AldeTix.Scripts.MapObjects
             }
         }
         
-        public void LoadAndShow(string mapObjectId, System.Action<MapObject> onShown)
+        public void LoadAndShow(string mapObjectId, System.Action<MapObject> onShown = null)
         {
             GetMapObjectOrLoadAsync(mapObjectId, mapObject =>
             {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Entitas;
 using Facebook.Unity;
-using AldeTix.Client.Services.Core;
 using UnityEngine;
 
 namespace Selrolor.Entitas.Facebook

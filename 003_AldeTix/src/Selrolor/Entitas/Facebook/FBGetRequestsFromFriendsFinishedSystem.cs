@@ -3,7 +3,6 @@ using System.Linq;
 using Entitas;
 using Facebook.MiniJSON;
 using Facebook.Unity;
-using AldeTix.Client.Services.Core;
 using UnityEngine;
 
 namespace Selrolor.Entitas.Facebook

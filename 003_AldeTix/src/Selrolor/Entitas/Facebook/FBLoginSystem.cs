@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Entitas;
 using Facebook.Unity;
 using VelvoVik.Core.Service.Facebook.Analytics;
-using AldeTix.Client.Services.Core;
 using AldeTix.Core.Service.State;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using AldeTix.Client.Services.Core;
 
 namespace Selrolor.Entitas.Facebook
 {

@@ -1,7 +1,6 @@
 using System.IO;
 using Zenject;
 using VelvoVik.Core.Service.Logging;
-using VelvoVik.Core.Service.Hardware;
 
 namespace VelvoVik.Core.Service.Asset.Source.Directory {
     public sealed class AssetBundleStreamingDirectory : AssetBundleDirectory {

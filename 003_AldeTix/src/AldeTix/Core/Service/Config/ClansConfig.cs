@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using VelvoVik.Core.Model.Config.Roots;
-using VelvoVik.Core.Model.Config.Roots.StoreConfig;
+using static VelvoVik.Core.Model.Config.Roots.StoreConfig;
 
 namespace AldeTix.Core.Service.Config
 {

@@ -4,7 +4,6 @@ using AldeTix.Core.Service.State;
 using UnityEngine;
 using Zenject;
 using System.Collections.Generic;
-using AldeTix.Core.Service.State.Runtime;
 
 namespace AldeTix.Core.Service.Config
 {

@@ -1,6 +1,4 @@
 using VelvoVik.Core.Service;
-using VelvoVik.Core.Utilities.DataStructures;
-using VelvoVik.AldeTix.Scripts.VirtualWorld;
 using AldeTix.Map;
 
 namespace AldeTix.Core.Service.State {

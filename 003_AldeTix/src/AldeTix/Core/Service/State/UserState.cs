@@ -17,7 +17,7 @@ namespace AldeTix.Core.Service.State
   /// Data, describing user data. It will be uploaded or downloaded from server
   /// Most new read/write should be move here at least for all properties that are common to all velvovik games
   /// </summary>
-  public sealed class UserState : DefaultUser
+  public sealed class UserState : DefaultUser, IUser
   {
     private const string USERS_NAME = "users-name";
     private const string KITCHEN_DOORS_OPEN = "kitchen-doors";

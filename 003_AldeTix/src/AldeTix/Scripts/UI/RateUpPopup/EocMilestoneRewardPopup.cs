@@ -4,7 +4,6 @@ using AldeTix.Scripts.UI.Rewards;
 using AldeTix.Core.Service.State;
 using AldeTix.Scripts.EndOfContent;
 using AldeTix.Scripts.EndOfContent.Rewards;
-using AldeTix.Scripts.EndOfContent.Sounds;
 using AldeTix.Services;
 using TMPro;
 using UnityEngine;

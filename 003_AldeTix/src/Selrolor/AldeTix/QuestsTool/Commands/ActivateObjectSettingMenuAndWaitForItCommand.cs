@@ -2,7 +2,6 @@ using System;
 using AldeTix.Map;
 using AldeTix.Scripts.MapObjects;
 using UnityEngine;
-using GameData = AldeTix.Map.DataSystem.GameData;
 
 namespace Selrolor.AldeTix.QuestsTool.Commands {
 

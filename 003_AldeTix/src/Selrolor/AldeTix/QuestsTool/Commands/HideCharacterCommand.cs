@@ -2,7 +2,6 @@ namespace Selrolor.AldeTix.QuestsTool.Commands {
 
     using global::AldeTix.Map.Characters;
     using global::AldeTix.Map.UI;
-    using global::AldeTix.Scripts.Characters;
     using UnityEngine;
 
     public class HideCharacterCommand : Command

@@ -1,6 +1,5 @@
 namespace Selrolor.AldeTix.QuestsTool.Commands {
     using global::AldeTix.Scripts.MapObjects;
-    using global::AldeTix.Scripts.MapObjects.DataProvider;
     using UnityEngine;
 
     public class HideMapObjectCommandV2 : Command {

@@ -3,9 +3,7 @@ namespace Selrolor.AldeTix.QuestsTool.Commands {
     using global::AldeTix.Scripts.MapObjects;
     using global::AldeTix.Map.UI;
     using global::AldeTix.Map.UI.MapObjectSelectionMenu;
-    using global::AldeTix.Scripts.MapObjects.DataProvider;
     using UnityEngine;
-    using Selrolor.AldeTix.QuestsTool.Utils;
 
     public class PlaceNewMapObjectAndWaitForItCommand : Command
     {

@@ -2,7 +2,6 @@ namespace Selrolor.AldeTix.QuestsTool.Commands {
 
     using global::AldeTix.Scripts.MapObjects;
     using Selrolor.AldeTix.QuestsTool.Commands;
-    using global::AldeTix.Scripts.MapObjects.DataProvider;
     using UnityEngine;
 
     /// <summary>

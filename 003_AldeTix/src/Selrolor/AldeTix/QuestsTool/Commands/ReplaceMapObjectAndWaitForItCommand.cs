@@ -52,7 +52,7 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
                     // The state moves to SelectOption before the request is raised, so later
                     // frames do not open the menu again even when no listener exists.
                     state = UnlockMapObjectSequenceIds.SelectOption;
-                    Singleton<SequenceManager>.Instance.AnimateHUDVisibility(OutgameHudState.Hidden, smooth: false);
+                    Singleton<SequenceManager>.Instance.AnimateHUDVisibility(OutgameHudState.Hidden, instant: true);
                     // With no subscriber the command stays in SelectOption and never finishes.
                     if (ObjectSelectionMenuRequest.Event != null)
                     {

@@ -1,5 +1,4 @@
 using Selrolor.AldeTix.QuestsTool.Internal;
-using Selrolor.AldeTix.QuestsTool.Utils;
 using AldeTix.Map;
 using AldeTix.Map.Characters;
 using UnityEngine;
@@ -8,8 +7,8 @@ using Zenject;
 namespace Selrolor.AldeTix.QuestsTool.Commands
 {
     /// <summary>
-    /// Turns on cinematic camera mode with no focus object, ignoring characters; fast-forward does
-    /// nothing, so the camera state is left as it was.
+    /// Turns on cinematic camera mode; fast-forward does nothing, so the camera state is left as
+    /// it was.
     /// </summary>
     public class SetCinematicModeOnCommand : Command
     {
@@ -19,7 +18,7 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
 
         public override void Start()
         {
-            MapManager.Instance.SetCameraCinematic(StartCinematic: true, focusObject: null, ignoreCharacters: true);
+            MapManager.Instance.SetCameraCinematic(true);
         }
 
         public override void Update()

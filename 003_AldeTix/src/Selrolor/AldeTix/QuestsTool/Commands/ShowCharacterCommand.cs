@@ -19,7 +19,7 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
 
         public override void Start()
         {
-            BaseAgentMove agent = Selrolor.AldeTix.QuestsTool.Internal.ModelRegistry.Get<CharacterActionModel>().GetAgent(characterId);
+            BaseAgentMove agent = ModelRegistry.Get<CharacterActionModel>().GetAgent(characterId);
             if (agent != null)
                 agent.Show();
             else

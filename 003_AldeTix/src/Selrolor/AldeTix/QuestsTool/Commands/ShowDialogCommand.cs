@@ -1,10 +1,7 @@
-using Selrolor.Debugging;
 using Selrolor.AldeTix.QuestsTool.Internal;
 using AldeTix;
-using AldeTix.Context;
 using AldeTix.Map.UI;
 using AldeTix.Scripts;
-using AldeTix.Scripts.GameController.Context;
 using UnityEngine;
 using UnityEngine.Serialization;
 using Zenject;

@@ -4,7 +4,7 @@ using Zenject;
 namespace Selrolor.AldeTix.QuestsTool.Commands
 {
     /// <summary>
-    /// Marks the quest completed and saves to disk at once, despite the class name.
+    /// Marks the quest completed, to slide out of the quest list, despite the class name.
     /// </summary>
     public class StartQuestCommand : Command
     {
@@ -17,7 +17,7 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
 
         public override void Start()
         {
-            QuestsManager.Instance.MarkQuestCompleted(questId, shouldSaveToDisk: true);
+            QuestsManager.Instance.MarkQuestCompleted(questId, slideOut: true);
         }
 
         public override void Update()
@@ -28,9 +28,9 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
 
         public override void FastForward()
         {
-            // Fast-forward does the same write and save as Start, so skipping leaves the same
+            // Fast-forward does the same as Start, so skipping leaves the same
             // saved state.
-            QuestsManager.Instance.MarkQuestCompleted(questId, shouldSaveToDisk: true);
+            QuestsManager.Instance.MarkQuestCompleted(questId, slideOut: true);
         }
     }
 }

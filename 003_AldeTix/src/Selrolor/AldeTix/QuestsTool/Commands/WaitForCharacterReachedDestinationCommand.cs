@@ -20,7 +20,7 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
 
         public override void Start()
         {
-            character = Selrolor.AldeTix.QuestsTool.Internal.ModelRegistry.Get<CharacterActionModel>().GetAgent(characterId);
+            character = ModelRegistry.Get<CharacterActionModel>().GetAgent(characterId);
         }
 
         public override void Update()

@@ -1,5 +1,4 @@
 using Selrolor.AldeTix.QuestsTool.Commands;
-using Selrolor.AldeTix.QuestsTool.Interfaces;
 
 namespace Selrolor.AldeTix.QuestsTool.Factories {
     /// <summary>

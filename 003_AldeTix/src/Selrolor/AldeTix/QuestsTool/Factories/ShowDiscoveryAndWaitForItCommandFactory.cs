@@ -1,7 +1,6 @@
 namespace Selrolor.AldeTix.QuestsTool.Factories {
 
     using Selrolor.AldeTix.QuestsTool.Commands;
-    using Selrolor.AldeTix.QuestsTool.Interfaces;
 
     /// <summary>
     /// Passes Arg1, Arg2 and Arg3 unchanged and in order to ShowDiscoveryAndWaitForItCommand.

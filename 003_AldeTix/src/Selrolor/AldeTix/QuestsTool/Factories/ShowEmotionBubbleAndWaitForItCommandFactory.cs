@@ -1,7 +1,6 @@
 namespace Selrolor.AldeTix.QuestsTool.Factories {
 
     using System.Globalization;
-    using Selrolor.AldeTix.QuestsTool.Interfaces;
     using Selrolor.AldeTix.QuestsTool.Commands;
 
     public class ShowEmotionBubbleAndWaitForItCommandFactory : ICommandFactory

@@ -1,7 +1,6 @@
 namespace Selrolor.AldeTix.QuestsTool.Factories {
 
     using Selrolor.AldeTix.QuestsTool.Commands;
-    using Selrolor.AldeTix.QuestsTool.Interfaces;
 
     /// <summary>
     /// Builds a ShowEnterNameDialogAndWaitForItCommand; the command takes no arguments, so every

@@ -1,5 +1,4 @@
 namespace Selrolor.AldeTix.QuestsTool.Factories {
-    using Selrolor.AldeTix.QuestsTool.Interfaces;
     using Selrolor.AldeTix.QuestsTool.Commands;
 
     /// <summary>

@@ -1,7 +1,6 @@
 namespace Selrolor.AldeTix.QuestsTool.Factories {
 
     using Selrolor.AldeTix.QuestsTool.Commands;
-    using Selrolor.AldeTix.QuestsTool.Interfaces;
 
     /// <summary>
     /// Registered under "StartQuest"; the class name differs in spelling, so search by the command

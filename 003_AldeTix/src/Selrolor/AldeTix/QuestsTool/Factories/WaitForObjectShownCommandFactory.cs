@@ -1,6 +1,5 @@
 namespace Selrolor.AldeTix.QuestsTool.Factories {
 
-    using Selrolor.AldeTix.QuestsTool.Interfaces;
     using Selrolor.AldeTix.QuestsTool.Commands;
 
     public class WaitForObjectShownCommandFactory : ICommandFactory

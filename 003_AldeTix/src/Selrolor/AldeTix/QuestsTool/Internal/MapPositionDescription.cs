@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VelvoVik.Core.Scripts.Infrastructure.Fsm.State;
 using UnityEngine;
 
 namespace Selrolor.AldeTix.QuestsTool.Internal

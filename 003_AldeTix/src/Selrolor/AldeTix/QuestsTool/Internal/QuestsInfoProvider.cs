@@ -124,8 +124,8 @@ namespace Selrolor.AldeTix.QuestsTool.Internal
             int costOfFinishedQuests = 0;
             foreach(var q in questsOfChapter)
             {
-                // Only statuses ordered after STARTED count, so started quests add nothing.
-                if (userQuests[q.Id] != null && userQuests[q.Id].Status > QuestDataV2.QuestStatus.STARTED)
+                // Only statuses ordered after ReadyToFinish count, so started quests add nothing.
+                if (userQuests[q.Id] != null && userQuests[q.Id].Status > QuestStatusId.ReadyToFinish)
                 {
                     costOfFinishedQuests += q.Cost;
                 }

@@ -1,5 +1,4 @@
 using System;
-using VelvoVik.Core.Scripts.Infrastructure.Fsm.State;
 using UnityEngine;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using VelvoVik.Core.Scripts.Infrastructure.Fsm.State;
 using UnityEngine;
 
 namespace Selrolor.AldeTix.QuestsTool.Internal

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using UnityEngine.Assertions;
 using UnityEngine;
 using Spine.Unity;
 

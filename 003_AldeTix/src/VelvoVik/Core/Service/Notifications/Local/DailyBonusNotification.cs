@@ -2,7 +2,6 @@ using VelvoVik.Core.Service.Notifications.Local;
 using System;
 using AldeTix.Core;
 using AldeTix.Core.Service.Config;
-using AldeTix.Core.Service.Notifications.Mapper;
 using AldeTix.Core.Service.State;
 using UnityEngine;
 

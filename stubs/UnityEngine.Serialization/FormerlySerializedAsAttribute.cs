@@ -1,0 +1,19 @@
+// Stand-in for the Unity engine (UnityEngine.Serialization): FormerlySerializedAs names the old
+// serialized name of a field.
+using System;
+
+namespace UnityEngine.Serialization
+{
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true, Inherited = false)]
+    public class FormerlySerializedAsAttribute : Attribute
+    {
+        private readonly string m_oldName;
+
+        public FormerlySerializedAsAttribute(string oldName)
+        {
+            m_oldName = oldName;
+        }
+
+        public string oldName { get { return m_oldName; } }
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the Unity engine (UnityEngine.UI): Image keeps its sprite, fill amount and
+// settings; nothing is drawn.
+namespace UnityEngine.UI
+{
+    public class Image : MaskableGraphic
+    {
+        [SerializeField] private Sprite m_Sprite;
+        [SerializeField] private float m_FillAmount = 1f;
+        [SerializeField] private bool m_PreserveAspect;
+
+        public Sprite sprite
+        {
+            get { return m_Sprite; }
+            set { m_Sprite = value; }
+        }
+
+        public float fillAmount
+        {
+            get { return m_FillAmount; }
+            set { m_FillAmount = Mathf.Clamp01(value); }
+        }
+
+        public bool preserveAspect
+        {
+            get { return m_PreserveAspect; }
+            set { m_PreserveAspect = value; }
+        }
+
+        /// <summary>Sizes the rect to the sprite's own size in pixels.</summary>
+        public virtual void SetNativeSize()
+        {
+            if (m_Sprite == null)
+                return;
+            rectTransform.sizeDelta = new Vector2(m_Sprite.rect.width, m_Sprite.rect.height);
+        }
+    }
+}

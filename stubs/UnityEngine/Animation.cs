@@ -1,0 +1,322 @@
+// Stand-in for the Unity engine (UnityEngine): Animator (keeps its parameters, triggers and the
+// state it was told to play; a state's normalized time runs with the clock over a one-second
+// length), AnimatorStateInfo, RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
+    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
+    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
+    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+
+    public class AnimatorControllerParameter
+    {
+        public string name { get; set; }
+        public int nameHash { get { return Animator.StringToHash(name); } }
+        public AnimatorControllerParameterType type { get; set; }
+        public float defaultFloat { get; set; }
+        public int defaultInt { get; set; }
+        public bool defaultBool { get; set; }
+    }
+
+    public struct AnimatorStateInfo
+    {
+        internal int m_Hash;
+        internal float m_NormalizedTime;
+        internal float m_Length;
+
+        public int fullPathHash { get { return m_Hash; } }
+        public int shortNameHash { get { return m_Hash; } }
+        [Obsolete] public int nameHash { get { return m_Hash; } }
+        public float normalizedTime { get { return m_NormalizedTime; } }
+        public float length { get { return m_Length; } }
+        public float speed { get { return 1f; } }
+        public bool loop { get { return false; } }
+        public int tagHash { get { return 0; } }
+        public bool IsName(string name) { return Animator.StringToHash(name) == m_Hash || Animator.StringToHash(LastPart(name)) == m_Hash; }
+        public bool IsTag(string tag) { return false; }
+        private static string LastPart(string n) { var i = n.LastIndexOf('.'); return i < 0 ? n : n.Substring(i + 1); }
+    }
+
+    public struct AnimatorClipInfo
+    {
+        public AnimationClip clip { get; set; }
+        public float weight { get; set; }
+    }
+
+    /// <summary>An animator controller asset; the parameters it declares (if its JSON lists them).</summary>
+    public class RuntimeAnimatorController : Object
+    {
+        [SerializeField] private List<AnimatorControllerParameter> m_Parameters = new List<AnimatorControllerParameter>();
+        [SerializeField] private AnimationClip[] m_AnimationClips = new AnimationClip[0];
+        internal List<AnimatorControllerParameter> Parameters { get { return m_Parameters; } }
+        public AnimationClip[] animationClips { get { return m_AnimationClips; } }
+    }
+
+    public class AnimatorOverrideController : RuntimeAnimatorController
+    {
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public AnimatorOverrideController() { }
+        public AnimatorOverrideController(RuntimeAnimatorController controller) { runtimeAnimatorController = controller; }
+    }
+
+    public class Avatar : Object { }
+
+    public class Animator : Behaviour
+    {
+        [SerializeField] private RuntimeAnimatorController m_Controller;
+        [SerializeField] private float m_Speed = 1f;
+        private readonly Dictionary<int, AnimatorControllerParameter> m_Params = new Dictionary<int, AnimatorControllerParameter>();
+        private readonly Dictionary<int, object> m_Values = new Dictionary<int, object>();
+        private readonly Dictionary<int, int> m_LayerState = new Dictionary<int, int>();
+        private readonly Dictionary<int, float> m_LayerStateStart = new Dictionary<int, float>();
+        private readonly Dictionary<int, float> m_LayerWeights = new Dictionary<int, float>();
+
+        public RuntimeAnimatorController runtimeAnimatorController
+        {
+            get { return m_Controller; }
+            set { m_Controller = value; }
+        }
+        public float speed { get { return m_Speed; } set { m_Speed = value; } }
+        public AnimatorCullingMode cullingMode { get; set; }
+        public AnimatorUpdateMode updateMode { get; set; }
+        public bool applyRootMotion { get; set; }
+        public bool keepAnimatorControllerStateOnDisable { get; set; }
+        public Avatar avatar { get; set; }
+        public bool isInitialized { get { return m_Controller != null; } }
+        public bool hasBoundPlayables { get { return m_Controller != null; } }
+        public int layerCount { get { return 1; } }
+
+        public static int StringToHash(string name)
+        {
+            // stable string hash (FNV-1a)
+            unchecked
+            {
+                uint h = 2166136261;
+                foreach (var ch in name ?? "") { h ^= ch; h *= 16777619; }
+                return (int)h;
+            }
+        }
+
+        /// <summary>The controller's declared parameters and every parameter set so far.</summary>
+        public AnimatorControllerParameter[] parameters
+        {
+            get
+            {
+                var list = new List<AnimatorControllerParameter>();
+                if (m_Controller != null) list.AddRange(m_Controller.Parameters.Where(p => p != null));
+                foreach (var p in m_Params.Values) if (!list.Any(x => x.name == p.name)) list.Add(p);
+                return list.ToArray();
+            }
+        }
+        public int parameterCount { get { return parameters.Length; } }
+        public AnimatorControllerParameter GetParameter(int index) { return parameters[index]; }
+
+        private void Set(string name, AnimatorControllerParameterType type, object value)
+        {
+            var id = StringToHash(name);
+            if (!m_Params.ContainsKey(id)) m_Params[id] = new AnimatorControllerParameter { name = name, type = type };
+            m_Values[id] = value;
+        }
+        private void Set(int id, AnimatorControllerParameterType type, object value)
+        {
+            if (!m_Params.ContainsKey(id)) m_Params[id] = new AnimatorControllerParameter { name = "#" + id, type = type };
+            m_Values[id] = value;
+        }
+        private T Get<T>(int id)
+        {
+            object v;
+            if (m_Values.TryGetValue(id, out v) && v is T) return (T)v;
+            if (m_Controller != null)
+            {
+                var p = m_Controller.Parameters.FirstOrDefault(x => x != null && StringToHash(x.name) == id);
+                if (p != null)
+                {
+                    object d = p.type == AnimatorControllerParameterType.Float ? (object)p.defaultFloat
+                        : p.type == AnimatorControllerParameterType.Int ? (object)p.defaultInt : p.defaultBool;
+                    if (d is T) return (T)d;
+                }
+            }
+            return default(T);
+        }
+
+        public void SetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, true); }
+        public void SetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, true); }
+        public void ResetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, false); }
+        public void ResetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, false); }
+        /// <summary>Whether a trigger was set and not reset (no state machine consumes it).</summary>
+        public bool IsTriggerSet(string name) { return Get<bool>(StringToHash(name)); }
+        public void SetBool(string name, bool value) { Set(name, AnimatorControllerParameterType.Bool, value); }
+        public void SetBool(int id, bool value) { Set(id, AnimatorControllerParameterType.Bool, value); }
+        public bool GetBool(string name) { return Get<bool>(StringToHash(name)); }
+        public bool GetBool(int id) { return Get<bool>(id); }
+        public void SetInteger(string name, int value) { Set(name, AnimatorControllerParameterType.Int, value); }
+        public void SetInteger(int id, int value) { Set(id, AnimatorControllerParameterType.Int, value); }
+        public int GetInteger(string name) { return Get<int>(StringToHash(name)); }
+        public int GetInteger(int id) { return Get<int>(id); }
+        public void SetFloat(string name, float value) { Set(name, AnimatorControllerParameterType.Float, value); }
+        public void SetFloat(int id, float value) { Set(id, AnimatorControllerParameterType.Float, value); }
+        public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
+        public float GetFloat(string name) { return Get<float>(StringToHash(name)); }
+        public float GetFloat(int id) { return Get<float>(id); }
+
+        public void Play(string stateName) { Play(StringToHash(stateName), -1, 0f); }
+        public void Play(string stateName, int layer) { Play(StringToHash(stateName), layer, 0f); }
+        public void Play(string stateName, int layer, float normalizedTime) { Play(StringToHash(stateName), layer, normalizedTime); }
+        public void Play(int stateNameHash) { Play(stateNameHash, -1, 0f); }
+        public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, 0f); }
+        public void Play(int stateNameHash, int layer, float normalizedTime)
+        {
+            var l = Math.Max(0, layer);
+            m_LayerState[l] = stateNameHash;
+            m_LayerStateStart[l] = Time.time - (float.IsInfinity(normalizedTime) ? 0f : normalizedTime);
+        }
+        public void PlayInFixedTime(string stateName, int layer = -1, float fixedTime = 0f) { Play(stateName, layer, fixedTime); }
+        public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
+        public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer); }
+        public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
+        public void CrossFade(int stateHash, float transitionDuration) { Play(stateHash); }
+        public void CrossFadeInFixedTime(string stateName, float transitionDuration) { Play(stateName); }
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+        {
+            int hash; float start;
+            m_LayerState.TryGetValue(layerIndex, out hash);
+            if (!m_LayerStateStart.TryGetValue(layerIndex, out start)) start = 0f;
+            return new AnimatorStateInfo { m_Hash = hash, m_NormalizedTime = (Time.time - start) * m_Speed, m_Length = 1f };
+        }
+        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return default(AnimatorStateInfo); }
+        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) { return new AnimatorClipInfo[0]; }
+        public bool IsInTransition(int layerIndex) { return false; }
+        public bool HasState(int layerIndex, int stateID) { return true; }
+        public float GetLayerWeight(int layerIndex) { float w; return m_LayerWeights.TryGetValue(layerIndex, out w) ? w : (layerIndex == 0 ? 1f : 0f); }
+        public void SetLayerWeight(int layerIndex, float weight) { m_LayerWeights[layerIndex] = weight; }
+        public int GetLayerIndex(string layerName) { return 0; }
+        public string GetLayerName(int layerIndex) { return "Base Layer"; }
+
+        public void Rebind() { m_Values.Clear(); m_LayerState.Clear(); m_LayerStateStart.Clear(); }
+        public void Update(float deltaTime) { }
+        public void StopPlayback() { }
+        public T GetBehaviour<T>() where T : StateMachineBehaviour { return null; }
+        public T[] GetBehaviours<T>() where T : StateMachineBehaviour { return new T[0]; }
+    }
+
+    public class Motion : Object { }
+
+    public sealed class AnimationEvent
+    {
+        public string functionName { get; set; }
+        public float time { get; set; }
+        public string stringParameter { get; set; }
+        public int intParameter { get; set; }
+        public float floatParameter { get; set; }
+    }
+
+    /// <summary>An animation clip; its length (seconds) is 1 unless its JSON gives m_Length.</summary>
+    public sealed class AnimationClip : Motion
+    {
+        [SerializeField] private float m_Length = 1f;
+        [SerializeField] private float m_FrameRate = 60f;
+        public float length { get { return m_Length; } }
+        public float frameRate { get { return m_FrameRate; } set { m_FrameRate = value; } }
+        public WrapMode wrapMode { get; set; }
+        public bool legacy { get; set; }
+        public bool isLooping { get { return wrapMode == WrapMode.Loop; } }
+        public AnimationEvent[] events { get; set; }
+        public void AddEvent(AnimationEvent evt) { }
+        public void SampleAnimation(GameObject go, float time) { }
+    }
+
+    public sealed class AnimationState
+    {
+        internal AnimationClip m_Clip;
+        internal float m_Start;
+        public string name { get; set; }
+        public AnimationClip clip { get { return m_Clip; } }
+        public float length { get { return m_Clip != null ? m_Clip.length : 0f; } }
+        public float speed { get; set; }
+        public float time { get; set; }
+        public float normalizedTime { get; set; }
+        public float weight { get; set; }
+        public bool enabled { get; set; }
+        public WrapMode wrapMode { get; set; }
+    }
+
+    /// <summary>Legacy animation: clips by name; a played clip counts as playing for its length.</summary>
+    public sealed class Animation : Behaviour, IEnumerable
+    {
+        [SerializeField] private AnimationClip m_Clip;
+        [SerializeField] private AnimationClip[] m_Animations = new AnimationClip[0];
+        [SerializeField] private bool m_PlayAutomatically = true;
+        private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+        private AnimationState playing;
+        private float playingUntil;
+
+        public AnimationClip clip { get { return m_Clip; } set { m_Clip = value; } }
+        public bool playAutomatically { get { return m_PlayAutomatically; } set { m_PlayAutomatically = value; } }
+        public WrapMode wrapMode { get; set; }
+        public bool animatePhysics { get; set; }
+        public AnimatorCullingMode cullingType { get; set; }
+
+        private AnimationState State(string n)
+        {
+            AnimationState s;
+            if (states.TryGetValue(n, out s)) return s;
+            var c = m_Animations.FirstOrDefault(a => a != null && a.name == n) ?? (m_Clip != null && m_Clip.name == n ? m_Clip : null);
+            if (c == null) return null;
+            s = new AnimationState { name = n, m_Clip = c, speed = 1f, weight = 1f };
+            states[n] = s;
+            return s;
+        }
+
+        public AnimationState this[string name] { get { return State(name); } }
+        public int GetClipCount() { return m_Animations.Length; }
+        public AnimationClip GetClip(string name) { var s = State(name); return s == null ? null : s.clip; }
+        public void AddClip(AnimationClip c, string newName)
+        {
+            if (c == null) return;
+            var list = m_Animations.ToList();
+            list.Add(c);
+            m_Animations = list.ToArray();
+            states[newName] = new AnimationState { name = newName, m_Clip = c, speed = 1f, weight = 1f };
+        }
+        public void RemoveClip(string clipName) { states.Remove(clipName); }
+
+        public bool isPlaying { get { return playing != null && Time.time < playingUntil; } }
+        public bool IsPlaying(string name) { return isPlaying && playing.name == name; }
+
+        public bool Play() { return m_Clip != null && Play(m_Clip.name); }
+        public bool Play(PlayMode mode) { return Play(); }
+        public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
+        public bool Play(string animation, PlayMode mode)
+        {
+            var s = State(animation);
+            if (s == null) return false;
+            playing = s;
+            s.m_Start = Time.time;
+            playingUntil = Time.time + s.length / Math.Max(0.0001f, s.speed == 0f ? 1f : Math.Abs(s.speed));
+            return true;
+        }
+        public void CrossFade(string animation) { Play(animation); }
+        public void CrossFade(string animation, float fadeLength) { Play(animation); }
+        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation); }
+        public AnimationState PlayQueued(string animation) { Play(animation); return State(animation); }
+        public void Blend(string animation) { }
+        public void Blend(string animation, float targetWeight) { }
+        public void Stop() { playing = null; }
+        public void Stop(string name) { if (playing != null && playing.name == name) playing = null; }
+        public void Rewind() { }
+        public void Rewind(string name) { }
+        public void Sample() { }
+
+        public IEnumerator GetEnumerator()
+        {
+            foreach (var c in m_Animations) if (c != null) State(c.name);
+            return states.Values.ToList().GetEnumerator();
+        }
+    }
+}

@@ -1,0 +1,361 @@
+// Stand-in for the Unity engine (UnityEngine): Application (folders and settings the host sets,
+// Quit stops the frame loop, log events), Debug (to the console and Application.logMessageReceived),
+// Screen, SystemInfo, QualitySettings and PlayerPrefs (kept in a JSON file).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
+
+namespace UnityEngine
+{
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11,
+        LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17
+    }
+
+    public enum SystemLanguage
+    {
+        Afrikaans = 0, Arabic = 1, Basque = 2, Belarusian = 3, Bulgarian = 4, Catalan = 5, Chinese = 6, Czech = 7,
+        Danish = 8, Dutch = 9, English = 10, Estonian = 11, Faroese = 12, Finnish = 13, French = 14, German = 15,
+        Greek = 16, Hebrew = 17, Icelandic = 19, Indonesian = 20, Italian = 21, Japanese = 22, Korean = 23,
+        Latvian = 24, Lithuanian = 25, Norwegian = 26, Polish = 27, Portuguese = 28, Romanian = 29, Russian = 30,
+        SerboCroatian = 31, Slovak = 32, Slovenian = 33, Spanish = 34, Swedish = 35, Thai = 36, Turkish = 37,
+        Ukrainian = 38, Vietnamese = 39, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42, Hungarian = 18
+    }
+
+    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+
+    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
+
+    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+
+    /// <summary>Application settings; the host sets the folders and device answers through the setters.</summary>
+    public static class Application
+    {
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
+        private static string s_PersistentDataPath;
+
+        public static event LogCallback logMessageReceived;
+        public static event LogCallback logMessageReceivedThreaded;
+        public static event Action quitting;
+        public static event Action<bool> focusChanged;
+
+        /// <summary>Folder for saved data (PlayerPrefs.json lives here). Host-settable.</summary>
+        public static string persistentDataPath
+        {
+            get
+            {
+                if (s_PersistentDataPath == null)
+                    s_PersistentDataPath = Path.Combine(Path.GetTempPath(), "AldeTix", "persistent");
+                Directory.CreateDirectory(s_PersistentDataPath);
+                return s_PersistentDataPath;
+            }
+            set { s_PersistentDataPath = value; }
+        }
+        public static string streamingAssetsPath { get; set; }
+        public static string dataPath { get; set; }
+        public static string temporaryCachePath { get; set; }
+
+        public static string version { get; set; }
+        public static string identifier { get; set; }
+        public static string productName { get; set; }
+        public static string companyName { get; set; }
+        public static string unityVersion { get { return "2018.4.0f1"; } }
+        public static RuntimePlatform platform { get; set; }
+        public static SystemLanguage systemLanguage { get; set; }
+        public static NetworkReachability internetReachability { get; set; }
+        public static int targetFrameRate { get; set; }
+        public static bool runInBackground { get; set; }
+        public static ThreadPriority backgroundLoadingPriority { get; set; }
+        public static bool isEditor { get; set; }
+        public static bool isPlaying { get { return true; } }
+        public static bool isFocused { get; set; }
+        public static bool isMobilePlatform
+        {
+            get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; }
+        }
+
+        /// <summary>The URLs the game asked to open (logged, nothing opens).</summary>
+        public static readonly List<string> OpenedUrls = new List<string>();
+
+        static Application()
+        {
+            var cwd = Directory.GetCurrentDirectory();
+            streamingAssetsPath = Path.Combine(cwd, "StreamingAssets");
+            dataPath = cwd;
+            temporaryCachePath = Path.Combine(Path.GetTempPath(), "AldeTix", "cache");
+            version = "1.0.0";
+            identifier = "com.aldetix.game";
+            productName = "AldeTix";
+            companyName = "AldeTix";
+            platform = RuntimePlatform.Android;
+            systemLanguage = SystemLanguage.English;
+            internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            targetFrameRate = -1;
+            isFocused = true;
+        }
+
+        /// <summary>Stops the frame loop (EngineLoop.IsQuitting), saving PlayerPrefs as Unity does.</summary>
+        public static void Quit()
+        {
+            if (EngineLoop.IsQuitting) return;
+            var q = quitting;
+            if (q != null) q();
+            PlayerPrefs.Save();
+            EngineLoop.Quit();
+        }
+        public static void Quit(int exitCode) { Quit(); }
+
+        public static void OpenURL(string url)
+        {
+            OpenedUrls.Add(url);
+            Debug.Log("Application.OpenURL: " + url);
+        }
+
+        internal static void RaiseLog(string condition, string stackTrace, LogType type)
+        {
+            var h = logMessageReceived;
+            if (h != null) h(condition, stackTrace, type);
+            var t = logMessageReceivedThreaded;
+            if (t != null) t(condition, stackTrace, type);
+        }
+
+        internal static void RaiseFocus(bool focus)
+        {
+            isFocused = focus;
+            var f = focusChanged;
+            if (f != null) f(focus);
+        }
+    }
+
+    /// <summary>The logger behind Debug (Debug.unityLogger).</summary>
+    public sealed class UnityLogger
+    {
+        public bool logEnabled { get; set; }
+        public LogType filterLogType { get; set; }
+        internal UnityLogger() { logEnabled = true; filterLogType = LogType.Log; }
+        public void Log(object message) { Debug.Log(message); }
+        public void Log(string tag, object message) { Debug.Log(tag + ": " + message); }
+        public void LogWarning(string tag, object message) { Debug.LogWarning(tag + ": " + message); }
+        public void LogError(string tag, object message) { Debug.LogError(tag + ": " + message); }
+        public void LogException(Exception e) { Debug.LogException(e); }
+    }
+
+    /// <summary>Writes to the console (Debug.Writer, host-settable; null silences) and raises Application.logMessageReceived.</summary>
+    public static class Debug
+    {
+        private static readonly UnityLogger s_Logger = new UnityLogger();
+
+        /// <summary>Where log lines go; warnings and errors are prefixed with their type.</summary>
+        public static TextWriter Writer = Console.Out;
+
+        public static UnityLogger unityLogger { get { return s_Logger; } }
+        public static UnityLogger logger { get { return s_Logger; } }
+        public static bool isDebugBuild { get; set; }
+        public static bool developerConsoleVisible { get; set; }
+
+        private static void Write(LogType type, string message, string stack)
+        {
+            if (!s_Logger.logEnabled) return;
+            var w = Writer;
+            if (w != null)
+            {
+                string prefix;
+                switch (type)
+                {
+                    case LogType.Warning: prefix = "[Warning] "; break;
+                    case LogType.Error: prefix = "[Error] "; break;
+                    case LogType.Assert: prefix = "[Assert] "; break;
+                    case LogType.Exception: prefix = "[Exception] "; break;
+                    default: prefix = ""; break;
+                }
+                lock (w) w.WriteLine(prefix + message);
+            }
+            Application.RaiseLog(message, stack ?? "", type);
+        }
+
+        private static string Str(object message) { return message == null ? "Null" : message.ToString(); }
+
+        public static void Log(object message) { Write(LogType.Log, Str(message), null); }
+        public static void Log(object message, Object context) { Log(message); }
+        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
+        public static void LogFormat(Object context, string format, params object[] args) { Log(string.Format(format, args)); }
+        public static void LogWarning(object message) { Write(LogType.Warning, Str(message), null); }
+        public static void LogWarning(object message, Object context) { LogWarning(message); }
+        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
+        public static void LogWarningFormat(Object context, string format, params object[] args) { LogWarning(string.Format(format, args)); }
+        public static void LogError(object message) { Write(LogType.Error, Str(message), null); }
+        public static void LogError(object message, Object context) { LogError(message); }
+        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
+        public static void LogErrorFormat(Object context, string format, params object[] args) { LogError(string.Format(format, args)); }
+        public static void LogException(Exception exception) { LogException(exception, null); }
+        public static void LogException(Exception exception, Object context)
+        {
+            Write(LogType.Exception, exception.ToString(), exception.StackTrace);
+        }
+        public static void LogAssertion(object message) { Write(LogType.Assert, Str(message), null); }
+
+        public static void Assert(bool condition) { if (!condition) LogAssertion("Assertion failed"); }
+        public static void Assert(bool condition, object message) { if (!condition) LogAssertion(message); }
+        public static void Assert(bool condition, string message) { if (!condition) LogAssertion(message); }
+        public static void Assert(bool condition, object message, Object context) { if (!condition) LogAssertion(message); }
+        public static void AssertFormat(bool condition, string format, params object[] args)
+        {
+            if (!condition) LogAssertion(string.Format(format, args));
+        }
+
+        public static void Break() { }
+        public static void DrawLine(Vector3 start, Vector3 end) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
+        public static void DrawRay(Vector3 start, Vector3 dir) { }
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
+    }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+        public const int SystemSetting = -2;
+    }
+
+    public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
+
+    public struct Resolution
+    {
+        public int width { get; set; }
+        public int height { get; set; }
+        public int refreshRate { get; set; }
+    }
+
+    /// <summary>The screen; a phone in portrait by default, host-settable.</summary>
+    public static class Screen
+    {
+        public static int width { get; set; }
+        public static int height { get; set; }
+        public static float dpi { get; set; }
+        public static bool fullScreen { get; set; }
+        public static int sleepTimeout { get; set; }
+        public static ScreenOrientation orientation { get; set; }
+        public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
+        public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
+        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+
+        static Screen() { width = 1080; height = 1920; dpi = 420f; fullScreen = true; orientation = ScreenOrientation.Portrait; }
+    }
+
+    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
+
+    /// <summary>Device answers, host-settable.</summary>
+    public static class SystemInfo
+    {
+        public static string deviceModel { get; set; }
+        public static string deviceName { get; set; }
+        public static string deviceUniqueIdentifier { get; set; }
+        public static DeviceType deviceType { get; set; }
+        public static string operatingSystem { get; set; }
+        public static int systemMemorySize { get; set; }
+        public static int graphicsMemorySize { get; set; }
+        public static int processorFrequency { get; set; }
+        public static int processorCount { get; set; }
+        public static string processorType { get; set; }
+        public static bool supportsImageEffects { get; set; }
+        public static string graphicsDeviceName { get; set; }
+
+        static SystemInfo()
+        {
+            deviceModel = "Stand-in Device";
+            deviceName = "stand-in";
+            deviceUniqueIdentifier = "00000000-0000-0000-0000-000000000001";
+            deviceType = DeviceType.Handheld;
+            operatingSystem = "Android OS 9 / API-28";
+            systemMemorySize = 4096;
+            graphicsMemorySize = 1024;
+            processorFrequency = 2000;
+            processorCount = 8;
+            processorType = "ARM64";
+            supportsImageEffects = true;
+            graphicsDeviceName = "Stand-in GPU";
+        }
+    }
+
+    public static class QualitySettings
+    {
+        public static int vSyncCount { get; set; }
+        public static int antiAliasing { get; set; }
+        private static int s_Level = 2;
+        public static string[] names { get { return new[] { "Low", "Medium", "High" }; } }
+        public static int GetQualityLevel() { return s_Level; }
+        public static void SetQualityLevel(int index) { s_Level = index; }
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = index; }
+    }
+
+    public class PlayerPrefsException : Exception
+    {
+        public PlayerPrefsException(string error) : base(error) { }
+    }
+
+    /// <summary>Key/value settings kept in &lt;Application.persistentDataPath&gt;/PlayerPrefs.json (written by Save and at Quit).</summary>
+    public static class PlayerPrefs
+    {
+        private static Dictionary<string, object> values;
+        private static string loadedFrom;
+
+        private static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.json"); } }
+
+        private static Dictionary<string, object> Values
+        {
+            get
+            {
+                var file = FilePath;
+                if (values == null || loadedFrom != file)
+                {
+                    loadedFrom = file;
+                    values = new Dictionary<string, object>();
+                    if (File.Exists(file))
+                    {
+                        var read = JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(file));
+                        if (read != null)
+                            foreach (var kv in read)
+                                values[kv.Key] = kv.Value is long ? (object)(int)(long)kv.Value
+                                    : kv.Value is double ? (object)(float)(double)kv.Value : kv.Value;
+                    }
+                }
+                return values;
+            }
+        }
+
+        public static void SetInt(string key, int value) { Values[key] = value; }
+        public static void SetFloat(string key, float value) { Values[key] = value; }
+        public static void SetString(string key, string value) { Values[key] = value ?? ""; }
+        public static int GetInt(string key) { return GetInt(key, 0); }
+        public static int GetInt(string key, int defaultValue)
+        {
+            object v; return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
+        }
+        public static float GetFloat(string key) { return GetFloat(key, 0f); }
+        public static float GetFloat(string key, float defaultValue)
+        {
+            object v; return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
+        }
+        public static string GetString(string key) { return GetString(key, ""); }
+        public static string GetString(string key, string defaultValue)
+        {
+            object v; return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
+        }
+        public static bool HasKey(string key) { return Values.ContainsKey(key); }
+        public static void DeleteKey(string key) { Values.Remove(key); }
+        public static void DeleteAll() { Values.Clear(); }
+
+        public static void Save()
+        {
+            var file = FilePath;
+            File.WriteAllText(file, JsonConvert.SerializeObject(Values, Formatting.Indented));
+        }
+
+        /// <summary>Host/test API: forgets the values held in memory (the next read loads the file again).</summary>
+        public static void ReloadFromDisk() { values = null; }
+    }
+}

@@ -1,0 +1,275 @@
+// Stand-in for the Unity engine (UnityEngine): AudioSource (a played clip counts as playing for its
+// length, or until stopped when looping), AudioClip (silent; one second unless its JSON says
+// m_Length), AudioListener, and ParticleSystem with the modules the game sets. Nothing is heard
+// or drawn.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed class AudioClip : Object
+    {
+        [SerializeField] private float m_Length = 1f;
+        [SerializeField] private int m_Frequency = 44100;
+        [SerializeField] private int m_Channels = 2;
+        public float length { get { return m_Length; } }
+        public int frequency { get { return m_Frequency; } }
+        public int channels { get { return m_Channels; } }
+        public int samples { get { return (int)(m_Length * m_Frequency); } }
+        public bool LoadAudioData() { return true; }
+        public bool UnloadAudioData() { return true; }
+        public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name, m_Length = frequency > 0 ? (float)lengthSamples / frequency : 0f, m_Frequency = frequency, m_Channels = channels };
+        }
+    }
+
+    public enum AudioSpeakerMode { Mono = 1, Stereo = 2, Quad = 3, Surround = 4, Mode5point1 = 5, Mode7point1 = 6, Prologic = 7 }
+
+    public static class AudioSettings
+    {
+        public static int outputSampleRate { get; set; }
+        public static AudioSpeakerMode speakerMode { get; set; }
+        public static double dspTime { get { return Time.unscaledTime; } }
+        static AudioSettings() { outputSampleRate = 48000; speakerMode = AudioSpeakerMode.Stereo; }
+    }
+
+    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
+
+    public sealed class AudioSource : Behaviour
+    {
+        [SerializeField] private AudioClip m_Clip;
+        [SerializeField] private float m_Volume = 1f;
+        [SerializeField] private float m_Pitch = 1f;
+        [SerializeField] private bool m_Loop;
+        [SerializeField] private bool m_Mute;
+        [SerializeField] private bool m_PlayOnAwake = true;
+        private float m_StartedAt = -1f;
+        private bool m_Paused;
+
+        public AudioClip clip { get { return m_Clip; } set { m_Clip = value; } }
+        public float volume { get { return m_Volume; } set { m_Volume = Mathf.Clamp01(value); } }
+        public float pitch { get { return m_Pitch; } set { m_Pitch = value; } }
+        public bool loop { get { return m_Loop; } set { m_Loop = value; } }
+        public bool mute { get { return m_Mute; } set { m_Mute = value; } }
+        public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
+        public float spatialBlend { get; set; }
+        public int priority { get; set; }
+        public bool ignoreListenerPause { get; set; }
+        public bool ignoreListenerVolume { get; set; }
+        public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
+
+        /// <summary>The clips given to PlayOneShot, in order (nothing is heard).</summary>
+        public readonly List<AudioClip> OneShots = new List<AudioClip>();
+
+        public bool isPlaying
+        {
+            get
+            {
+                if (m_StartedAt < 0f || m_Paused || m_Clip == null || !isActiveAndEnabled) return false;
+                if (m_Loop) return true;
+                return Time.unscaledTime - m_StartedAt < m_Clip.length / Math.Max(0.01f, Math.Abs(m_Pitch));
+            }
+        }
+        public float time
+        {
+            get { return m_StartedAt < 0f || m_Clip == null ? 0f : Math.Min(Time.unscaledTime - m_StartedAt, m_Clip.length); }
+            set { m_StartedAt = Time.unscaledTime - value; }
+        }
+
+        public void Play() { m_StartedAt = Time.unscaledTime; m_Paused = false; }
+        public void Play(ulong delay) { Play(); }
+        public void PlayDelayed(float delay) { m_StartedAt = Time.unscaledTime + delay; m_Paused = false; }
+        public void PlayScheduled(double time) { Play(); }
+        public void PlayOneShot(AudioClip c) { OneShots.Add(c); }
+        public void PlayOneShot(AudioClip c, float volumeScale) { OneShots.Add(c); }
+        public void Stop() { m_StartedAt = -1f; m_Paused = false; }
+        public void Pause() { m_Paused = true; }
+        public void UnPause() { m_Paused = false; }
+
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
+
+        private void Awake() { if (m_PlayOnAwake && m_Clip != null) Play(); }
+    }
+
+    public sealed class AudioListener : Behaviour
+    {
+        public static float volume { get; set; }
+        public static bool pause { get; set; }
+        static AudioListener() { volume = 1f; }
+    }
+
+    public enum ParticleSystemStopBehavior { StopEmittingAndClear = 0, StopEmitting = 1 }
+    public enum ParticleSystemSimulationSpace { Local = 0, World = 1, Custom = 2 }
+    public enum ParticleSystemGradientMode { Color = 0, Gradient = 1, TwoColors = 2, TwoGradients = 3, RandomColor = 4 }
+    public enum ParticleSystemCurveMode { Constant = 0, Curve = 1, TwoCurves = 2, TwoConstants = 3 }
+    public enum ParticleSystemScalingMode { Hierarchy = 0, Local = 1, Shape = 2 }
+
+    [Serializable]
+    public struct MinMaxGradient
+    {
+        [SerializeField] private ParticleSystemGradientMode m_Mode;
+        [SerializeField] private Color m_ColorMin;
+        [SerializeField] private Color m_ColorMax;
+        [SerializeField] private Gradient m_GradientMin;
+        [SerializeField] private Gradient m_GradientMax;
+
+        public MinMaxGradient(Color color) : this() { m_Mode = ParticleSystemGradientMode.Color; m_ColorMax = color; m_ColorMin = color; }
+        public MinMaxGradient(Gradient gradient) : this() { m_Mode = ParticleSystemGradientMode.Gradient; m_GradientMax = gradient; }
+        public MinMaxGradient(Color min, Color max) : this() { m_Mode = ParticleSystemGradientMode.TwoColors; m_ColorMin = min; m_ColorMax = max; }
+        public MinMaxGradient(Gradient min, Gradient max) : this() { m_Mode = ParticleSystemGradientMode.TwoGradients; m_GradientMin = min; m_GradientMax = max; }
+
+        public ParticleSystemGradientMode mode { get { return m_Mode; } set { m_Mode = value; } }
+        public Color color { get { return m_ColorMax; } set { m_ColorMax = value; } }
+        public Color colorMin { get { return m_ColorMin; } set { m_ColorMin = value; } }
+        public Color colorMax { get { return m_ColorMax; } set { m_ColorMax = value; } }
+        public Gradient gradient { get { return m_GradientMax; } set { m_GradientMax = value; } }
+        public Gradient gradientMin { get { return m_GradientMin; } set { m_GradientMin = value; } }
+        public Gradient gradientMax { get { return m_GradientMax; } set { m_GradientMax = value; } }
+        public Color Evaluate(float time) { return m_GradientMax != null && m_Mode != ParticleSystemGradientMode.Color ? m_GradientMax.Evaluate(time) : m_ColorMax; }
+
+        public static implicit operator MinMaxGradient(Color color) { return new MinMaxGradient(color); }
+        public static implicit operator MinMaxGradient(Gradient gradient) { return new MinMaxGradient(gradient); }
+    }
+
+    [Serializable]
+    public struct MinMaxCurve
+    {
+        [SerializeField] private ParticleSystemCurveMode m_Mode;
+        [SerializeField] private float m_ConstantMin;
+        [SerializeField] private float m_ConstantMax;
+        [SerializeField] private AnimationCurve m_Curve;
+        [SerializeField] private float m_Multiplier;
+
+        public MinMaxCurve(float constant) : this() { m_Mode = ParticleSystemCurveMode.Constant; m_ConstantMin = m_ConstantMax = constant; m_Multiplier = 1f; }
+        public MinMaxCurve(float min, float max) : this() { m_Mode = ParticleSystemCurveMode.TwoConstants; m_ConstantMin = min; m_ConstantMax = max; m_Multiplier = 1f; }
+        public MinMaxCurve(float multiplier, AnimationCurve curve) : this() { m_Mode = ParticleSystemCurveMode.Curve; m_Curve = curve; m_Multiplier = multiplier; }
+
+        public ParticleSystemCurveMode mode { get { return m_Mode; } set { m_Mode = value; } }
+        public float constant { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
+        public float constantMin { get { return m_ConstantMin; } set { m_ConstantMin = value; } }
+        public float constantMax { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
+        public AnimationCurve curve { get { return m_Curve; } set { m_Curve = value; } }
+        public float curveMultiplier { get { return m_Multiplier; } set { m_Multiplier = value; } }
+        public float Evaluate(float time) { return m_Mode == ParticleSystemCurveMode.Curve && m_Curve != null ? m_Curve.Evaluate(time) * m_Multiplier : m_ConstantMax; }
+
+        public static implicit operator MinMaxCurve(float constant) { return new MinMaxCurve(constant); }
+    }
+
+    /// <summary>A particle system: keeps its settings and play state; it plays for its duration
+    /// (or until stopped when looping); particleCount is 0 unless emitted through Emit while playing.</summary>
+    public sealed class ParticleSystem : Component
+    {
+        [SerializeField] internal float m_Duration = 1f;
+        [SerializeField] internal bool m_Loop = true;
+        [SerializeField] internal bool m_PlayOnAwake = true;
+        [SerializeField] internal MinMaxGradient m_StartColor = new MinMaxGradient(Color.white);
+        [SerializeField] internal MinMaxCurve m_StartLifetime = new MinMaxCurve(5f);
+        [SerializeField] internal MinMaxCurve m_StartSize = new MinMaxCurve(1f);
+        [SerializeField] internal MinMaxCurve m_StartSpeed = new MinMaxCurve(5f);
+        [SerializeField] internal MinMaxCurve m_StartDelay = new MinMaxCurve(0f);
+        [SerializeField] internal float m_SimulationSpeed = 1f;
+        [SerializeField] internal int m_MaxParticles = 1000;
+        [SerializeField] internal bool m_EmissionEnabled = true;
+        [SerializeField] internal MinMaxCurve m_RateOverTime = new MinMaxCurve(10f);
+        [SerializeField] internal bool m_ColorOverLifetimeEnabled;
+        [SerializeField] internal MinMaxGradient m_ColorOverLifetime = new MinMaxGradient(Color.white);
+        [SerializeField] internal ParticleSystemSimulationSpace m_SimulationSpace;
+        [SerializeField] internal bool m_UseUnscaledTime;
+        private float m_StartedAt = -1f;
+        private bool m_Paused;
+        private int m_Emitted;
+
+        public bool isPlaying
+        {
+            get
+            {
+                if (m_StartedAt < 0f || m_Paused || !gameObject.activeInHierarchy) return false;
+                return m_Loop || Time.time - m_StartedAt < m_Duration + m_StartLifetime.constantMax;
+            }
+        }
+        public bool isEmitting { get { return isPlaying && (m_Loop || Time.time - m_StartedAt < m_Duration); } }
+        public bool isStopped { get { return !isPlaying && !m_Paused; } }
+        public bool isPaused { get { return m_Paused; } }
+        public int particleCount { get { return isPlaying ? m_Emitted : 0; } }
+        public float time { get { return m_StartedAt < 0f ? 0f : (Time.time - m_StartedAt) % Math.Max(0.0001f, m_Duration); } set { m_StartedAt = Time.time - value; } }
+        public bool useAutoRandomSeed { get; set; }
+        public uint randomSeed { get; set; }
+
+        [Obsolete] public float duration { get { return m_Duration; } }
+        [Obsolete] public bool loop { get { return m_Loop; } set { m_Loop = value; } }
+        [Obsolete] public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
+        [Obsolete] public Color startColor { get { return m_StartColor.color; } set { m_StartColor = value; } }
+        [Obsolete] public float startLifetime { get { return m_StartLifetime.constant; } set { m_StartLifetime = value; } }
+        [Obsolete] public float startSize { get { return m_StartSize.constant; } set { m_StartSize = value; } }
+        [Obsolete] public float startSpeed { get { return m_StartSpeed.constant; } set { m_StartSpeed = value; } }
+
+        public MainModule main { get { return new MainModule(this); } }
+        public EmissionModule emission { get { return new EmissionModule(this); } }
+        public ColorOverLifetimeModule colorOverLifetime { get { return new ColorOverLifetimeModule(this); } }
+
+        private IEnumerable<ParticleSystem> WithChildren(bool withChildren)
+        {
+            if (!withChildren) return new[] { this };
+            return GetComponentsInChildren<ParticleSystem>(true);
+        }
+
+        public void Play() { Play(true); }
+        public void Play(bool withChildren) { foreach (var p in WithChildren(withChildren)) { p.m_StartedAt = Time.time; p.m_Paused = false; p.m_Emitted = 0; } }
+        public void Stop() { Stop(true); }
+        public void Stop(bool withChildren) { Stop(withChildren, ParticleSystemStopBehavior.StopEmitting); }
+        public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) { foreach (var p in WithChildren(withChildren)) { p.m_StartedAt = -1f; p.m_Paused = false; p.m_Emitted = 0; } }
+        public void Pause() { Pause(true); }
+        public void Pause(bool withChildren) { foreach (var p in WithChildren(withChildren)) p.m_Paused = true; }
+        public void Clear() { Clear(true); }
+        public void Clear(bool withChildren) { foreach (var p in WithChildren(withChildren)) p.m_Emitted = 0; }
+        public void Emit(int count) { if (m_StartedAt < 0f) m_StartedAt = Time.time; m_Emitted = Math.Min(m_MaxParticles, m_Emitted + count); }
+        public bool IsAlive() { return IsAlive(true); }
+        public bool IsAlive(bool withChildren) { foreach (var p in WithChildren(withChildren)) if (p.isPlaying) return true; return false; }
+        public void Simulate(float t) { Simulate(t, true, true); }
+        public void Simulate(float t, bool withChildren) { Simulate(t, withChildren, true); }
+        public void Simulate(float t, bool withChildren, bool restart) { if (restart) Play(withChildren); }
+
+        public struct MainModule
+        {
+            private readonly ParticleSystem ps;
+            internal MainModule(ParticleSystem ps) { this.ps = ps; }
+            public float duration { get { return ps.m_Duration; } set { ps.m_Duration = value; } }
+            public bool loop { get { return ps.m_Loop; } set { ps.m_Loop = value; } }
+            public bool playOnAwake { get { return ps.m_PlayOnAwake; } set { ps.m_PlayOnAwake = value; } }
+            public MinMaxGradient startColor { get { return ps.m_StartColor; } set { ps.m_StartColor = value; } }
+            public MinMaxCurve startLifetime { get { return ps.m_StartLifetime; } set { ps.m_StartLifetime = value; } }
+            public MinMaxCurve startSize { get { return ps.m_StartSize; } set { ps.m_StartSize = value; } }
+            public MinMaxCurve startSpeed { get { return ps.m_StartSpeed; } set { ps.m_StartSpeed = value; } }
+            public MinMaxCurve startDelay { get { return ps.m_StartDelay; } set { ps.m_StartDelay = value; } }
+            public float simulationSpeed { get { return ps.m_SimulationSpeed; } set { ps.m_SimulationSpeed = value; } }
+            public int maxParticles { get { return ps.m_MaxParticles; } set { ps.m_MaxParticles = value; } }
+            public ParticleSystemSimulationSpace simulationSpace { get { return ps.m_SimulationSpace; } set { ps.m_SimulationSpace = value; } }
+            public bool useUnscaledTime { get { return ps.m_UseUnscaledTime; } set { ps.m_UseUnscaledTime = value; } }
+        }
+
+        public struct EmissionModule
+        {
+            private readonly ParticleSystem ps;
+            internal EmissionModule(ParticleSystem ps) { this.ps = ps; }
+            public bool enabled { get { return ps.m_EmissionEnabled; } set { ps.m_EmissionEnabled = value; } }
+            public MinMaxCurve rateOverTime { get { return ps.m_RateOverTime; } set { ps.m_RateOverTime = value; } }
+        }
+
+        public struct ColorOverLifetimeModule
+        {
+            private readonly ParticleSystem ps;
+            internal ColorOverLifetimeModule(ParticleSystem ps) { this.ps = ps; }
+            public bool enabled { get { return ps.m_ColorOverLifetimeEnabled; } set { ps.m_ColorOverLifetimeEnabled = value; } }
+            public MinMaxGradient color { get { return ps.m_ColorOverLifetime; } set { ps.m_ColorOverLifetime = value; } }
+        }
+
+    }
+
+    public sealed class ParticleSystemRenderer : Renderer
+    {
+        public Material trailMaterial { get; set; }
+    }
+}

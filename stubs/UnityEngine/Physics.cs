@@ -1,0 +1,402 @@
+// Stand-in for the Unity engine (UnityEngine): colliders, rigidbodies and joints that keep what is
+// set, and Physics/Physics2D raycasts and overlaps answered against the colliders' bounds
+// (no simulation).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public enum QueryTriggerInteraction { UseGlobal = 0, Ignore = 1, Collide = 2 }
+    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
+    public enum ForceMode2D { Force = 0, Impulse = 1 }
+    public enum RigidbodyType2D { Dynamic = 0, Kinematic = 1, Static = 2 }
+    [Flags]
+    public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
+    [Flags]
+    public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezePosition = 3, FreezeAll = 7 }
+
+    public class Collider : Component
+    {
+        [SerializeField] private bool m_Enabled = true;
+        [SerializeField] private bool m_IsTrigger;
+        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
+        public bool isTrigger { get { return m_IsTrigger; } set { m_IsTrigger = value; } }
+        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
+
+        /// <summary>World-space axis-aligned bounds.</summary>
+        public virtual Bounds bounds
+        {
+            get { var s = transform.lossyScale; return new Bounds(transform.position, Abs(s)); }
+        }
+
+        internal static Vector3 Abs(Vector3 v) { return new Vector3(Math.Abs(v.x), Math.Abs(v.y), Math.Abs(v.z)); }
+
+        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            float d;
+            hitInfo = default(RaycastHit);
+            if (!bounds.IntersectRay(ray, out d) || d > maxDistance) return false;
+            hitInfo = new RaycastHit { collider = this, point = ray.GetPoint(d), distance = d };
+            return true;
+        }
+        public Vector3 ClosestPoint(Vector3 position)
+        {
+            var b = bounds; return Vector3.Max(b.min, Vector3.Min(b.max, position));
+        }
+    }
+
+    public class BoxCollider : Collider
+    {
+        [SerializeField] private Vector3 m_Center = Vector3.zero;
+        [SerializeField] private Vector3 m_Size = Vector3.one;
+        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
+        public Vector3 size { get { return m_Size; } set { m_Size = value; } }
+        public override Bounds bounds
+        {
+            get
+            {
+                var t = transform;
+                return new Bounds(t.TransformPoint(m_Center), Abs(Vector3.Scale(t.lossyScale, m_Size)));
+            }
+        }
+    }
+
+    public class SphereCollider : Collider
+    {
+        [SerializeField] private Vector3 m_Center = Vector3.zero;
+        [SerializeField] private float m_Radius = 0.5f;
+        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
+        public float radius { get { return m_Radius; } set { m_Radius = value; } }
+        public override Bounds bounds
+        {
+            get
+            {
+                var s = Abs(transform.lossyScale); var r = m_Radius * Math.Max(s.x, Math.Max(s.y, s.z)) * 2f;
+                return new Bounds(transform.TransformPoint(m_Center), new Vector3(r, r, r));
+            }
+        }
+    }
+
+    public class MeshCollider : Collider
+    {
+        public Mesh sharedMesh { get; set; }
+        public bool convex { get; set; }
+    }
+
+    public class Collider2D : Behaviour
+    {
+        [SerializeField] private bool m_IsTrigger;
+        [SerializeField] private Vector2 m_Offset = Vector2.zero;
+        public bool isTrigger { get { return m_IsTrigger; } set { m_IsTrigger = value; } }
+        public Vector2 offset { get { return m_Offset; } set { m_Offset = value; } }
+        public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
+        public bool usedByEffector { get; set; }
+
+        protected virtual Vector2 LocalSize { get { return Vector2.one; } }
+
+        /// <summary>World-space bounds (rotation ignored).</summary>
+        public virtual Bounds bounds
+        {
+            get
+            {
+                var t = transform;
+                var center = t.TransformPoint(m_Offset);
+                var s = t.lossyScale;
+                var size = LocalSize;
+                return new Bounds(new Vector3(center.x, center.y, t.position.z), new Vector3(Math.Abs(s.x * size.x), Math.Abs(s.y * size.y), 0f));
+            }
+        }
+
+        public virtual bool OverlapPoint(Vector2 point)
+        {
+            var b = bounds;
+            return point.x >= b.min.x && point.x <= b.max.x && point.y >= b.min.y && point.y <= b.max.y;
+        }
+    }
+
+    public class BoxCollider2D : Collider2D
+    {
+        [SerializeField] private Vector2 m_Size = Vector2.one;
+        public Vector2 size { get { return m_Size; } set { m_Size = value; } }
+        public float edgeRadius { get; set; }
+        public bool autoTiling { get; set; }
+        protected override Vector2 LocalSize { get { return m_Size; } }
+    }
+
+    public class CircleCollider2D : Collider2D
+    {
+        [SerializeField] private float m_Radius = 0.5f;
+        public float radius { get { return m_Radius; } set { m_Radius = value; } }
+        protected override Vector2 LocalSize { get { return new Vector2(m_Radius * 2f, m_Radius * 2f); } }
+        public override bool OverlapPoint(Vector2 point)
+        {
+            var b = bounds;
+            var r = Math.Max(b.extents.x, b.extents.y);
+            return ((Vector2)b.center - point).sqrMagnitude <= r * r;
+        }
+    }
+
+    public class PolygonCollider2D : Collider2D
+    {
+        [SerializeField] private Vector2[] m_Points = new Vector2[0];
+        public Vector2[] points { get { return m_Points; } set { m_Points = value ?? new Vector2[0]; } }
+        public int pathCount { get { return 1; } set { } }
+        public Vector2[] GetPath(int index) { return m_Points; }
+        public void SetPath(int index, Vector2[] points) { m_Points = points ?? new Vector2[0]; }
+        protected override Vector2 LocalSize
+        {
+            get
+            {
+                if (m_Points.Length == 0) return Vector2.zero;
+                var mn = m_Points.Aggregate(Vector2.Min); var mx = m_Points.Aggregate(Vector2.Max);
+                return mx - mn;
+            }
+        }
+        public override bool OverlapPoint(Vector2 point)
+        {
+            if (m_Points.Length < 3) return false;
+            var t = transform;
+            var poly = m_Points.Select(p => (Vector2)t.TransformPoint(p + offset)).ToArray();
+            var inside = false;
+            for (int i = 0, j = poly.Length - 1; i < poly.Length; j = i++)
+            {
+                if ((poly[i].y > point.y) != (poly[j].y > point.y) &&
+                    point.x < (poly[j].x - poly[i].x) * (point.y - poly[i].y) / (poly[j].y - poly[i].y) + poly[i].x)
+                    inside = !inside;
+            }
+            return inside;
+        }
+    }
+
+    public class EdgeCollider2D : Collider2D
+    {
+        public Vector2[] points { get; set; }
+    }
+
+    public class Rigidbody : Component
+    {
+        public Vector3 velocity { get; set; }
+        public Vector3 angularVelocity { get; set; }
+        public float mass { get; set; }
+        public float drag { get; set; }
+        public bool isKinematic { get; set; }
+        public bool useGravity { get; set; }
+        public RigidbodyConstraints constraints { get; set; }
+        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
+        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
+        public Rigidbody() { mass = 1f; useGravity = true; }
+        public void AddForce(Vector3 force) { }
+        public void AddForce(Vector3 force, ForceMode mode) { }
+        public void AddTorque(Vector3 torque) { }
+        public void MovePosition(Vector3 p) { transform.position = p; }
+        public void MoveRotation(Quaternion r) { transform.rotation = r; }
+        public void Sleep() { }
+        public void WakeUp() { }
+    }
+
+    public class Rigidbody2D : Component
+    {
+        public Vector2 velocity { get; set; }
+        public float angularVelocity { get; set; }
+        public float mass { get; set; }
+        public float gravityScale { get; set; }
+        public float drag { get; set; }
+        public bool isKinematic { get { return bodyType == RigidbodyType2D.Kinematic; } set { bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic; } }
+        public RigidbodyType2D bodyType { get; set; }
+        public bool simulated { get; set; }
+        public bool freezeRotation { get; set; }
+        public RigidbodyConstraints2D constraints { get; set; }
+        public Vector2 position { get { return transform.position; } set { transform.position = new Vector3(value.x, value.y, transform.position.z); } }
+        public float rotation { get { return transform.eulerAngles.z; } set { transform.eulerAngles = new Vector3(0f, 0f, value); } }
+        public Rigidbody2D() { mass = 1f; gravityScale = 1f; simulated = true; }
+        public void AddForce(Vector2 force) { }
+        public void AddForce(Vector2 force, ForceMode2D mode) { }
+        public void AddTorque(float torque) { }
+        public void MovePosition(Vector2 p) { position = p; }
+        public void MoveRotation(float angle) { rotation = angle; }
+        public void Sleep() { }
+        public void WakeUp() { }
+    }
+
+    public class Joint : Component
+    {
+        public Rigidbody connectedBody { get; set; }
+        public Vector3 anchor { get; set; }
+        public Vector3 connectedAnchor { get; set; }
+        public bool autoConfigureConnectedAnchor { get; set; }
+        public float breakForce { get; set; }
+    }
+
+    public class SpringJoint : Joint
+    {
+        public float spring { get; set; }
+        public float damper { get; set; }
+        public float minDistance { get; set; }
+        public float maxDistance { get; set; }
+    }
+
+    public class Joint2D : Behaviour
+    {
+        public Rigidbody2D connectedBody { get; set; }
+    }
+
+    public class SpringJoint2D : Joint2D
+    {
+        public float distance { get; set; }
+        public float frequency { get; set; }
+        public float dampingRatio { get; set; }
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider { get; set; }
+        public Vector3 point { get; set; }
+        public Vector3 normal { get; set; }
+        public float distance { get; set; }
+        public Transform transform { get { return collider == null ? null : collider.transform; } }
+        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
+    }
+
+    public struct RaycastHit2D
+    {
+        public Collider2D collider { get; set; }
+        public Vector2 point { get; set; }
+        public Vector2 normal { get; set; }
+        public float distance { get; set; }
+        public float fraction { get; set; }
+        public Transform transform { get { return collider == null ? null : collider.transform; } }
+        public Rigidbody2D rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
+        public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
+    }
+
+    /// <summary>3D queries: rays against the enabled colliders' world bounds.</summary>
+    public static class Physics
+    {
+        public const int DefaultRaycastLayers = -5;
+        public const int AllLayers = -1;
+        public static Vector3 gravity { get; set; }
+        public static bool queriesHitTriggers { get; set; }
+
+        static Physics() { gravity = new Vector3(0f, -9.81f, 0f); queriesHitTriggers = true; }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            var hits = new List<RaycastHit>();
+            foreach (Collider c in EngineObjects.FindObjects(typeof(Collider), false))
+            {
+                if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if (c.isTrigger && !queriesHitTriggers) continue;
+                RaycastHit h;
+                if (c.Raycast(ray, out h, maxDistance)) hits.Add(h);
+            }
+            return hits.OrderBy(h => h.distance).ToArray();
+        }
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
+        }
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            var all = RaycastAll(ray, maxDistance, layerMask);
+            hitInfo = all.Length > 0 ? all[0] : default(RaycastHit);
+            return all.Length > 0;
+        }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction q)
+        {
+            return Raycast(ray, out hitInfo, maxDistance, layerMask);
+        }
+        public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            RaycastHit h; return Raycast(ray, out h, maxDistance, layerMask);
+        }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
+        }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            RaycastHit h; return Raycast(new Ray(origin, direction), out h, maxDistance, layerMask);
+        }
+    }
+
+    /// <summary>2D queries against the enabled 2D colliders (rotation ignored). A zero direction
+    /// asks which collider holds the origin point.</summary>
+    public static class Physics2D
+    {
+        public const int DefaultRaycastLayers = -5;
+        public const int AllLayers = -1;
+        public static Vector2 gravity { get; set; }
+        public static bool queriesHitTriggers { get; set; }
+        public static bool queriesStartInColliders { get; set; }
+
+        static Physics2D() { gravity = new Vector2(0f, -9.81f); queriesHitTriggers = true; queriesStartInColliders = true; }
+
+        private static IEnumerable<Collider2D> Candidates(int layerMask, float minDepth, float maxDepth)
+        {
+            foreach (Collider2D c in EngineObjects.FindObjects(typeof(Collider2D), false))
+            {
+                if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if (c.isTrigger && !queriesHitTriggers) continue;
+                var z = c.transform.position.z;
+                if (z < minDepth || z > maxDepth) continue;
+                yield return c;
+            }
+        }
+
+        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance = float.PositiveInfinity,
+            int layerMask = DefaultRaycastLayers, float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity)
+        {
+            var hits = new List<RaycastHit2D>();
+            var dir = direction.normalized;
+            foreach (var c in Candidates(layerMask, minDepth, maxDepth))
+            {
+                if (dir == Vector2.zero || c.OverlapPoint(origin))
+                {
+                    if (c.OverlapPoint(origin))
+                        hits.Add(new RaycastHit2D { collider = c, point = origin, distance = 0f, normal = -dir });
+                    continue;
+                }
+                float d;
+                var b = c.bounds;
+                var flat = new Bounds(new Vector3(b.center.x, b.center.y, 0f), new Vector3(b.size.x, b.size.y, 1f));
+                if (flat.IntersectRay(new Ray(new Vector3(origin.x, origin.y, 0f), new Vector3(dir.x, dir.y, 0f)), out d) && d <= distance)
+                    hits.Add(new RaycastHit2D { collider = c, point = origin + dir * d, distance = d, normal = -dir });
+            }
+            return hits.OrderBy(h => h.distance).ThenBy(h => h.collider.transform.position.z).ToArray();
+        }
+
+        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
+        {
+            return Raycast(origin, direction, float.PositiveInfinity);
+        }
+        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask = DefaultRaycastLayers,
+            float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity)
+        {
+            var all = RaycastAll(origin, direction, distance, layerMask, minDepth, maxDepth);
+            return all.Length > 0 ? all[0] : default(RaycastHit2D);
+        }
+
+        public static Collider2D OverlapPoint(Vector2 point, int layerMask = DefaultRaycastLayers,
+            float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity)
+        {
+            return OverlapPointAll(point, layerMask, minDepth, maxDepth).FirstOrDefault();
+        }
+        public static Collider2D[] OverlapPointAll(Vector2 point, int layerMask = DefaultRaycastLayers,
+            float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity)
+        {
+            return Candidates(layerMask, minDepth, maxDepth).Where(c => c.OverlapPoint(point))
+                .OrderBy(c => c.transform.position.z).ToArray();
+        }
+        public static Collider2D OverlapCircle(Vector2 point, float radius, int layerMask = DefaultRaycastLayers)
+        {
+            return Candidates(layerMask, float.NegativeInfinity, float.PositiveInfinity).FirstOrDefault(c =>
+            {
+                var b = c.bounds;
+                var closest = Vector2.Max((Vector2)b.min, Vector2.Min((Vector2)b.max, point));
+                return (closest - point).sqrMagnitude <= radius * radius;
+            });
+        }
+    }
+}

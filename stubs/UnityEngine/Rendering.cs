@@ -1,0 +1,694 @@
+// Stand-in for the Unity engine (UnityEngine): Camera (orthographic and perspective conversions
+// between screen and world), renderers, materials, shaders, sprites, textures, meshes, lights,
+// canvas pieces, GUI. Nothing is drawn: they keep what is set.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+
+    public sealed class Camera : Behaviour
+    {
+        [SerializeField] private bool m_Orthographic = true;
+        [SerializeField] private float m_OrthographicSize = 5f;
+        [SerializeField] private float m_FieldOfView = 60f;
+        [SerializeField] private float m_NearClipPlane = 0.3f;
+        [SerializeField] private float m_FarClipPlane = 1000f;
+        [SerializeField] private Rect m_Rect = new Rect(0f, 0f, 1f, 1f);
+        [SerializeField] private Color m_BackgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
+        [SerializeField] private int m_CullingMask = -1;
+        [SerializeField] private float m_Depth;
+        [SerializeField] private CameraClearFlags m_ClearFlags = CameraClearFlags.Skybox;
+        [SerializeField] private RenderTexture m_TargetTexture;
+
+        /// <summary>The first enabled camera tagged "MainCamera".</summary>
+        public static Camera main
+        {
+            get
+            {
+                return EngineObjects.FindObjects(typeof(Camera), false).Cast<Camera>()
+                    .FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera"));
+            }
+        }
+        public static Camera current { get { return main; } }
+        public static Camera[] allCameras
+        {
+            get { return EngineObjects.FindObjects(typeof(Camera), false).Cast<Camera>().Where(c => c.enabled).ToArray(); }
+        }
+        public static int allCamerasCount { get { return allCameras.Length; } }
+
+        public bool orthographic { get { return m_Orthographic; } set { m_Orthographic = value; } }
+        public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
+        public float fieldOfView { get { return m_FieldOfView; } set { m_FieldOfView = value; } }
+        public float nearClipPlane { get { return m_NearClipPlane; } set { m_NearClipPlane = value; } }
+        public float farClipPlane { get { return m_FarClipPlane; } set { m_FarClipPlane = value; } }
+        public Rect rect { get { return m_Rect; } set { m_Rect = value; } }
+        public Rect pixelRect
+        {
+            get { return new Rect(m_Rect.x * Screen.width, m_Rect.y * Screen.height, m_Rect.width * Screen.width, m_Rect.height * Screen.height); }
+        }
+        public int pixelWidth { get { return (int)pixelRect.width; } }
+        public int pixelHeight { get { return (int)pixelRect.height; } }
+        public int scaledPixelWidth { get { return pixelWidth; } }
+        public int scaledPixelHeight { get { return pixelHeight; } }
+        public float aspect { get { return pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } set { } }
+        public Color backgroundColor { get { return m_BackgroundColor; } set { m_BackgroundColor = value; } }
+        public int cullingMask { get { return m_CullingMask; } set { m_CullingMask = value; } }
+        public float depth { get { return m_Depth; } set { m_Depth = value; } }
+        public CameraClearFlags clearFlags { get { return m_ClearFlags; } set { m_ClearFlags = value; } }
+        public RenderTexture targetTexture { get { return m_TargetTexture; } set { m_TargetTexture = value; } }
+        public bool allowHDR { get; set; }
+        public bool allowMSAA { get; set; }
+        public DepthTextureMode depthTextureMode { get; set; }
+
+        public void Render() { }
+
+        private float HalfHeight(float distance)
+        {
+            return m_Orthographic ? m_OrthographicSize : distance * (float)Math.Tan(m_FieldOfView * 0.5f * Mathf.Deg2Rad);
+        }
+
+        /// <summary>Screen point (pixels, z = distance in front of the camera) to world.</summary>
+        public Vector3 ScreenToWorldPoint(Vector3 p)
+        {
+            var pr = pixelRect;
+            var nx = pr.width == 0 ? 0f : (p.x - pr.x) / pr.width * 2f - 1f;
+            var ny = pr.height == 0 ? 0f : (p.y - pr.y) / pr.height * 2f - 1f;
+            var hh = HalfHeight(p.z);
+            var local = new Vector3(nx * hh * aspect, ny * hh, p.z);
+            var t = transform;
+            return t.position + t.rotation * local;
+        }
+
+        /// <summary>World point to screen (pixels; z = distance in front of the camera).</summary>
+        public Vector3 WorldToScreenPoint(Vector3 world)
+        {
+            var t = transform;
+            var local = Quaternion.Inverse(t.rotation) * (world - t.position);
+            var hh = HalfHeight(local.z);
+            var pr = pixelRect;
+            var nx = hh == 0f ? 0f : local.x / (hh * aspect);
+            var ny = hh == 0f ? 0f : local.y / hh;
+            return new Vector3(pr.x + (nx + 1f) * 0.5f * pr.width, pr.y + (ny + 1f) * 0.5f * pr.height, local.z);
+        }
+
+        public Vector3 ViewportToWorldPoint(Vector3 v) { return ScreenToWorldPoint(ViewportToScreenPoint(v)); }
+        public Vector3 WorldToViewportPoint(Vector3 w) { return ScreenToViewportPoint(WorldToScreenPoint(w)); }
+        public Vector3 ViewportToScreenPoint(Vector3 v)
+        {
+            var pr = pixelRect;
+            return new Vector3(pr.x + v.x * pr.width, pr.y + v.y * pr.height, v.z);
+        }
+        public Vector3 ScreenToViewportPoint(Vector3 p)
+        {
+            var pr = pixelRect;
+            return new Vector3(pr.width == 0 ? 0f : (p.x - pr.x) / pr.width, pr.height == 0 ? 0f : (p.y - pr.y) / pr.height, p.z);
+        }
+
+        public Ray ScreenPointToRay(Vector3 p)
+        {
+            var t = transform;
+            if (m_Orthographic)
+            {
+                var origin = ScreenToWorldPoint(new Vector3(p.x, p.y, m_NearClipPlane));
+                return new Ray(origin, t.forward);
+            }
+            var near = ScreenToWorldPoint(new Vector3(p.x, p.y, 1f));
+            return new Ray(t.position, near - t.position);
+        }
+        public Ray ViewportPointToRay(Vector3 v) { return ScreenPointToRay(ViewportToScreenPoint(v)); }
+    }
+
+    [Flags]
+    public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
+
+    public class Renderer : Component
+    {
+        [SerializeField] private bool m_Enabled = true;
+        [SerializeField] private Material[] m_Materials = new Material[0];
+        [SerializeField] private int m_SortingOrder;
+        [SerializeField] private string m_SortingLayerName = "Default";
+        [SerializeField] private int m_SortingLayerID;
+
+        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
+        public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
+        public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
+        public string sortingLayerName
+        {
+            get { return m_SortingLayerName; }
+            set { m_SortingLayerName = value; m_SortingLayerID = SortingLayer.NameToID(value); }
+        }
+        public int sortingLayerID
+        {
+            get { return m_SortingLayerID; }
+            set { m_SortingLayerID = value; m_SortingLayerName = SortingLayer.IDToName(value); }
+        }
+        public Material material
+        {
+            get
+            {
+                if (m_Materials.Length == 0) m_Materials = new[] { new Material((Shader)null) };
+                return m_Materials[0];
+            }
+            set { if (m_Materials.Length == 0) m_Materials = new[] { value }; else m_Materials[0] = value; }
+        }
+        public Material sharedMaterial { get { return material; } set { material = value; } }
+        public Material[] materials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = value ?? new Material[0]; } }
+        public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
+        public bool receiveShadows { get; set; }
+        public int shadowCastingMode { get; set; }
+
+        private MaterialPropertyBlock m_Block;
+        public void SetPropertyBlock(MaterialPropertyBlock properties) { m_Block = properties; }
+        public void GetPropertyBlock(MaterialPropertyBlock dest)
+        {
+            if (dest != null && m_Block != null) dest.CopyFrom(m_Block);
+        }
+
+        /// <summary>World bounds: a unit square (or the sprite's size) at the transform.</summary>
+        public virtual Bounds bounds
+        {
+            get
+            {
+                var t = transform;
+                var s = t.lossyScale;
+                return new Bounds(t.position, new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z)));
+            }
+        }
+    }
+
+    public enum SpriteDrawMode { Simple = 0, Sliced = 1, Tiled = 2 }
+    public enum SpriteMaskInteraction { None = 0, VisibleInsideMask = 1, VisibleOutsideMask = 2 }
+
+    public sealed class SpriteRenderer : Renderer
+    {
+        [SerializeField] private Sprite m_Sprite;
+        [SerializeField] private Color m_Color = Color.white;
+        [SerializeField] private bool m_FlipX;
+        [SerializeField] private bool m_FlipY;
+        [SerializeField] private Vector2 m_Size = Vector2.one;
+
+        public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
+        public Color color { get { return m_Color; } set { m_Color = value; } }
+        public bool flipX { get { return m_FlipX; } set { m_FlipX = value; } }
+        public bool flipY { get { return m_FlipY; } set { m_FlipY = value; } }
+        public Vector2 size { get { return m_Size; } set { m_Size = value; } }
+        public SpriteDrawMode drawMode { get; set; }
+        public SpriteMaskInteraction maskInteraction { get; set; }
+
+        public override Bounds bounds
+        {
+            get
+            {
+                var t = transform;
+                var s = t.lossyScale;
+                var sz = m_Sprite != null ? (Vector2)m_Sprite.bounds.size : Vector2.one;
+                return new Bounds(t.position, new Vector3(Math.Abs(s.x * sz.x), Math.Abs(s.y * sz.y), 0f));
+            }
+        }
+    }
+
+    public sealed class MeshRenderer : Renderer { }
+    public sealed class SkinnedMeshRenderer : Renderer
+    {
+        public Mesh sharedMesh { get; set; }
+    }
+
+    public sealed class MeshFilter : Component
+    {
+        [SerializeField] private Mesh m_Mesh;
+        public Mesh mesh { get { return m_Mesh ?? (m_Mesh = new Mesh()); } set { m_Mesh = value; } }
+        public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; } }
+    }
+
+    public sealed class Mesh : Object
+    {
+        public Vector3[] vertices { get; set; }
+        public int[] triangles { get; set; }
+        public Vector2[] uv { get; set; }
+        public Color[] colors { get; set; }
+        public Bounds bounds { get; set; }
+        public Mesh() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; colors = new Color[0]; }
+        public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; colors = new Color[0]; }
+        public void RecalculateBounds() { }
+        public void RecalculateNormals() { }
+    }
+
+    public sealed class LineRenderer : Renderer
+    {
+        private Vector3[] m_Positions = new Vector3[0];
+        public int positionCount { get { return m_Positions.Length; } set { Array.Resize(ref m_Positions, value); } }
+        public void SetPosition(int index, Vector3 p) { m_Positions[index] = p; }
+        public Vector3 GetPosition(int index) { return m_Positions[index]; }
+        public void SetPositions(Vector3[] positions) { m_Positions = (Vector3[])positions.Clone(); }
+        public float startWidth { get; set; }
+        public float endWidth { get; set; }
+        public Color startColor { get; set; }
+        public Color endColor { get; set; }
+        public bool useWorldSpace { get; set; }
+    }
+
+    public sealed class TrailRenderer : Renderer
+    {
+        public float time { get; set; }
+        public float startWidth { get; set; }
+        public float endWidth { get; set; }
+        public bool emitting { get; set; }
+        public Color startColor { get; set; }
+        public Color endColor { get; set; }
+        public void Clear() { }
+    }
+
+    public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3 }
+
+    public sealed class Light : Behaviour
+    {
+        public LightType type { get; set; }
+        public Color color { get; set; }
+        public float intensity { get; set; }
+        public float range { get; set; }
+    }
+
+    public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
+    public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
+    public enum TextAlignment { Left = 0, Center = 1, Right = 2 }
+
+    public sealed class Font : Object
+    {
+        public Font() { }
+        public Font(string name) { this.name = name; }
+        public Material material { get; set; }
+        public int fontSize { get { return 16; } }
+    }
+
+    public sealed class TextMesh : Component
+    {
+        [SerializeField] private string m_Text = "";
+        [SerializeField] private Color m_Color = Color.white;
+        public string text { get { return m_Text; } set { m_Text = value; } }
+        public Color color { get { return m_Color; } set { m_Color = value; } }
+        public Font font { get; set; }
+        public int fontSize { get; set; }
+        public FontStyle fontStyle { get; set; }
+        public float characterSize { get; set; }
+        public TextAnchor anchor { get; set; }
+        public TextAlignment alignment { get; set; }
+    }
+
+    public class Shader : Object
+    {
+        private static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
+        public static Shader Find(string name) { return new Shader { name = name }; }
+        public bool isSupported { get { return true; } }
+        public static int PropertyToID(string name)
+        {
+            int id;
+            if (!ids.TryGetValue(name, out id)) ids[name] = id = ids.Count + 1;
+            return id;
+        }
+        internal static string IDToName(int id) { return ids.FirstOrDefault(kv => kv.Value == id).Key ?? ("#" + id); }
+        public static void SetGlobalFloat(string name, float value) { }
+        public static void SetGlobalColor(string name, Color value) { }
+        public static void EnableKeyword(string keyword) { }
+        public static void DisableKeyword(string keyword) { }
+    }
+
+    /// <summary>Keeps named properties (colours, floats, vectors, textures).</summary>
+    public class MaterialPropertyBlock
+    {
+        internal readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public bool isEmpty { get { return values.Count == 0; } }
+        public void Clear() { values.Clear(); }
+        internal void CopyFrom(MaterialPropertyBlock o) { values.Clear(); foreach (var kv in o.values) values[kv.Key] = kv.Value; }
+
+        public void SetColor(string name, Color value) { values[name] = value; }
+        public void SetColor(int id, Color value) { values[Shader.IDToName(id)] = value; }
+        public void SetFloat(string name, float value) { values[name] = value; }
+        public void SetFloat(int id, float value) { values[Shader.IDToName(id)] = value; }
+        public void SetInt(string name, int value) { values[name] = (float)value; }
+        public void SetVector(string name, Vector4 value) { values[name] = value; }
+        public void SetVector(int id, Vector4 value) { values[Shader.IDToName(id)] = value; }
+        public void SetTexture(string name, Texture value) { values[name] = value; }
+        public void SetTexture(int id, Texture value) { values[Shader.IDToName(id)] = value; }
+        public Color GetColor(string name) { object v; return values.TryGetValue(name, out v) && v is Color ? (Color)v : default(Color); }
+        public Color GetColor(int id) { return GetColor(Shader.IDToName(id)); }
+        public float GetFloat(string name) { object v; return values.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
+        public float GetFloat(int id) { return GetFloat(Shader.IDToName(id)); }
+        public Vector4 GetVector(string name) { object v; return values.TryGetValue(name, out v) && v is Vector4 ? (Vector4)v : default(Vector4); }
+        public Texture GetTexture(string name) { object v; return values.TryGetValue(name, out v) ? v as Texture : null; }
+    }
+
+    public class Material : Object
+    {
+        private readonly MaterialPropertyBlock props = new MaterialPropertyBlock();
+        private readonly HashSet<string> keywords = new HashSet<string>();
+
+        public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : "Material"; }
+        public Material(Material source)
+        {
+            if (source == null) return;
+            shader = source.shader; name = source.name; props.CopyFrom(source.props);
+            foreach (var k in source.keywords) keywords.Add(k);
+        }
+        public Material() : this((Shader)null) { }
+
+        public Shader shader { get; set; }
+        public int renderQueue { get; set; }
+        public Color color { get { return props.values.ContainsKey("_Color") ? GetColor("_Color") : Color.white; } set { SetColor("_Color", value); } }
+        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
+        public Vector2 mainTextureOffset { get; set; }
+        public Vector2 mainTextureScale { get; set; }
+
+        public bool HasProperty(string name) { return props.values.ContainsKey(name); }
+        public bool HasProperty(int id) { return HasProperty(Shader.IDToName(id)); }
+        public void SetColor(string name, Color value) { props.SetColor(name, value); }
+        public void SetColor(int id, Color value) { props.SetColor(id, value); }
+        public Color GetColor(string name) { return props.GetColor(name); }
+        public Color GetColor(int id) { return props.GetColor(id); }
+        public void SetFloat(string name, float value) { props.SetFloat(name, value); }
+        public void SetFloat(int id, float value) { props.SetFloat(id, value); }
+        public float GetFloat(string name) { return props.GetFloat(name); }
+        public float GetFloat(int id) { return props.GetFloat(id); }
+        public void SetInt(string name, int value) { props.SetFloat(name, value); }
+        public int GetInt(string name) { return (int)props.GetFloat(name); }
+        public void SetVector(string name, Vector4 value) { props.SetVector(name, value); }
+        public void SetVector(int id, Vector4 value) { props.SetVector(id, value); }
+        public Vector4 GetVector(string name) { return props.GetVector(name); }
+        public void SetTexture(string name, Texture value) { props.SetTexture(name, value); }
+        public void SetTexture(int id, Texture value) { props.SetTexture(id, value); }
+        public Texture GetTexture(string name) { return props.GetTexture(name); }
+        public void EnableKeyword(string keyword) { keywords.Add(keyword); }
+        public void DisableKeyword(string keyword) { keywords.Remove(keyword); }
+        public bool IsKeywordEnabled(string keyword) { return keywords.Contains(keyword); }
+        public void CopyPropertiesFromMaterial(Material mat) { if (mat != null) props.CopyFrom(mat.props); }
+    }
+
+    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
+    public enum TextureWrapMode { Repeat = 0, Clamp = 1, Mirror = 2, MirrorOnce = 3 }
+    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, BGRA32 = 14 }
+    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Default = 7 }
+    public enum SpriteMeshType { FullRect = 0, Tight = 1 }
+
+    public class Texture : Object
+    {
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
+        public FilterMode filterMode { get; set; }
+        public TextureWrapMode wrapMode { get; set; }
+        public int anisoLevel { get; set; }
+    }
+
+    /// <summary>A texture that keeps its pixels and the bytes it was loaded from (no decoding).</summary>
+    public sealed class Texture2D : Texture
+    {
+        private Color[] pixels;
+        private byte[] encoded;
+
+        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, false) { }
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain)
+        {
+            this.width = width; this.height = height; this.format = format;
+            pixels = new Color[Math.Max(0, width * height)];
+        }
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain, bool linear) : this(width, height, format, mipChain) { }
+
+        public TextureFormat format { get; private set; }
+        public static Texture2D whiteTexture { get { var t = new Texture2D(4, 4); for (int i = 0; i < 16; i++) t.pixels[i] = Color.white; return t; } }
+        public static Texture2D blackTexture { get { var t = new Texture2D(4, 4); for (int i = 0; i < 16; i++) t.pixels[i] = Color.black; return t; } }
+
+        public Color GetPixel(int x, int y) { return x >= 0 && y >= 0 && x < width && y < height ? pixels[y * width + x] : Color.clear; }
+        public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) pixels[y * width + x] = c; }
+        public Color[] GetPixels() { return (Color[])pixels.Clone(); }
+        public void SetPixels(Color[] colors) { if (colors != null) pixels = (Color[])colors.Clone(); }
+        public Color32[] GetPixels32() { return pixels.Select(c => (Color32)c).ToArray(); }
+        public void SetPixels32(Color32[] colors) { if (colors != null) pixels = colors.Select(c => (Color)c).ToArray(); }
+        public void Apply() { }
+        public void Apply(bool updateMipmaps) { }
+        public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
+        public bool Resize(int w, int h) { width = w; height = h; pixels = new Color[w * h]; return true; }
+        public void ReadPixels(Rect source, int destX, int destY) { }
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
+
+        /// <summary>Keeps the bytes; the size stays as it was (images are not decoded).</summary>
+        public bool LoadImage(byte[] data) { encoded = data; return data != null && data.Length > 0; }
+        public bool LoadImage(byte[] data, bool markNonReadable) { return LoadImage(data); }
+        public byte[] EncodeToPNG() { return encoded ?? new byte[0]; }
+        public byte[] EncodeToJPG() { return encoded ?? new byte[0]; }
+        public byte[] EncodeToJPG(int quality) { return EncodeToJPG(); }
+    }
+
+    public sealed class RenderTexture : Texture
+    {
+        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { }
+        public int depth { get; set; }
+        public static RenderTexture active { get; set; }
+        public static RenderTexture GetTemporary(int width, int height) { return new RenderTexture(width, height, 0); }
+        public static RenderTexture GetTemporary(int width, int height, int depth) { return new RenderTexture(width, height, depth); }
+        public static void ReleaseTemporary(RenderTexture temp) { }
+        public bool Create() { return true; }
+        public void Release() { }
+        public bool IsCreated() { return true; }
+    }
+
+    /// <summary>A sprite: its texture, rect, pivot and size (in world units through pixelsPerUnit).</summary>
+    public sealed class Sprite : Object
+    {
+        private Texture2D m_Texture;
+        private Rect m_Rect;
+        private Vector2 m_Pivot;
+        private float m_PixelsPerUnit = 100f;
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return Create(texture, rect, pivot, 100f);
+        }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
+        {
+            return new Sprite { m_Texture = texture, m_Rect = rect, m_Pivot = pivot, m_PixelsPerUnit = pixelsPerUnit, name = texture != null ? texture.name : "" };
+        }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude)
+        {
+            return Create(texture, rect, pivot, pixelsPerUnit);
+        }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType)
+        {
+            return Create(texture, rect, pivot, pixelsPerUnit);
+        }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border)
+        {
+            return Create(texture, rect, pivot, pixelsPerUnit);
+        }
+
+        internal static Sprite Placeholder(string name)
+        {
+            var s = Create(new Texture2D(100, 100) { name = name }, new Rect(0f, 0f, 100f, 100f), new Vector2(0.5f, 0.5f), 100f);
+            s.name = name;
+            return s;
+        }
+
+        public Texture2D texture { get { return m_Texture; } }
+        public Rect rect { get { return m_Rect; } }
+        public Rect textureRect { get { return m_Rect; } }
+        public Vector2 pivot { get { return new Vector2(m_Pivot.x * m_Rect.width, m_Pivot.y * m_Rect.height); } }
+        public float pixelsPerUnit { get { return m_PixelsPerUnit; } }
+        public Vector4 border { get { return Vector4.zero; } }
+        public Bounds bounds
+        {
+            get
+            {
+                var size = new Vector3(m_Rect.width / m_PixelsPerUnit, m_Rect.height / m_PixelsPerUnit, 0f);
+                var center = new Vector3((0.5f - m_Pivot.x) * size.x, (0.5f - m_Pivot.y) * size.y, 0f);
+                return new Bounds(center, size);
+            }
+        }
+    }
+
+    /// <summary>Sorting layers by name; "Default" is id 0. The host or a test may add the project's own.</summary>
+    public struct SortingLayer
+    {
+        public static readonly List<string> LayerNames = new List<string> { "Default" };
+        public int id { get; private set; }
+        public string name { get { return IDToName(id); } }
+        public int value { get { return id; } }
+        public static SortingLayer[] layers { get { return LayerNames.Select((n, i) => new SortingLayer { id = i }).ToArray(); } }
+        public static int NameToID(string name)
+        {
+            var i = LayerNames.IndexOf(name);
+            if (i < 0 && name != null) { LayerNames.Add(name); i = LayerNames.Count - 1; }
+            return Math.Max(0, i);
+        }
+        public static string IDToName(int id) { return id >= 0 && id < LayerNames.Count ? LayerNames[id] : ""; }
+        public static int GetLayerValueFromName(string name) { return NameToID(name); }
+        public static int GetLayerValueFromID(int id) { return id; }
+    }
+
+    public enum RenderMode { ScreenSpaceOverlay = 0, ScreenSpaceCamera = 1, WorldSpace = 2 }
+
+    public sealed class Canvas : Behaviour
+    {
+        [SerializeField] private RenderMode m_RenderMode;
+        [SerializeField] private Camera m_Camera;
+        [SerializeField] private int m_SortingOrder;
+        [SerializeField] private bool m_OverrideSorting;
+        [SerializeField] private string m_SortingLayerName = "Default";
+        [SerializeField] private float m_ScaleFactor = 1f;
+        [SerializeField] private float m_PlaneDistance = 100f;
+
+        public RenderMode renderMode { get { return m_RenderMode; } set { m_RenderMode = value; } }
+        public Camera worldCamera { get { return m_Camera; } set { m_Camera = value; } }
+        public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
+        public bool overrideSorting { get { return m_OverrideSorting; } set { m_OverrideSorting = value; } }
+        public string sortingLayerName { get { return m_SortingLayerName; } set { m_SortingLayerName = value; } }
+        public int sortingLayerID { get { return SortingLayer.NameToID(m_SortingLayerName); } set { m_SortingLayerName = SortingLayer.IDToName(value); } }
+        public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = value; } }
+        public float planeDistance { get { return m_PlaneDistance; } set { m_PlaneDistance = value; } }
+        public bool pixelPerfect { get; set; }
+        public bool isRootCanvas { get { var p = transform.parent; return p == null || p.GetComponentInParent<Canvas>() == null; } }
+        public Canvas rootCanvas
+        {
+            get
+            {
+                Canvas root = this;
+                for (var t = transform.parent; t != null; t = t.parent) { var c = t.GetComponent<Canvas>(); if (c != null) root = c; }
+                return root;
+            }
+        }
+        public static void ForceUpdateCanvases() { }
+    }
+
+    /// <summary>Alpha and interaction switches for a UI subtree.</summary>
+    public sealed class CanvasGroup : Behaviour
+    {
+        [SerializeField] private float m_Alpha = 1f;
+        [SerializeField] private bool m_Interactable = true;
+        [SerializeField] private bool m_BlocksRaycasts = true;
+        [SerializeField] private bool m_IgnoreParentGroups;
+
+        public float alpha { get { return m_Alpha; } set { m_Alpha = Mathf.Clamp01(value); } }
+        public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
+        public bool blocksRaycasts { get { return m_BlocksRaycasts; } set { m_BlocksRaycasts = value; } }
+        public bool ignoreParentGroups { get { return m_IgnoreParentGroups; } set { m_IgnoreParentGroups = value; } }
+    }
+
+    public sealed class CanvasRenderer : Component
+    {
+        [SerializeField] private Color m_Color = Color.white;
+        [SerializeField] private float m_Alpha = 1f;
+        public bool cull { get; set; }
+        public void SetColor(Color color) { m_Color = color; }
+        public Color GetColor() { return m_Color; }
+        public void SetAlpha(float alpha) { m_Alpha = alpha; }
+        public float GetAlpha() { return m_Alpha; }
+        public void SetMaterial(Material material, int index) { }
+        public void SetTexture(Texture texture) { }
+        public void Clear() { }
+    }
+
+    public static class RectTransformUtility
+    {
+        public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint)
+        {
+            return cam == null ? new Vector2(worldPoint.x, worldPoint.y) : (Vector2)cam.WorldToScreenPoint(worldPoint);
+        }
+
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+        {
+            Vector3 world;
+            if (!ScreenPointToWorldPointInRectangle(rect, screenPoint, cam, out world)) { localPoint = Vector2.zero; return false; }
+            localPoint = rect.InverseTransformPoint(world);
+            return true;
+        }
+
+        public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
+        {
+            if (cam == null) { worldPoint = new Vector3(screenPoint.x, screenPoint.y, rect.position.z); return true; }
+            var ray = cam.ScreenPointToRay(screenPoint);
+            var n = rect.rotation * Vector3.back;
+            var denom = Vector3.Dot(ray.direction, n);
+            if (Math.Abs(denom) < 1e-6f) { worldPoint = Vector3.zero; return false; }
+            var d = Vector3.Dot(rect.position - ray.origin, n) / denom;
+            worldPoint = ray.GetPoint(d);
+            return true;
+        }
+
+        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint)
+        {
+            return RectangleContainsScreenPoint(rect, screenPoint, null);
+        }
+        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam)
+        {
+            Vector2 local;
+            return ScreenPointToLocalPointInRectangle(rect, screenPoint, cam, out local) && rect.rect.Contains(local);
+        }
+    }
+
+    public static class Graphics
+    {
+        public static void Blit(Texture source, RenderTexture dest) { }
+        public static void Blit(Texture source, RenderTexture dest, Material mat) { }
+        public static void Blit(Texture source, RenderTexture dest, Material mat, int pass) { }
+        public enum Tier { Tier1 = 0, Tier2 = 1, Tier3 = 2 }
+        public static Tier activeTier { get; set; }
+        static Graphics() { activeTier = Tier.Tier3; }
+    }
+
+    /// <summary>Left/right/top/bottom offsets (layout padding).</summary>
+    [Serializable]
+    public class RectOffset
+    {
+        [SerializeField] private int m_Left;
+        [SerializeField] private int m_Right;
+        [SerializeField] private int m_Top;
+        [SerializeField] private int m_Bottom;
+
+        public RectOffset() { }
+        public RectOffset(int left, int right, int top, int bottom) { m_Left = left; m_Right = right; m_Top = top; m_Bottom = bottom; }
+
+        public int left { get { return m_Left; } set { m_Left = value; } }
+        public int right { get { return m_Right; } set { m_Right = value; } }
+        public int top { get { return m_Top; } set { m_Top = value; } }
+        public int bottom { get { return m_Bottom; } set { m_Bottom = value; } }
+        public int horizontal { get { return m_Left + m_Right; } }
+        public int vertical { get { return m_Top + m_Bottom; } }
+        public Rect Add(Rect rect) { return new Rect(rect.x - m_Left, rect.y - m_Top, rect.width + horizontal, rect.height + vertical); }
+        public Rect Remove(Rect rect) { return new Rect(rect.x + m_Left, rect.y + m_Top, rect.width - horizontal, rect.height - vertical); }
+    }
+
+    public class GUIStyle
+    {
+        public GUIStyle() { }
+        public GUIStyle(GUIStyle other) { if (other != null) { fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; } }
+        public int fontSize { get; set; }
+        public FontStyle fontStyle { get; set; }
+        public TextAnchor alignment { get; set; }
+        public bool wordWrap { get; set; }
+        public GUIStyleState normal { get; set; }
+    }
+
+    public class GUIStyleState
+    {
+        public Color textColor { get; set; }
+        public Texture2D background { get; set; }
+    }
+
+    /// <summary>Immediate-mode GUI: keeps its settings, draws nothing.</summary>
+    public static class GUI
+    {
+        public static bool enabled { get; set; }
+        public static Color color { get; set; }
+        public static Color backgroundColor { get; set; }
+        public static Color contentColor { get; set; }
+        public static int depth { get; set; }
+        static GUI() { enabled = true; color = Color.white; backgroundColor = Color.white; contentColor = Color.white; }
+        public static void Label(Rect position, string text) { }
+        public static void Label(Rect position, string text, GUIStyle style) { }
+        public static bool Button(Rect position, string text) { return false; }
+        public static bool Button(Rect position, string text, GUIStyle style) { return false; }
+        public static void Box(Rect position, string text) { }
+        public static void DrawTexture(Rect position, Texture image) { }
+    }
+}

@@ -1,0 +1,134 @@
+// Stand-in for the Unity engine (UnityEngine): WWW. file:// URLs and loopback http(s) addresses are
+// fetched for real; any other address answers with an error, as a machine without a network would.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public class WWW : CustomYieldInstruction, IDisposable
+    {
+        private static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        private readonly int startFrame;
+        private readonly Task<Result> task;
+        private Texture2D m_Texture;
+
+        private class Result
+        {
+            public byte[] bytes = new byte[0];
+            public string error;
+            public Dictionary<string, string> headers = new Dictionary<string, string>();
+        }
+
+        public WWW(string url) : this(url, null, null) { }
+        public WWW(string url, WWWForm form) : this(url, form == null ? null : form.data, null) { }
+        public WWW(string url, byte[] postData) : this(url, postData, null) { }
+        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            this.url = url;
+            startFrame = Time.frameCount;
+            task = Fetch(url, postData, headers);
+        }
+
+        public string url { get; private set; }
+
+        private static bool IsLoopback(Uri u)
+        {
+            return u.IsLoopback || u.Host == "localhost" || u.Host == "127.0.0.1" || u.Host == "[::1]";
+        }
+
+        private static Task<Result> Fetch(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+            {
+                if (File.Exists(url)) uri = new Uri(Path.GetFullPath(url));
+                else return Task.FromResult(new Result { error = "<url> malformed" });
+            }
+            if (uri.IsFile)
+            {
+                var path = uri.LocalPath;
+                return Task.FromResult(File.Exists(path)
+                    ? new Result { bytes = File.ReadAllBytes(path) }
+                    : new Result { error = "Couldn't open file " + path });
+            }
+            if ((uri.Scheme == "http" || uri.Scheme == "https") && IsLoopback(uri))
+                return Task.Run(async () =>
+                {
+                    try
+                    {
+                        var req = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, uri);
+                        if (postData != null) req.Content = new ByteArrayContent(postData);
+                        if (headers != null)
+                            foreach (var h in headers)
+                                if (!req.Headers.TryAddWithoutValidation(h.Key, h.Value) && req.Content != null)
+                                    req.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                        var resp = await http.SendAsync(req).ConfigureAwait(false);
+                        var r = new Result { bytes = await resp.Content.ReadAsByteArrayAsync().ConfigureAwait(false) };
+                        foreach (var h in resp.Headers.Concat(resp.Content.Headers)) r.headers[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
+                        if (!resp.IsSuccessStatusCode) r.error = (int)resp.StatusCode + " " + resp.ReasonPhrase;
+                        return r;
+                    }
+                    catch (Exception e) { return new Result { error = e.GetBaseException().Message }; }
+                });
+            return Task.FromResult(new Result { error = "Cannot resolve destination host" });
+        }
+
+        /// <summary>Done from the frame after the request, once the fetch finished.</summary>
+        public bool isDone { get { return task.IsCompleted && Time.frameCount > startFrame; } }
+        public override bool keepWaiting { get { return !isDone; } }
+        public float progress { get { return isDone ? 1f : 0f; } }
+        public float uploadProgress { get { return isDone ? 1f : 0f; } }
+
+        private Result Done { get { return isDone ? task.Result : null; } }
+        public string error { get { var r = Done; return r == null ? null : r.error; } }
+        public byte[] bytes { get { var r = Done; return r == null || r.error != null ? new byte[0] : r.bytes; } }
+        public int bytesDownloaded { get { return bytes.Length; } }
+        public string text { get { return Encoding.UTF8.GetString(bytes); } }
+        public Dictionary<string, string> responseHeaders { get { var r = Done; return r == null ? new Dictionary<string, string>() : r.headers; } }
+
+        public Texture2D texture
+        {
+            get
+            {
+                if (m_Texture == null)
+                {
+                    m_Texture = new Texture2D(8, 8) { name = url };
+                    m_Texture.LoadImage(bytes);
+                }
+                return m_Texture;
+            }
+        }
+        public Texture2D textureNonReadable { get { return texture; } }
+        public AudioClip GetAudioClip() { return new AudioClip { name = url }; }
+        public AssetBundle assetBundle { get { return error == null && url.StartsWith("file://") ? AssetBundle.LoadFromFile(new Uri(url).LocalPath) : null; } }
+
+        public void LoadImageIntoTexture(Texture2D tex) { if (tex != null) tex.LoadImage(bytes); }
+        public void Dispose() { }
+
+        public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
+        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }
+        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
+        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
+    }
+
+    public class WWWForm
+    {
+        private readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
+        public void AddField(string fieldName, string value) { fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
+        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+        public void AddBinaryData(string fieldName, byte[] contents) { AddField(fieldName, Convert.ToBase64String(contents ?? new byte[0])); }
+        public Dictionary<string, string> headers
+        {
+            get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; }
+        }
+        public byte[] data
+        {
+            get { return Encoding.UTF8.GetBytes(string.Join("&", fields.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value)))); }
+        }
+    }
+}

@@ -1,0 +1,152 @@
+// Stand-in for the Zenject dependency injection library (Zenject): the project and scene contexts.
+// The host builds the ProjectContext (a GameObject with its installer assets) and starts it; a scene
+// context makes a child container of the project's one and injects the scene's MonoBehaviours.
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+namespace Zenject
+{
+    public abstract class Context : MonoBehaviour
+    {
+        [SerializeField]
+        List<ScriptableObjectInstaller> _scriptableObjectInstallers = new List<ScriptableObjectInstaller>();
+
+        /// <summary>The installer assets, installed in this order.</summary>
+        public IEnumerable<ScriptableObjectInstaller> ScriptableObjectInstallers
+        {
+            get { return _scriptableObjectInstallers; }
+            set { _scriptableObjectInstallers = value.ToList(); }
+        }
+
+        public abstract DiContainer Container { get; }
+
+        /// <summary>Injects each installer (its Container) and lets it bind, in list order.</summary>
+        protected void InstallInstallers(DiContainer container)
+        {
+            foreach (var installer in _scriptableObjectInstallers.ToList())
+            {
+                if (installer == null)
+                {
+                    continue;
+                }
+                container.Inject(installer);
+                installer.InstallBindings();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The application-wide context. Instance finds it in the loaded scenes (or makes it from the
+    /// "ProjectContext" prefab in Resources, else an empty one) and starts it on first use.
+    /// </summary>
+    public class ProjectContext : Context
+    {
+        static ProjectContext _instance;
+
+        DiContainer _container;
+
+        public static bool HasInstance
+        {
+            get { return _instance != null; }
+        }
+
+        public static ProjectContext Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = FindObjectOfType<ProjectContext>();
+                    if (_instance == null)
+                    {
+                        var prefab = Resources.Load<GameObject>("ProjectContext");
+                        var gameObject = prefab != null ? (GameObject)Instantiate(prefab) : new GameObject("ProjectContext");
+                        _instance = gameObject.GetComponent<ProjectContext>() ?? gameObject.AddComponent<ProjectContext>();
+                    }
+                }
+                _instance.EnsureIsInitialized();
+                return _instance;
+            }
+        }
+
+        /// <summary>The project container (the context is started first if it was not yet).</summary>
+        public override DiContainer Container
+        {
+            get
+            {
+                EnsureIsInitialized();
+                return _container;
+            }
+        }
+
+        void Awake()
+        {
+            if (_instance == null)
+            {
+                _instance = this;
+            }
+        }
+
+        /// <summary>
+        /// Starts the context once: runs the installers in list order, injects the context's own
+        /// GameObject hierarchy, creates the NonLazy bindings and calls every IInitializable.
+        /// </summary>
+        public void EnsureIsInitialized()
+        {
+            if (_container != null)
+            {
+                return;
+            }
+            if (_instance == null)
+            {
+                _instance = this;
+            }
+            DontDestroyOnLoad(gameObject);
+            _container = new DiContainer();
+            InstallInstallers(_container);
+            _container.InjectGameObject(gameObject);
+            _container.ResolveRoots();
+        }
+    }
+
+    /// <summary>
+    /// A scene's context: its container falls back to the project's. Run (called from Awake unless
+    /// autoRun is off) installs the scene's installers and injects every MonoBehaviour of the scene.
+    /// </summary>
+    public class SceneContext : Context
+    {
+        [SerializeField]
+        public bool autoRun = true;
+
+        DiContainer _container;
+
+        public override DiContainer Container
+        {
+            get { return _container; }
+        }
+
+        void Awake()
+        {
+            if (autoRun)
+            {
+                Run();
+            }
+        }
+
+        public void Run()
+        {
+            if (_container != null)
+            {
+                return;
+            }
+            _container = new DiContainer(ProjectContext.Instance.Container);
+            InstallInstallers(_container);
+            foreach (var root in gameObject.scene.GetRootGameObjects())
+            {
+                _container.InjectGameObject(root);
+            }
+            _container.ResolveRoots();
+        }
+    }
+}
