@@ -115,6 +115,12 @@ namespace Facebook.Unity
             }
         }
 
+        /// <summary>Logs in the same local user, with the publish permissions asked for.</summary>
+        public static void LogInWithPublishPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
+        {
+            LogInWithReadPermissions(permissions, callback);
+        }
+
         public static void LogOut()
         {
             AccessToken.CurrentAccessToken = null;

@@ -57,13 +57,6 @@ namespace UnityEngine
         public AnimationClip[] animationClips { get { return m_AnimationClips; } }
     }
 
-    public class AnimatorOverrideController : RuntimeAnimatorController
-    {
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public AnimatorOverrideController() { }
-        public AnimatorOverrideController(RuntimeAnimatorController controller) { runtimeAnimatorController = controller; }
-    }
-
     public class Avatar : Object { }
 
     public class Animator : Behaviour
@@ -207,15 +200,6 @@ namespace UnityEngine
 
     public class Motion : Object { }
 
-    public sealed class AnimationEvent
-    {
-        public string functionName { get; set; }
-        public float time { get; set; }
-        public string stringParameter { get; set; }
-        public int intParameter { get; set; }
-        public float floatParameter { get; set; }
-    }
-
     /// <summary>An animation clip; its length (seconds) is 1 unless its JSON gives m_Length.</summary>
     public sealed class AnimationClip : Motion
     {
@@ -226,8 +210,6 @@ namespace UnityEngine
         public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; }
         public bool isLooping { get { return wrapMode == WrapMode.Loop; } }
-        public AnimationEvent[] events { get; set; }
-        public void AddEvent(AnimationEvent evt) { }
         public void SampleAnimation(GameObject go, float time) { }
     }
 

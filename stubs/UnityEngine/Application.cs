@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Newtonsoft.Json;
 
 namespace UnityEngine
@@ -114,12 +115,31 @@ namespace UnityEngine
             Debug.Log("Application.OpenURL: " + url);
         }
 
+        [ThreadStatic] private static bool raisingLog;
+
+        /// <summary>Calls the log handlers; a handler's exception is written out, not thrown, and a
+        /// handler that logs does not reach the handlers again.</summary>
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
-            var h = logMessageReceived;
-            if (h != null) h(condition, stackTrace, type);
-            var t = logMessageReceivedThreaded;
-            if (t != null) t(condition, stackTrace, type);
+            if (raisingLog) return;
+            raisingLog = true;
+            try
+            {
+                foreach (var h in new[] { logMessageReceived, logMessageReceivedThreaded })
+                {
+                    if (h == null) continue;
+                    foreach (LogCallback cb in h.GetInvocationList())
+                    {
+                        try { cb(condition, stackTrace, type); }
+                        catch (Exception e)
+                        {
+                            var w = Debug.Writer;
+                            if (w != null) lock (w) w.WriteLine("[Exception] in a log handler: " + e);
+                        }
+                    }
+                }
+            }
+            finally { raisingLog = false; }
         }
 
         internal static void RaiseFocus(bool focus)
@@ -193,7 +213,10 @@ namespace UnityEngine
         public static void LogException(Exception exception) { LogException(exception, null); }
         public static void LogException(Exception exception, Object context)
         {
-            Write(LogType.Exception, exception.ToString(), exception.StackTrace);
+            // the engine's reflection frames say nothing about the game: left out
+            var text = string.Join(Environment.NewLine, exception.ToString().Split('\n')
+                .Select(l => l.TrimEnd('\r')).Where(l => !l.TrimStart().StartsWith("at System.Reflection.")));
+            Write(LogType.Exception, text, exception.StackTrace);
         }
         public static void LogAssertion(object message) { Write(LogType.Assert, Str(message), null); }
 
@@ -223,13 +246,6 @@ namespace UnityEngine
 
     public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
 
-    public struct Resolution
-    {
-        public int width { get; set; }
-        public int height { get; set; }
-        public int refreshRate { get; set; }
-    }
-
     /// <summary>The screen; a phone in portrait by default, host-settable.</summary>
     public static class Screen
     {
@@ -240,13 +256,11 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; }
         public static ScreenOrientation orientation { get; set; }
         public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
-        public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
         public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
 
         static Screen() { width = 1080; height = 1920; dpi = 420f; fullScreen = true; orientation = ScreenOrientation.Portrait; }
     }
 
-    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
 
     /// <summary>Device answers, host-settable.</summary>
     public static class SystemInfo
@@ -254,7 +268,6 @@ namespace UnityEngine
         public static string deviceModel { get; set; }
         public static string deviceName { get; set; }
         public static string deviceUniqueIdentifier { get; set; }
-        public static DeviceType deviceType { get; set; }
         public static string operatingSystem { get; set; }
         public static int systemMemorySize { get; set; }
         public static int graphicsMemorySize { get; set; }
@@ -269,7 +282,6 @@ namespace UnityEngine
             deviceModel = "Stand-in Device";
             deviceName = "stand-in";
             deviceUniqueIdentifier = "00000000-0000-0000-0000-000000000001";
-            deviceType = DeviceType.Handheld;
             operatingSystem = "Android OS 9 / API-28";
             systemMemorySize = 4096;
             graphicsMemorySize = 1024;
@@ -290,11 +302,6 @@ namespace UnityEngine
         public static int GetQualityLevel() { return s_Level; }
         public static void SetQualityLevel(int index) { s_Level = index; }
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = index; }
-    }
-
-    public class PlayerPrefsException : Exception
-    {
-        public PlayerPrefsException(string error) : base(error) { }
     }
 
     /// <summary>Key/value settings kept in &lt;Application.persistentDataPath&gt;/PlayerPrefs.json (written by Save and at Quit).</summary>

@@ -25,16 +25,6 @@ namespace UnityEngine
         }
     }
 
-    public enum AudioSpeakerMode { Mono = 1, Stereo = 2, Quad = 3, Surround = 4, Mode5point1 = 5, Mode7point1 = 6, Prologic = 7 }
-
-    public static class AudioSettings
-    {
-        public static int outputSampleRate { get; set; }
-        public static AudioSpeakerMode speakerMode { get; set; }
-        public static double dspTime { get { return Time.unscaledTime; } }
-        static AudioSettings() { outputSampleRate = 48000; speakerMode = AudioSpeakerMode.Stereo; }
-    }
-
     public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
 
     public sealed class AudioSource : Behaviour
@@ -105,7 +95,6 @@ namespace UnityEngine
     public enum ParticleSystemSimulationSpace { Local = 0, World = 1, Custom = 2 }
     public enum ParticleSystemGradientMode { Color = 0, Gradient = 1, TwoColors = 2, TwoGradients = 3, RandomColor = 4 }
     public enum ParticleSystemCurveMode { Constant = 0, Curve = 1, TwoCurves = 2, TwoConstants = 3 }
-    public enum ParticleSystemScalingMode { Hierarchy = 0, Local = 1, Shape = 2 }
 
     [Serializable]
     public struct MinMaxGradient
@@ -268,8 +257,4 @@ namespace UnityEngine
 
     }
 
-    public sealed class ParticleSystemRenderer : Renderer
-    {
-        public Material trailMaterial { get; set; }
-    }
 }

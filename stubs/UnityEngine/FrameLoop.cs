@@ -118,7 +118,8 @@ namespace UnityEngine
             foreach (var mb in Snapshot()) if (mb.m_Running) Messages.Send(mb, "OnApplicationFocus", focus);
         }
 
-        /// <summary>Forgets every object, scene, coroutine and the clock (for a fresh run in the same process).</summary>
+        /// <summary>Forgets every object, scene, coroutine, loaded asset, unsaved PlayerPrefs value and the clock
+        /// (for a fresh run in the same process; registered scenes are forgotten too).</summary>
         public static void Reset()
         {
             behaviours.Clear();
@@ -129,6 +130,8 @@ namespace UnityEngine
             fixedAccumulator = 0f;
             IsQuitting = false;
             EngineObjects.Clear();
+            AssetStore.ClearCache();
+            PlayerPrefs.ReloadFromDisk();
             Time.Reset();
             Input.Reset();
             SceneManagement.SceneManager.Reset();

@@ -271,17 +271,8 @@ namespace UnityEngine
             return EngineObjects.LiveObjects().Where(g => g.m_Tag == tag && g.activeInHierarchy).ToArray();
         }
 
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            var go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>();
-            go.AddComponent<MeshRenderer>();
-            if (type == PrimitiveType.Cube) go.AddComponent<BoxCollider>();
-            return go;
-        }
     }
 
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 
     /// <summary>The engine's registry of live objects and pending destroys.</summary>
     internal static class EngineObjects

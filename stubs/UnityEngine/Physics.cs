@@ -62,28 +62,6 @@ namespace UnityEngine
         }
     }
 
-    public class SphereCollider : Collider
-    {
-        [SerializeField] private Vector3 m_Center = Vector3.zero;
-        [SerializeField] private float m_Radius = 0.5f;
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-        public float radius { get { return m_Radius; } set { m_Radius = value; } }
-        public override Bounds bounds
-        {
-            get
-            {
-                var s = Abs(transform.lossyScale); var r = m_Radius * Math.Max(s.x, Math.Max(s.y, s.z)) * 2f;
-                return new Bounds(transform.TransformPoint(m_Center), new Vector3(r, r, r));
-            }
-        }
-    }
-
-    public class MeshCollider : Collider
-    {
-        public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
-    }
-
     public class Collider2D : Behaviour
     {
         [SerializeField] private bool m_IsTrigger;
@@ -169,11 +147,6 @@ namespace UnityEngine
         }
     }
 
-    public class EdgeCollider2D : Collider2D
-    {
-        public Vector2[] points { get; set; }
-    }
-
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
@@ -234,18 +207,6 @@ namespace UnityEngine
         public float damper { get; set; }
         public float minDistance { get; set; }
         public float maxDistance { get; set; }
-    }
-
-    public class Joint2D : Behaviour
-    {
-        public Rigidbody2D connectedBody { get; set; }
-    }
-
-    public class SpringJoint2D : Joint2D
-    {
-        public float distance { get; set; }
-        public float frequency { get; set; }
-        public float dampingRatio { get; set; }
     }
 
     public struct RaycastHit

@@ -61,7 +61,6 @@ namespace UnityEngine
         public RenderTexture targetTexture { get { return m_TargetTexture; } set { m_TargetTexture = value; } }
         public bool allowHDR { get; set; }
         public bool allowMSAA { get; set; }
-        public DepthTextureMode depthTextureMode { get; set; }
 
         public void Render() { }
 
@@ -121,8 +120,6 @@ namespace UnityEngine
         public Ray ViewportPointToRay(Vector3 v) { return ScreenPointToRay(ViewportToScreenPoint(v)); }
     }
 
-    [Flags]
-    public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
 
     public class Renderer : Component
     {
@@ -211,44 +208,7 @@ namespace UnityEngine
     }
 
     public sealed class MeshRenderer : Renderer { }
-    public sealed class SkinnedMeshRenderer : Renderer
-    {
-        public Mesh sharedMesh { get; set; }
-    }
-
-    public sealed class MeshFilter : Component
-    {
-        [SerializeField] private Mesh m_Mesh;
-        public Mesh mesh { get { return m_Mesh ?? (m_Mesh = new Mesh()); } set { m_Mesh = value; } }
-        public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; } }
-    }
-
-    public sealed class Mesh : Object
-    {
-        public Vector3[] vertices { get; set; }
-        public int[] triangles { get; set; }
-        public Vector2[] uv { get; set; }
-        public Color[] colors { get; set; }
-        public Bounds bounds { get; set; }
-        public Mesh() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; colors = new Color[0]; }
-        public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; colors = new Color[0]; }
-        public void RecalculateBounds() { }
-        public void RecalculateNormals() { }
-    }
-
-    public sealed class LineRenderer : Renderer
-    {
-        private Vector3[] m_Positions = new Vector3[0];
-        public int positionCount { get { return m_Positions.Length; } set { Array.Resize(ref m_Positions, value); } }
-        public void SetPosition(int index, Vector3 p) { m_Positions[index] = p; }
-        public Vector3 GetPosition(int index) { return m_Positions[index]; }
-        public void SetPositions(Vector3[] positions) { m_Positions = (Vector3[])positions.Clone(); }
-        public float startWidth { get; set; }
-        public float endWidth { get; set; }
-        public Color startColor { get; set; }
-        public Color endColor { get; set; }
-        public bool useWorldSpace { get; set; }
-    }
+    public sealed class SkinnedMeshRenderer : Renderer { }
 
     public sealed class TrailRenderer : Renderer
     {
@@ -261,11 +221,9 @@ namespace UnityEngine
         public void Clear() { }
     }
 
-    public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3 }
 
     public sealed class Light : Behaviour
     {
-        public LightType type { get; set; }
         public Color color { get; set; }
         public float intensity { get; set; }
         public float range { get; set; }
@@ -273,7 +231,6 @@ namespace UnityEngine
 
     public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
     public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
-    public enum TextAlignment { Left = 0, Center = 1, Right = 2 }
 
     public sealed class Font : Object
     {
@@ -294,7 +251,6 @@ namespace UnityEngine
         public FontStyle fontStyle { get; set; }
         public float characterSize { get; set; }
         public TextAnchor anchor { get; set; }
-        public TextAlignment alignment { get; set; }
     }
 
     public class Shader : Object
@@ -389,8 +345,6 @@ namespace UnityEngine
     public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
     public enum TextureWrapMode { Repeat = 0, Clamp = 1, Mirror = 2, MirrorOnce = 3 }
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, BGRA32 = 14 }
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Default = 7 }
-    public enum SpriteMeshType { FullRect = 0, Tight = 1 }
 
     public class Texture : Object
     {
@@ -443,7 +397,6 @@ namespace UnityEngine
     public sealed class RenderTexture : Texture
     {
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
-        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { }
         public int depth { get; set; }
         public static RenderTexture active { get; set; }
         public static RenderTexture GetTemporary(int width, int height) { return new RenderTexture(width, height, 0); }
@@ -474,15 +427,6 @@ namespace UnityEngine
         {
             return Create(texture, rect, pivot, pixelsPerUnit);
         }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType)
-        {
-            return Create(texture, rect, pivot, pixelsPerUnit);
-        }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border)
-        {
-            return Create(texture, rect, pivot, pixelsPerUnit);
-        }
-
         internal static Sprite Placeholder(string name)
         {
             var s = Create(new Texture2D(100, 100) { name = name }, new Rect(0f, 0f, 100f, 100f), new Vector2(0.5f, 0.5f), 100f);
@@ -666,7 +610,8 @@ namespace UnityEngine
         public FontStyle fontStyle { get; set; }
         public TextAnchor alignment { get; set; }
         public bool wordWrap { get; set; }
-        public GUIStyleState normal { get; set; }
+        private readonly GUIStyleState m_Normal = new GUIStyleState();
+        public GUIStyleState normal { get { return m_Normal; } }
     }
 
     public class GUIStyleState

@@ -9,7 +9,6 @@ using UnityEngine.Events;
 namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode { Single = 0, Additive = 1 }
-    public enum UnloadSceneOptions { None = 0, UnloadAllEmbeddedSceneObjects = 1 }
 
     internal sealed class SceneData
     {
@@ -78,8 +77,33 @@ namespace UnityEngine.SceneManagement
             registered.Add(new Registration { name = name, builder = builder, buildIndex = buildIndex >= 0 ? buildIndex : registered.Count });
         }
 
+        private static bool initializeMethodsRan;
+
+        /// <summary>Runs the [RuntimeInitializeOnLoadMethod] static methods of that load type (once per run, at the first scene load).</summary>
+        private static void RunInitializeOnLoadMethods(RuntimeInitializeLoadType when)
+        {
+            // Only the script assembly (the game's, which holds this stand-in), as Unity does.
+            foreach (var asm in new[] { typeof(SceneManager).Assembly })
+            {
+                Type[] types;
+                try { types = asm.GetTypes(); }
+                catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var t in types)
+                {
+                    foreach (var m in t.GetMethods(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    {
+                        var a = (RuntimeInitializeOnLoadMethodAttribute)Attribute.GetCustomAttribute(m, typeof(RuntimeInitializeOnLoadMethodAttribute));
+                        if (a == null || a.loadType != when || m.GetParameters().Length != 0) continue;
+                        try { m.Invoke(null, null); }
+                        catch (System.Reflection.TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+                    }
+                }
+            }
+        }
+
         internal static void Reset()
         {
+            initializeMethodsRan = false;
             registered.Clear();
             loaded.Clear();
             active = null;
@@ -196,6 +220,9 @@ namespace UnityEngine.SceneManagement
 
         private static void Load(Registration r, LoadSceneMode mode)
         {
+            var firstLoad = !initializeMethodsRan;
+            initializeMethodsRan = true;
+            if (firstLoad) RunInitializeOnLoadMethods(RuntimeInitializeLoadType.BeforeSceneLoad);
             var previousActive = ActiveSceneData;
             var data = new SceneData { name = r.name, path = "Assets/Scenes/" + r.name + ".unity", buildIndex = r.buildIndex };
             // objects built from here on (also by OnDestroy of the unloaded scenes) land in the new scene
@@ -206,6 +233,7 @@ namespace UnityEngine.SceneManagement
             try { if (r.builder != null) r.builder(new Scene(data)); }
             catch (Exception e) { Debug.LogException(e); }
             data.isLoaded = true;
+            if (firstLoad) RunInitializeOnLoadMethods(RuntimeInitializeLoadType.AfterSceneLoad);
             if (mode == LoadSceneMode.Additive && loaded.Contains(previousActive)) active = previousActive;
             else Time.levelLoadTime = Time.time;
             var h = sceneLoaded;
@@ -230,7 +258,6 @@ namespace UnityEngine.SceneManagement
         public static AsyncOperation UnloadSceneAsync(string sceneName) { return UnloadAsync(GetSceneByName(sceneName).data); }
         public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) { return UnloadAsync(GetSceneByBuildIndex(sceneBuildIndex).data); }
         public static AsyncOperation UnloadSceneAsync(Scene scene) { return UnloadAsync(scene.data); }
-        public static AsyncOperation UnloadSceneAsync(Scene scene, UnloadSceneOptions options) { return UnloadAsync(scene.data); }
 
         private static AsyncOperation UnloadAsync(SceneData s)
         {

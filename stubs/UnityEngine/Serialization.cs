@@ -43,7 +43,7 @@ namespace UnityEngine
                 if (IsBookkeeping(t)) continue;
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsNotSerialized || f.IsInitOnly) continue;
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     if (!f.IsPublic && f.GetCustomAttributes(typeof(SerializeField), true).Length == 0) continue;
                     if (!CanSerialize(f.FieldType)) continue;
                     if (!names.Add(f.Name)) continue;
@@ -66,7 +66,7 @@ namespace UnityEngine
             if (typeof(IDictionary).IsAssignableFrom(t)) return false;
             if (t.IsGenericType && t.Namespace == "System.Collections.Generic") return false;
             if (t.IsValueType) return t.Namespace != "System";
-            return t.IsSerializable || t.GetCustomAttributes(typeof(SerializableAttribute), false).Length > 0;
+            return t.IsDefined(typeof(SerializableAttribute), false);
         }
 
         // ---- Newtonsoft.Json with Unity's rules ---------------------------------------------
@@ -93,7 +93,7 @@ namespace UnityEngine
             {
                 var c = base.CreateObjectContract(objectType);
                 if (!objectType.IsValueType && objectType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null)
-                    c.DefaultCreator = () => System.Runtime.Serialization.FormatterServices.GetUninitializedObject(objectType);
+                    c.DefaultCreator = () => System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(objectType);
                 else if (!objectType.IsValueType)
                     c.DefaultCreator = () => Activator.CreateInstance(objectType, true);
                 return c;
@@ -368,7 +368,7 @@ namespace UnityEngine
         private static object CreateBlank(Type t)
         {
             var ctor = t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-            return ctor != null ? ctor.Invoke(null) : System.Runtime.Serialization.FormatterServices.GetUninitializedObject(t);
+            return ctor != null ? ctor.Invoke(null) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
         }
     }
 }

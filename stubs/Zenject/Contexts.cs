@@ -38,7 +38,8 @@ namespace Zenject
 
     /// <summary>
     /// The application-wide context. Instance finds it in the loaded scenes (or makes it from the
-    /// "ProjectContext" prefab in Resources, else an empty one) and starts it on first use.
+    /// "ProjectContext" prefab in Resources, else an empty one) and installs it on first use; its
+    /// IInitializables run in its Start (the first frame), after the scene's objects have woken.
     /// </summary>
     public class ProjectContext : Context
     {
@@ -89,8 +90,8 @@ namespace Zenject
         }
 
         /// <summary>
-        /// Starts the context once: runs the installers in list order, injects the context's own
-        /// GameObject hierarchy, creates the NonLazy bindings and calls every IInitializable.
+        /// Installs the context once: runs the installers in list order, injects the context's own
+        /// GameObject hierarchy and creates the NonLazy bindings.
         /// </summary>
         public void EnsureIsInitialized()
         {
@@ -108,11 +109,23 @@ namespace Zenject
             _container.InjectGameObject(gameObject);
             _container.ResolveRoots();
         }
+
+        void Start()
+        {
+            Initialize();
+        }
+
+        /// <summary>Calls every IInitializable of the project container (once; Start does it).</summary>
+        public void Initialize()
+        {
+            Container.Initialize();
+        }
     }
 
     /// <summary>
     /// A scene's context: its container falls back to the project's. Run (called from Awake unless
-    /// autoRun is off) installs the scene's installers and injects every MonoBehaviour of the scene.
+    /// autoRun is off) installs the scene's installers and injects every MonoBehaviour of the scene;
+    /// the scene's IInitializables run in its Start.
     /// </summary>
     public class SceneContext : Context
     {
@@ -147,6 +160,14 @@ namespace Zenject
                 _container.InjectGameObject(root);
             }
             _container.ResolveRoots();
+        }
+
+        void Start()
+        {
+            if (_container != null)
+            {
+                _container.Initialize();
+            }
         }
     }
 }

@@ -90,6 +90,7 @@ namespace Zenject
         readonly Dictionary<Type, object> _singletons = new Dictionary<Type, object>();
         readonly HashSet<Type> _underConstruction = new HashSet<Type>();
         bool _rootsResolved;
+        bool _initialized;
 
         public DiContainer()
         {
@@ -702,10 +703,7 @@ namespace Zenject
 
         // ---- Start ----
 
-        /// <summary>
-        /// Creates the NonLazy bindings in binding order, then calls Initialize on every
-        /// IInitializable bound in this container, in binding order. Runs once.
-        /// </summary>
+        /// <summary>Creates the NonLazy bindings, in binding order. Runs once.</summary>
         public void ResolveRoots()
         {
             if (_rootsResolved)
@@ -722,6 +720,19 @@ namespace Zenject
                     GetInstances(info, contract, new InjectContext { Container = this, MemberType = contract, Identifier = info.Identifier });
                 }
             }
+        }
+
+        /// <summary>
+        /// Calls Initialize on every IInitializable bound in this container (not its parents), in
+        /// binding order. Runs once.
+        /// </summary>
+        public void Initialize()
+        {
+            if (_initialized)
+            {
+                return;
+            }
+            _initialized = true;
 
             var initializables = new List<IInitializable>();
             var context = new InjectContext { Container = this, MemberType = typeof(IInitializable) };

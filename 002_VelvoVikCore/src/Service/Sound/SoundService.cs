@@ -7,7 +7,6 @@ using VelvoVik.Core.State;
 using VelvoVik.Core.Utilities;
 using UnityEngine;
 using Zenject;
-using AudioSettings = UnityEngine.AudioSettings;
 using ILogger = VelvoVik.Core.Service.Logging.ILogger;
 using SceneManager = UnityEngine.SceneManagement.SceneManager;
 
