@@ -125,6 +125,8 @@ namespace UnityEngine
             raisingLog = true;
             try
             {
+                if (string.IsNullOrEmpty(stackTrace) && (logMessageReceived != null || logMessageReceivedThreaded != null))
+                    stackTrace = CallerStackTrace();
                 foreach (var h in new[] { logMessageReceived, logMessageReceivedThreaded })
                 {
                     if (h == null) continue;
@@ -140,6 +142,25 @@ namespace UnityEngine
                 }
             }
             finally { raisingLog = false; }
+        }
+
+        /// <summary>The logging script's frames, one a line as Unity writes them: "Type:Method(Params) (at file:line)".</summary>
+        private static string CallerStackTrace()
+        {
+            var lines = new System.Text.StringBuilder();
+            foreach (var frame in new System.Diagnostics.StackTrace(2, true).GetFrames())
+            {
+                var method = frame.GetMethod();
+                var type = method == null ? null : method.DeclaringType;
+                // The engine's own frames (native in Unity) and the host's are left out.
+                var space = type == null ? null : type.Namespace ?? "";
+                if (type == null || space == "UnityEngine" || space.StartsWith("System.Reflection") || space == "AldeTix.Host") continue;
+                lines.Append(type.FullName).Append(':').Append(method.Name).Append('(')
+                    .Append(string.Join(", ", method.GetParameters().Select(p => p.ParameterType.Name))).Append(')');
+                if (frame.GetFileName() != null) lines.Append(" (at ").Append(frame.GetFileName()).Append(':').Append(frame.GetFileLineNumber()).Append(')');
+                lines.Append('\n');
+            }
+            return lines.ToString();
         }
 
         internal static void RaiseFocus(bool focus)

@@ -131,6 +131,7 @@ namespace UnityEngine
             IsQuitting = false;
             EngineObjects.Clear();
             AssetStore.ClearCache();
+            AssetBundle.UnloadAllAssetBundles(false);
             PlayerPrefs.ReloadFromDisk();
             Time.Reset();
             Input.Reset();

@@ -137,7 +137,8 @@ namespace UnityEngine
                 Debug.LogError("The AssetBundle '" + path + "' can't be loaded because another AssetBundle with the same files is already loaded.");
                 return null;
             }
-            var bundle = new AssetBundle(dir, Path.GetFileName(path.TrimEnd('/', '\\')));
+            // A bundle is named as it was built; a "_<content hash>" that the file name carries after it is not part of its name.
+            var bundle = new AssetBundle(dir, System.Text.RegularExpressions.Regex.Replace(Path.GetFileName(path.TrimEnd('/', '\\')), "_[0-9a-f]{32}$", ""));
             loadedBundles.Add(bundle);
             return bundle;
         }
@@ -277,6 +278,18 @@ namespace UnityEngine
                     var f = Path.Combine(root, p + ext);
                     if (File.Exists(f)) return f;
                 }
+            }
+            // Unity's Resources paths are not case-sensitive ("SO/AreaKillFxSO" finds "SO/AreaKillFxSo").
+            var parts = p.Split('/');
+            foreach (var root in roots)
+            {
+                var dir = root;
+                for (int i = 0; i < parts.Length - 1 && dir != null; i++)
+                    dir = Directory.Exists(dir) ? Directory.EnumerateDirectories(dir).FirstOrDefault(d => string.Equals(Path.GetFileName(d), parts[i], StringComparison.OrdinalIgnoreCase)) : null;
+                if (dir == null || !Directory.Exists(dir)) continue;
+                var hit = Directory.EnumerateFiles(dir).OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault(f => Extensions.Contains(Path.GetExtension(f).ToLowerInvariant())
+                    && string.Equals(Path.GetFileNameWithoutExtension(f), parts[parts.Length - 1], StringComparison.OrdinalIgnoreCase));
+                if (hit != null) return hit;
             }
             return null;
         }

@@ -150,7 +150,7 @@ namespace UnityEngine.SceneManagement
             if (old == scene.data) return true;
             active = scene.data;
             var h = activeSceneChanged;
-            if (h != null) h(new Scene(old), scene);
+            if (h != null) Raise(() => h(new Scene(old), scene));
             return true;
         }
 
@@ -237,12 +237,19 @@ namespace UnityEngine.SceneManagement
             if (mode == LoadSceneMode.Additive && loaded.Contains(previousActive)) active = previousActive;
             else Time.levelLoadTime = Time.time;
             var h = sceneLoaded;
-            if (h != null) h(new Scene(data), mode);
+            if (h != null) Raise(() => h(new Scene(data), mode));
             if (active != previousActive)
             {
                 var ch = activeSceneChanged;
-                if (ch != null) ch(new Scene(previousActive), new Scene(active));
+                if (ch != null) Raise(() => ch(new Scene(previousActive), new Scene(active)));
             }
+        }
+
+        /// <summary>As in Unity, an exception in a scene event handler is logged and the load or unload goes on.</summary>
+        private static void Raise(Action call)
+        {
+            try { call(); }
+            catch (Exception e) { Debug.LogException(e); }
         }
 
         private static void Unload(SceneData s)
@@ -252,7 +259,7 @@ namespace UnityEngine.SceneManagement
             loaded.Remove(s);
             if (active == s) active = loaded.FirstOrDefault() ?? active;
             var h = sceneUnloaded;
-            if (h != null) h(new Scene(s));
+            if (h != null) Raise(() => h(new Scene(s)));
         }
 
         public static AsyncOperation UnloadSceneAsync(string sceneName) { return UnloadAsync(GetSceneByName(sceneName).data); }
@@ -274,7 +281,7 @@ namespace UnityEngine.SceneManagement
                 if (wasActive && active != null)
                 {
                     var ch = activeSceneChanged;
-                    if (ch != null) ch(new Scene(s), new Scene(active));
+                    if (ch != null) Raise(() => ch(new Scene(s), new Scene(active)));
                 }
                 op.Complete();
                 return true;
