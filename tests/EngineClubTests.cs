@@ -16,7 +16,7 @@ public class EngineClubTests
 	private static void StartWithClubs(string data)
 	{
 		var c = EngineStart.Run(data);
-		EngineStart.Object(c, "App", typeof(ServiceLocator), typeof(ProjectSpecificInit));
+		EngineStart.App(c);
 		EngineLoop.RunFrames(1);
 		ServiceLocator.Config.Get<ClansConfig>().enableClans = true;
 		AldeTixBridge.Execute();

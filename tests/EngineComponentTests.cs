@@ -16,8 +16,8 @@ public class EngineComponentTests
 	public void ThePauseDispatcherReportsGoingToTheBackgroundAndComingBack()
 	{
 		var c = EngineStart.Run();
+		EngineStart.App(c);
 		EngineLoop.RunFrames(1);
-		EngineStart.Object(c, "App", typeof(PauseDispatcher));
 		var seen = new List<bool>();
 		c.Resolve<IEventService>().AddEventHandler<ApplicationPauseEvent>(e => seen.Add(e.paused));
 

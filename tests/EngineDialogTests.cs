@@ -13,7 +13,7 @@ public class EngineDialogTests
 	public void ADialogOpensAndClosesThroughItsTweensWithTheUiBlockedMeanwhile()
 	{
 		var c = EngineStart.Run();
-		EngineStart.Object(c, "App", typeof(VelvoVik.Core.Component.DontDestroyOnLoad), typeof(ServiceLocator), typeof(ProjectSpecificInit));
+		EngineStart.App(c);
 		EngineLoop.RunFrames(1);
 		// The map's UI manager with the coin shop dialog under its layer.
 		UIButton close = null;

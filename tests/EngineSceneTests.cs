@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using AldeTix.Core.Service.State;
 using AldeTix.Init;
@@ -21,12 +22,14 @@ internal static class EngineStart
 			UnityEngine.Object.DestroyImmediate(ProjectContext.Instance.gameObject);
 		}
 		EngineLoop.Reset();
-		Contexts.sharedInstance = new Contexts();
+		Contexts.sharedInstance.Reset();
 		ServiceRegistry.Clear();
 		ModelRegistry.Clear();
 		Application.persistentDataPath = data ?? NewFolder();
-		// A new run starts with no scene switch behind it.
+		// A new run starts with no scene switch behind it, no service locator and a quests tool not yet initialized.
 		typeof(AldeTix.Services.SceneTransitionService).GetField("lastRequestedSceneName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+		typeof(Selrolor.AldeTix.QuestsTool.QuestsTool).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+		typeof(ServiceLocator).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
 		foreach (var scene in SRScenes.All)
 		{
 			SceneManager.RegisterScene(scene.name, s => { }, scene.index);
@@ -46,6 +49,15 @@ internal static class EngineStart
 		c.InjectGameObject(go);
 		go.SetActive(true);
 		return go;
+	}
+
+	/// <summary>The app-wide object of the Init scene, kept across scene loads.</summary>
+	public static GameObject App(DiContainer c, params Type[] more)
+	{
+		var components = new List<Type> { typeof(VelvoVik.Core.Component.DontDestroyOnLoad), typeof(ServiceLocator), typeof(ProjectSpecificInit),
+			typeof(VelvoVik.Core.Component.PauseDispatcher), typeof(UpdateEventDispatcher) };
+		components.AddRange(more);
+		return Object(c, "App", components.ToArray());
 	}
 
 	public static void Set(object target, string field, object value)
@@ -80,7 +92,7 @@ public class EngineSceneTests
 		Image fade = null;
 		SceneManager.RegisterScene(SRScenes.Init.name, s =>
 		{
-			app = EngineStart.Object(c, "App", typeof(VelvoVik.Core.Component.DontDestroyOnLoad), typeof(ServiceLocator), typeof(ProjectSpecificInit), typeof(UpdateEventDispatcher));
+			app = EngineStart.App(c);
 			fade = new GameObject("Fade").AddComponent<Image>();
 			fade.color = new Color(0f, 0f, 0f, 0f);
 			splash = new GameObject("Splash");

@@ -12,7 +12,6 @@ using VelvoVik.Core.Service.Event;
 using VelvoVik.Core.Service.Facebook;
 using VelvoVik.Core.Service.Facebook.Analytics;
 using VelvoVik.Core.Service.Popup;
-using VelvoVik.Core.Service.Scene;
 using VelvoVik.Core.Service.Store;
 using VelvoVik.Core.Utilities;
 using Xunit;
@@ -30,6 +29,9 @@ internal static class Part002Start
 		EngineLoop.Reset();
 		FB.LogOut();
 		Application.targetFrameRate = -1;
+		// As the host starts the game.
+		Application.identifier = "com.aldetix.game";
+		Application.platform = RuntimePlatform.Android;
 		Application.persistentDataPath = data ?? NewFolder();
 		var container = ProjectContext.Instance.Container;
 		// The context's Start runs the IInitializables: BootstrapInstaller boots its bootables.

@@ -29,13 +29,10 @@ internal static class Part003Meta
 {
 	public static DiContainer Start(string data = null)
 	{
-		if (ProjectContext.HasInstance)
-		{
-			UnityEngine.Object.DestroyImmediate(ProjectContext.Instance.gameObject);
-		}
+		Stop();
 		EngineLoop.Reset();
 		FB.LogOut();
-		Contexts.sharedInstance = new Contexts();
+		Contexts.sharedInstance.Reset();
 		ServiceRegistry.Clear();
 		ModelRegistry.Clear();
 		Application.persistentDataPath = data ?? NewFolder();
@@ -75,6 +72,25 @@ internal static class Part003Meta
 		EngineLoop.RunFrames(1);
 	}
 
+	/// <summary>
+	/// Ends a run as a quit app does: its objects are destroyed (their OnDisable and OnDestroy drop
+	/// the static subscriptions and release the entities their systems hold).
+	/// </summary>
+	public static void Stop()
+	{
+		foreach (var go in UnityEngine.Object.FindObjectsOfType<GameObject>())
+		{
+			if (go != null && go.transform.parent == null)
+			{
+				UnityEngine.Object.DestroyImmediate(go);
+			}
+		}
+		if (ProjectContext.HasInstance)
+		{
+			UnityEngine.Object.DestroyImmediate(ProjectContext.Instance.gameObject);
+		}
+	}
+
 	public static string NewFolder()
 	{
 		string folder = Path.Combine(Path.GetTempPath(), "part003meta-" + Guid.NewGuid().ToString("N"));
@@ -83,8 +99,13 @@ internal static class Part003Meta
 	}
 }
 
-public class Part003MetaTests
+public class Part003MetaTests : IDisposable
 {
+	public void Dispose()
+	{
+		Part003Meta.Stop();
+	}
+
 	[Fact]
 	public void FirstQuestIsActivatedAndPlayingItsSequenceSpendsItsStarsAndUnlocksTheNext()
 	{
@@ -169,31 +190,6 @@ public class Part003MetaTests
 	}
 
 	[Fact]
-	public void ACreatedClubIsTheCurrentOneAndItsChatCarriesTheSentMessage()
-	{
-		Part003Meta.Start();
-		// Clubs are switched on by the remote config; the services read the flag when bound.
-		ServiceLocator.Config.Get<ClansConfig>().enableClans = true;
-		AldeTixBridge.Execute();
-		var admin = ServiceRegistry.Get<ClansAdminService>();
-		var chat = ServiceRegistry.Get<ClansChatService>();
-
-		Clan created = null;
-		string failure = null;
-		admin.Create("Bakers", "we bake", JoinPermission.Public, "icon_1", "en", 5, c => created = c, f => failure = f);
-
-		Assert.Null(failure);
-		Assert.NotNull(created);
-		Assert.Same(created, admin.CurrentClan);
-		Assert.False(admin.HasClanChanged);
-		Assert.Equal(created.id, ServiceLocator.UserState.LastClanId);
-
-		chat.SendStandardMessage("hello club");
-		EngineLoop.RunFrames(2);
-		Assert.Contains(chat.Messages, m => m.Body == "hello club");
-	}
-
-	[Fact]
 	public void TheEventLeaderboardShowsThePlayersEndOfContentScore()
 	{
 		Part003Meta.Start();
@@ -270,8 +266,13 @@ public class Part003MetaTests
 }
 
 /// <summary>The quest rules the map rests on, over the shipped chapter 1 quests.</summary>
-public class Part003MetaQuestRulesTests
+public class Part003MetaQuestRulesTests : IDisposable
 {
+	public void Dispose()
+	{
+		Part003Meta.Stop();
+	}
+
 	static QuestsManager FreshMap()
 	{
 		Part003Meta.Start();
@@ -347,8 +348,13 @@ public class Part003MetaQuestRulesTests
 }
 
 /// <summary>What a renovation leaves on the map: each map object's shown version and visibility.</summary>
-public class Part003MetaMapObjectTests
+public class Part003MetaMapObjectTests : IDisposable
 {
+	public void Dispose()
+	{
+		Part003Meta.Stop();
+	}
+
 	static void Room()
 	{
 		var room = new GameObject("Kitchen", typeof(MapObjectsContainer));
@@ -395,8 +401,13 @@ public class Part003MetaMapObjectTests
 }
 
 /// <summary>The club rules the club screens rest on.</summary>
-public class Part003MetaClubRulesTests
+public class Part003MetaClubRulesTests : IDisposable
 {
+	public void Dispose()
+	{
+		Part003Meta.Stop();
+	}
+
 	[Fact]
 	public void ClubsUnlockOnlyWhenSwitchedOnAndAtTheMinimumLevel()
 	{
@@ -429,8 +440,13 @@ public class Part003MetaClubRulesTests
 }
 
 /// <summary>Spending coins on the map (club creation and editing pay through this service).</summary>
-public class Part003MetaCoinRulesTests
+public class Part003MetaCoinRulesTests : IDisposable
 {
+	public void Dispose()
+	{
+		Part003Meta.Stop();
+	}
+
 	[Fact]
 	public void AnExactBalancePaysAShortOneChargesNothingAndARefundGivesTheCoinsBack()
 	{

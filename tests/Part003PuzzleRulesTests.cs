@@ -2,24 +2,31 @@ using System.Collections.Generic;
 using System.Linq;
 using AldeTix.Ingame;
 using Entitas;
+using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the puzzle rests on, on the shared contexts the game uses (CollapseMatchLogic keeps
-/// Contexts.sharedInstance.game, so the contexts are reset, never replaced).
+/// The rules the puzzle rests on, on the game's shared contexts.
 /// </summary>
-public class Part003PuzzleRulesTests
+public class Part003PuzzleRulesTests : System.IDisposable
 {
     private readonly Contexts contexts;
     private readonly GameContext game;
+    // Collectors left active would keep later tests' entities retained.
+    private readonly Feature systems = new Feature();
 
     public Part003PuzzleRulesTests()
     {
         Part003PuzzleFixture.TearDownLevel();
-        contexts = Contexts.sharedInstance;
-        contexts.Reset();
+        contexts = Part003PuzzleFixture.ResetContexts();
         contexts.SubscribeId();
         game = contexts.game;
+    }
+
+    public void Dispose()
+    {
+        systems.ClearReactiveSystems();
+        systems.DeactivateReactiveSystems();
     }
 
     /// <summary>Builds a board from rows written top row first, one letter a colour ('.' empty).</summary>
@@ -66,6 +73,58 @@ public class Part003PuzzleRulesTests
     }
 
     [Fact]
+    public void BigGroupsBecomeLineKillerAreaKillerOrRainbowAtTheTappedCell()
+    {
+        var made = new List<string>();
+        foreach (var size in new[] { 4, 5, 7, 9 })
+        {
+            contexts.Reset();
+            var group = Enumerable.Range(0, size).Select(x => game.CreateTokenWithoutAsset(x, 0, TokenColorId.Green)).ToList();
+            var collapse = new Feature()
+                .Add(new StandardTokenCollapseSystem(contexts))
+                .Add(new LineKillerPowerupCreateSystem(contexts))
+                .Add(new AreaKillerPowerupCreateSystem(contexts))
+                .Add(new RainbowPowerupCreateSystem(contexts))
+                .Add(new DelayedActionSystem(contexts));
+            var match = game.CreateEntity();
+            match.AddCollapse(group);
+            match.AddPosition(new IntVector2(2, 0));
+            for (var frame = 0; frame < 60; frame++)
+            {
+                EngineLoop.RunFrames(1);
+                collapse.Execute();
+            }
+            collapse.DeactivateReactiveSystems();
+
+            Assert.All(group, t => Assert.Equal(size, t.collapsing.TokensInCollapseCount));
+            var powerup = game.GetGroup(GameMatcher.Powerup).GetEntities().SingleOrDefault();
+            made.Add(powerup == null ? "none"
+                : powerup.position.Pos != new IntVector2(2, 0) ? "elsewhere"
+                : powerup.hasLineKiller ? "line" : powerup.isAreaKiller ? "area"
+                : powerup.hasRainbow && powerup.rainbow.ColorToRemove == (int)TokenColorId.Green ? "rainbow" : "other");
+        }
+        Assert.Equal(new[] { "none", "line", "area", "rainbow" }, made);
+    }
+
+    [Fact]
+    public void ACollapseDamagesNeighbouringBoxesOfItsColourOrOfNoColour()
+    {
+        systems.Add(new DealDamageToNearToDestructionSensitiveSystem(contexts));
+        var red = game.CreateBox(new IntVector2(2, 1), TokenColorId.Red, 2);
+        var blue = game.CreateBox(new IntVector2(0, 1), TokenColorId.Blue, 2);
+        var plain = game.CreateBox(new IntVector2(1, 2), TokenColorId.None, 2);
+        var far = game.CreateBox(new IntVector2(3, 1), TokenColorId.Red, 2);
+        var token = game.CreateTokenWithoutAsset(1, 1, TokenColorId.Red);
+        token.AddCollapsing(2);
+        token.AddViewLink(null);
+        token.AddDamage(1);
+        systems.Execute();
+
+        Assert.True(red.hasDamage && plain.hasDamage);
+        Assert.False(blue.hasDamage || far.hasDamage);
+    }
+
+    [Fact]
     public void GeneratedUniquesFlagsAndIndexesFollowTheEntities()
     {
         game.SetGameBoard(7, 7);
@@ -95,7 +154,7 @@ public class Part003PuzzleRulesTests
     [Fact]
     public void DialogRequestsQueueByPrioritySoTheQueueProcessorOpensTheHighestFirst()
     {
-        var systems = new Feature().Add(new DialogRequestSystem(contexts)).Add(new DialogRequestProcessSystem(contexts));
+        systems.Add(new DialogRequestSystem(contexts)).Add(new DialogRequestProcessSystem(contexts));
         systems.Initialize();
         var low = new DialogData { dialogType = typeof(object), priority = DialogPriority.Low };
         var high = new DialogData { dialogType = typeof(string), priority = DialogPriority.High };
@@ -114,7 +173,7 @@ public class Part003PuzzleRulesTests
     [Fact]
     public void LeavingALevelOutsideEndOfContentLosesIt()
     {
-        var systems = new Feature().Add(new ShowEocExitPopupSystem(contexts));
+        systems.Add(new ShowEocExitPopupSystem(contexts));
         game.CreateEntity().isShowEocExit = true;
         systems.Execute();
         Assert.True(contexts.gameState.isLoseGame);

@@ -13,7 +13,7 @@ namespace DG.Tweening.Core
     {
         private static readonly List<Tween> rootTweens = new List<Tween>();
         private static DOTweenComponent runner;
-        private static int lastFrame;
+        private static int run;
 
         internal static void Register(Tween tween)
         {
@@ -29,14 +29,14 @@ namespace DG.Tweening.Core
 
         internal static void EnsureRunner()
         {
-            // A frame count that went back means the engine was reset for a fresh run: the old
-            // runner no longer gets frames and the old tweens belong to objects that are gone.
-            if (Time.frameCount < lastFrame)
+            // After the engine was reset for a fresh run the old runner no longer gets frames and
+            // the old tweens belong to objects that are gone.
+            if (run != EngineLoop.Runs)
             {
                 rootTweens.Clear();
                 runner = null;
+                run = EngineLoop.Runs;
             }
-            lastFrame = Time.frameCount;
             if (runner != null)
                 return;
             var go = new GameObject("[DOTween]");
@@ -46,7 +46,6 @@ namespace DG.Tweening.Core
 
         internal static void Update(float deltaTime, float unscaledDeltaTime)
         {
-            lastFrame = Time.frameCount;
             foreach (var tween in rootTweens.ToArray())
             {
                 if (!tween.active || !tween.playing)

@@ -4,8 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace Facebook.Unity
 {
@@ -216,43 +214,15 @@ namespace Facebook.MiniJSON
     /// <summary>JSON text to plain data (Dictionary&lt;string, object&gt;, List&lt;object&gt;, long, double, bool, string) and back.</summary>
     public static class Json
     {
+        // Same plain-data conversion as the game server stand-in's JSON.
         public static object Deserialize(string json)
         {
-            if (json == null)
-            {
-                return null;
-            }
-            using (var reader = new JsonTextReader(new System.IO.StringReader(json)) { DateParseHandling = DateParseHandling.None })
-            {
-                return ToPlain(JToken.ReadFrom(reader));
-            }
+            return json == null ? null : gs.data.JSON.Parse<object>(json);
         }
 
         public static string Serialize(object value)
         {
-            return JsonConvert.SerializeObject(value);
-        }
-
-        private static object ToPlain(JToken token)
-        {
-            switch (token.Type)
-            {
-                case JTokenType.Object:
-                    return ((JObject)token).Properties().ToDictionary(p => p.Name, p => ToPlain(p.Value));
-                case JTokenType.Array:
-                    return token.Select(ToPlain).ToList();
-                case JTokenType.Integer:
-                    return token.Value<long>();
-                case JTokenType.Float:
-                    return token.Value<double>();
-                case JTokenType.Boolean:
-                    return token.Value<bool>();
-                case JTokenType.Null:
-                case JTokenType.Undefined:
-                    return null;
-                default:
-                    return token.ToString();
-            }
+            return gs.data.JSON.Stringify(value);
         }
     }
 }

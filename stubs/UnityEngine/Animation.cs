@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): Animator (keeps its parameters, triggers and the
-// state it was told to play; a state's normalized time runs with the clock over a one-second
-// length), AnimatorStateInfo, RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
+// state it was told to play, else its controller's default state; a state's normalized time runs
+// with the clock over a one-second length; triggers change no state, but a trigger sends the
+// animation events its controller lists for it, each after its time), AnimatorStateInfo,
+// RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,14 +15,20 @@ namespace UnityEngine
     public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
+    [Serializable]
     public class AnimatorControllerParameter
     {
-        public string name { get; set; }
+        [SerializeField] private string m_Name;
+        [SerializeField] private AnimatorControllerParameterType m_Type;
+        [SerializeField] private float m_DefaultFloat;
+        [SerializeField] private int m_DefaultInt;
+        [SerializeField] private bool m_DefaultBool;
+        public string name { get { return m_Name; } set { m_Name = value; } }
         public int nameHash { get { return Animator.StringToHash(name); } }
-        public AnimatorControllerParameterType type { get; set; }
-        public float defaultFloat { get; set; }
-        public int defaultInt { get; set; }
-        public bool defaultBool { get; set; }
+        public AnimatorControllerParameterType type { get { return m_Type; } set { m_Type = value; } }
+        public float defaultFloat { get { return m_DefaultFloat; } set { m_DefaultFloat = value; } }
+        public int defaultInt { get { return m_DefaultInt; } set { m_DefaultInt = value; } }
+        public bool defaultBool { get { return m_DefaultBool; } set { m_DefaultBool = value; } }
     }
 
     public struct AnimatorStateInfo
@@ -48,12 +56,28 @@ namespace UnityEngine
         public float weight { get; set; }
     }
 
-    /// <summary>An animator controller asset; the parameters it declares (if its JSON lists them).</summary>
+    /// <summary>
+    /// An animator controller asset; the parameters it declares and the default state of its base
+    /// layer (full path, e.g. "BaseLayer.NewState"), if its JSON gives them; and per trigger the
+    /// events of the clip it plays ({"trigger": "Hide", "events": [{"time": 0.3, "functionName": ..}]}).
+    /// </summary>
     public class RuntimeAnimatorController : Object
     {
+        [Serializable]
+        internal class TriggerEvents { public string trigger; public List<ClipEvent> events = new List<ClipEvent>(); }
+        [Serializable]
+        internal class ClipEvent { public float time; public string functionName; }
+
         [SerializeField] private List<AnimatorControllerParameter> m_Parameters = new List<AnimatorControllerParameter>();
+        [SerializeField] private string m_DefaultState;
+        [SerializeField] private List<TriggerEvents> m_TriggerEvents = new List<TriggerEvents>();
+        internal IEnumerable<ClipEvent> EventsOf(int trigger)
+        {
+            return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.events ?? new List<ClipEvent>());
+        }
         [SerializeField] private AnimationClip[] m_AnimationClips = new AnimationClip[0];
         internal List<AnimatorControllerParameter> Parameters { get { return m_Parameters; } }
+        internal string DefaultState { get { return m_DefaultState; } }
         public AnimationClip[] animationClips { get { return m_AnimationClips; } }
     }
 
@@ -137,8 +161,30 @@ namespace UnityEngine
             return default(T);
         }
 
-        public void SetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, true); }
-        public void SetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, true); }
+        public void SetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, true); SendEvents(StringToHash(name)); }
+        public void SetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, true); SendEvents(id); }
+
+        /// <summary>
+        /// The trigger's clip events: each is sent (SendMessage on this GameObject) once its time has
+        /// passed on the animator's clock while the animator is active and enabled.
+        /// </summary>
+        private void SendEvents(int trigger)
+        {
+            if (m_Controller == null) return;
+            foreach (var e in m_Controller.EventsOf(trigger).ToList())
+            {
+                var ev = e;
+                var start = Now;
+                EngineLoop.AddPendingOperation(() =>
+                {
+                    if (this == null) return true;
+                    if (Now - start < ev.time / Math.Max(0.0001f, m_Speed) || !isActiveAndEnabled) return false;
+                    gameObject.SendMessage(ev.functionName, null, SendMessageOptions.RequireReceiver);
+                    return true;
+                });
+            }
+        }
+        private float Now { get { return updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledTime : Time.time; } }
         public void ResetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, false); }
         public void ResetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, false); }
         /// <summary>Whether a trigger was set and not reset (no state machine consumes it).</summary>
@@ -178,7 +224,8 @@ namespace UnityEngine
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             int hash; float start;
-            m_LayerState.TryGetValue(layerIndex, out hash);
+            if (!m_LayerState.TryGetValue(layerIndex, out hash) && layerIndex == 0 && m_Controller != null && !string.IsNullOrEmpty(m_Controller.DefaultState))
+                hash = StringToHash(m_Controller.DefaultState);
             if (!m_LayerStateStart.TryGetValue(layerIndex, out start)) start = 0f;
             return new AnimatorStateInfo { m_Hash = hash, m_NormalizedTime = (Time.time - start) * m_Speed, m_Length = 1f };
         }

@@ -23,6 +23,9 @@ namespace UnityEngine
         /// <summary>Set by Application.Quit; the host stops stepping when it is true.</summary>
         public static bool IsQuitting { get; internal set; }
 
+        /// <summary>How many times Reset has started a fresh run (for stand-ins that keep their own objects).</summary>
+        internal static int Runs { get; private set; }
+
         /// <summary>Advances one frame of dt seconds (unscaled); returns false once the application quit.</summary>
         public static bool Step(float deltaTime)
         {
@@ -122,6 +125,7 @@ namespace UnityEngine
         /// (for a fresh run in the same process; registered scenes are forgotten too).</summary>
         public static void Reset()
         {
+            Runs++;
             behaviours.Clear();
             tracked.Clear();
             coroutines.Clear();
