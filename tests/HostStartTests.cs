@@ -18,7 +18,7 @@ public class HostStartTests
 	[Fact]
 	public void FromInitThroughTheTutorialLevelToAWinAndBackToTheMap()
 	{
-		Quit();
+		Part003PuzzleFixture.TearDownLevel();
 		EngineLoop.Reset();
 		FB.LogOut();
 		ServiceRegistry.Clear();
@@ -61,30 +61,7 @@ public class HostStartTests
 		}
 		finally
 		{
-			Quit();
-		}
-	}
-
-	/// <summary>
-	/// Ends a run as a quit app does: its level torn down, its objects destroyed (their OnDisable
-	/// drops the static subscriptions they made), the project context with them.
-	/// </summary>
-	private static void Quit()
-	{
-		if (GameController.TearOnDestroy != null)
-		{
-			GameController.TearOnDestroy();
-		}
-		foreach (var go in UnityEngine.Object.FindObjectsOfType<GameObject>())
-		{
-			if (go != null && go.transform.parent == null)
-			{
-				UnityEngine.Object.DestroyImmediate(go);
-			}
-		}
-		if (ProjectContext.HasInstance)
-		{
-			UnityEngine.Object.DestroyImmediate(ProjectContext.Instance.gameObject);
+			Part003PuzzleFixture.TearDownLevel();
 		}
 	}
 

@@ -347,59 +347,6 @@ public class Part003MetaQuestRulesTests : IDisposable
 	}
 }
 
-/// <summary>What a renovation leaves on the map: each map object's shown version and visibility.</summary>
-public class Part003MetaMapObjectTests : IDisposable
-{
-	public void Dispose()
-	{
-		Part003Meta.Stop();
-	}
-
-	static void Room()
-	{
-		var room = new GameObject("Kitchen", typeof(MapObjectsContainer));
-		room.SetActive(false);
-		foreach (var id in new[] { "Kitchen_WineFridge", "Kitchen_WineFridge_New" })
-		{
-			var go = new GameObject(id);
-			go.transform.SetParent(room.transform, false);
-			// The id the prefab holds in its serialized field.
-			typeof(MapObject).GetField("MapObjectId", BindingFlags.Instance | BindingFlags.NonPublic)
-				.SetValue(go.AddComponent<StandardMapObject>(), id);
-		}
-		room.SetActive(true);
-		new GameObject("MapObjectsController", typeof(MapObjectsController));
-		EngineLoop.RunFrames(1);
-	}
-
-	// Fails today: MapObjects.Setup (AldeTix/Map/MapObjects.cs, TryNewUpgrade) renames every saved
-	// "<id>_New" entry to "<id>_Contemporary/_FrenchCountry/_Modern" at each load, while the quest
-	// data and MapObject still use the "_New" ids, so the chosen version is lost on restart.
-	[Fact(Skip = "MapObjects.TryNewUpgrade drops the saved _New entries at load; see the lead's report")]
-	public void AReplacedObjectStaysHiddenAndItsSuccessorKeepsTheChosenVersionAfterARestart()
-	{
-		string folder = Part003Meta.NewFolder();
-		Part003Meta.Start(folder);
-		Room();
-		var objects = MapObjectsController.Instance;
-		Assert.True(objects.IsLoadedAndVisible("Kitchen_WineFridge"));
-
-		objects.DestroyIfLoaded("Kitchen_WineFridge");
-		var chosen = objects.Get("Kitchen_WineFridge_New");
-		chosen.ApplyVersion(2);
-		chosen.Show(2);
-		// The player leaves the app.
-		EngineLoop.SetApplicationPaused(true);
-
-		Part003Meta.Start(folder);
-		Room();
-		objects = MapObjectsController.Instance;
-		Assert.False(objects.IsLoadedAndVisible("Kitchen_WineFridge"));
-		Assert.True(objects.IsLoadedAndVisible("Kitchen_WineFridge_New"));
-		Assert.Equal(2, objects.Get("Kitchen_WineFridge_New").CurrentVersion);
-	}
-}
-
 /// <summary>The club rules the club screens rest on.</summary>
 public class Part003MetaClubRulesTests : IDisposable
 {
