@@ -11,6 +11,13 @@ using Xunit;
 public class Part002RulesTests
 {
 	[Fact]
+	public void TheBootQuitsWhenTheAppIdentifierIsNotTheOneItsSettingsName()
+	{
+		Part002Start.Run(identifier: "com.example.other");
+		Assert.True(UnityEngine.EngineLoop.IsQuitting);
+	}
+
+	[Fact]
 	public void EventHandlersOneShotTransientScopeDuplicatesAndRemovalMidDispatch()
 	{
 		var events = Part002Start.Run().Resolve<IEventService>();

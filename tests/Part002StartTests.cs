@@ -20,7 +20,7 @@ using Zenject;
 /// <summary>Starts the project context the way the Init scene does, over a persistent folder.</summary>
 internal static class Part002Start
 {
-	public static DiContainer Run(string data = null)
+	public static DiContainer Run(string data = null, string identifier = "com.aldetix.game")
 	{
 		if (ProjectContext.HasInstance)
 		{
@@ -30,7 +30,7 @@ internal static class Part002Start
 		FB.LogOut();
 		Application.targetFrameRate = -1;
 		// As the host starts the game.
-		Application.identifier = "com.aldetix.game";
+		Application.identifier = identifier;
 		Application.platform = RuntimePlatform.Android;
 		Application.persistentDataPath = data ?? NewFolder();
 		var container = ProjectContext.Instance.Container;
