@@ -1,3 +1,7 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+
 namespace Selrolor.Helpers {
     /// <summary>
     /// Five-argument callback; arguments arrive in declaration order t, u, v, w, x.
