@@ -34,7 +34,8 @@ namespace AldeTix.Host
         }
 
         /// <summary>
-        /// Runs one input line: "tap X Y", "click NAME", "frames N", "seconds S" or "quit".
+        /// Runs one input line: "tap X Y", "click NAME", "type NAME TEXT", "frames N", "seconds S"
+        /// or "quit".
         /// Returns false once the game has quit.
         /// </summary>
         public static bool Command(string line)
@@ -61,6 +62,13 @@ namespace AldeTix.Host
                     if (words.Length >= 2)
                     {
                         Click(string.Join(" ", words.Skip(1)));
+                        return !EngineLoop.IsQuitting;
+                    }
+                    break;
+                case "type":
+                    if (words.Length >= 3)
+                    {
+                        Type(words[1], string.Join(" ", words.Skip(2)));
                         return !EngineLoop.IsQuitting;
                     }
                     break;
@@ -101,6 +109,25 @@ namespace AldeTix.Host
                 return;
             }
             ExecuteEvents.Execute(button.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+            EngineLoop.RunFrames(1);
+        }
+
+        /// <summary>
+        /// Typing into the active text field of that name (or path end): its text is set, then the
+        /// end of editing is sent with it, as the keyboard's return key does; then one frame.
+        /// </summary>
+        private static void Type(string name, string text)
+        {
+            var field = UnityEngine.Object.FindObjectsOfType<TMPro.TMP_InputField>()
+                .Where(f => f.isActiveAndEnabled && f.interactable)
+                .FirstOrDefault(f => f.name == name || PathOf(f.transform).EndsWith("/" + name));
+            if (field == null)
+            {
+                Console.WriteLine("host: no active text field named '" + name + "'");
+                return;
+            }
+            field.text = text;
+            field.onEndEdit.Invoke(text);
             EngineLoop.RunFrames(1);
         }
 

@@ -26,10 +26,7 @@ internal static class EngineStart
 		ServiceRegistry.Clear();
 		ModelRegistry.Clear();
 		Application.persistentDataPath = data ?? NewFolder();
-		// A new run starts with no scene switch behind it, no service locator and a quests tool not yet initialized.
-		typeof(AldeTix.Services.SceneTransitionService).GetField("lastRequestedSceneName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-		typeof(Selrolor.AldeTix.QuestsTool.QuestsTool).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-		typeof(ServiceLocator).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+		FreshProcess.ResetGameStatics();
 		foreach (var scene in SRScenes.All)
 		{
 			SceneManager.RegisterScene(scene.name, s => { }, scene.index);

@@ -24,6 +24,7 @@ public class HostStartTests
 		ServiceRegistry.Clear();
 		ModelRegistry.Clear();
 		Contexts.sharedInstance.Reset();
+		FreshProcess.ResetGameStatics();
 		GameHost.Start(Path.Combine(Path.GetTempPath(), "hoststart-" + Guid.NewGuid().ToString("N")));
 		try
 		{

@@ -35,6 +35,7 @@ internal static class Part003Meta
 		Contexts.sharedInstance.Reset();
 		ServiceRegistry.Clear();
 		ModelRegistry.Clear();
+		FreshProcess.ResetGameStatics();
 		Application.persistentDataPath = data ?? NewFolder();
 		var container = ProjectContext.Instance.Container;
 

@@ -62,6 +62,7 @@ internal static class Part003PuzzleFixture
         ServiceRegistry.Clear();
         ModelRegistry.Clear();
         ResetContexts();
+        FreshProcess.ResetGameStatics();
         GameHost.Start(Path.Combine(Path.GetTempPath(), "part003puzzle-" + Guid.NewGuid().ToString("N")));
         Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == SRScenes.MapScene.name, 1200));
         EngineLoop.RunFor(1f);

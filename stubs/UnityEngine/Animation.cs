@@ -58,7 +58,8 @@ namespace UnityEngine
 
     /// <summary>
     /// An animator controller asset; the parameters it declares and the default state of its base
-    /// layer (full path, e.g. "BaseLayer.NewState"), if its JSON gives them; and per trigger the
+    /// layer (full path, e.g. "BaseLayer.NewState"), if its JSON gives them; the state machine
+    /// behaviours on its states (m_Behaviours); and per trigger the
     /// events of the clip it plays ({"trigger": "Hide", "events": [{"time": 0.3, "functionName": ..}]}).
     /// </summary>
     public class RuntimeAnimatorController : Object
@@ -76,6 +77,8 @@ namespace UnityEngine
             return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.events ?? new List<ClipEvent>());
         }
         [SerializeField] private AnimationClip[] m_AnimationClips = new AnimationClip[0];
+        [SerializeField] private List<StateMachineBehaviour> m_Behaviours = new List<StateMachineBehaviour>();
+        internal List<StateMachineBehaviour> Behaviours { get { return m_Behaviours; } }
         internal List<AnimatorControllerParameter> Parameters { get { return m_Parameters; } }
         internal string DefaultState { get { return m_DefaultState; } }
         public AnimationClip[] animationClips { get { return m_AnimationClips; } }
@@ -241,8 +244,8 @@ namespace UnityEngine
         public void Rebind() { m_Values.Clear(); m_LayerState.Clear(); m_LayerStateStart.Clear(); }
         public void Update(float deltaTime) { }
         public void StopPlayback() { }
-        public T GetBehaviour<T>() where T : StateMachineBehaviour { return null; }
-        public T[] GetBehaviours<T>() where T : StateMachineBehaviour { return new T[0]; }
+        public T GetBehaviour<T>() where T : StateMachineBehaviour { return GetBehaviours<T>().FirstOrDefault(); }
+        public T[] GetBehaviours<T>() where T : StateMachineBehaviour { return m_Controller == null ? new T[0] : m_Controller.Behaviours.OfType<T>().ToArray(); }
     }
 
     public class Motion : Object { }

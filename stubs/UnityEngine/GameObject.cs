@@ -311,6 +311,9 @@ namespace UnityEngine
 
         internal static void Clear()
         {
+            // As when the process ends: references still held in static fields now compare equal to null.
+            foreach (var go in objects) go.m_Destroyed = true;
+            foreach (var c in components) c.m_Destroyed = true;
             objects.Clear();
             components.Clear();
             pendingDestroy.Clear();
