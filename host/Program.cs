@@ -10,8 +10,12 @@ using UnityEngine.SceneManagement;
 
 namespace AldeTix.Host
 {
-    public static class GameHost
+    public static partial class GameHost
     {
+        // The job groups' own commands (GameHost.<Group>.cs): each sets handled when the line is its.
+        static partial void CommandBackground(string[] words, ref bool handled);
+        static partial void CommandInput(string[] words, ref bool handled);
+
         /// <summary>
         /// Points the engine at the saved-data folder (kept between runs), registers the scenes
         /// and loads Init, as the player does at app start.
@@ -89,6 +93,13 @@ namespace AldeTix.Host
                 case "quit":
                     Application.Quit();
                     return false;
+            }
+            var handled = false;
+            CommandBackground(words, ref handled);
+            CommandInput(words, ref handled);
+            if (handled)
+            {
+                return !EngineLoop.IsQuitting;
             }
             Console.WriteLine("host: unknown command: " + line.Trim());
             return !EngineLoop.IsQuitting;

@@ -1,12 +1,6 @@
-using System;
-using System.IO;
 using System.Linq;
-using AldeTix.Host;
-using Facebook.Unity;
-using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
-using Zenject;
 
 public class HostStartTests
 {
@@ -18,20 +12,13 @@ public class HostStartTests
 	[Fact]
 	public void FromInitThroughTheTutorialLevelToAWinAndBackToTheMap()
 	{
-		Part003PuzzleFixture.TearDownLevel();
-		EngineLoop.Reset();
-		FB.LogOut();
-		ServiceRegistry.Clear();
-		ModelRegistry.Clear();
-		Contexts.sharedInstance.Reset();
-		FreshProcess.ResetGameStatics();
-		GameHost.Start(Path.Combine(Path.GetTempPath(), "hoststart-" + Guid.NewGuid().ToString("N")));
+		HostRun.Start();
 		try
 		{
-			Run("seconds 12");
+			HostRun.Run("seconds 12");
 			Assert.Equal(SRScenes.MapScene.name, SceneManager.GetActiveScene().name);
 
-			Run("click PlayButton", "seconds 2", "click Panel/PlayButton", "seconds 8");
+			HostRun.Run("click PlayButton", "seconds 2", "click Panel/PlayButton", "seconds 8");
 			Assert.Equal(SRScenes.Ingame.name, SceneManager.GetActiveScene().name);
 			var game = Contexts.sharedInstance.game;
 			var goal = Assert.Single(game.GetGroup(GameMatcher.Goal).GetEntities()).goal;
@@ -42,35 +29,27 @@ public class HostStartTests
 			Assert.Equal(2, game.GetGroup(GameMatcher.StandardToken).GetEntities().Count(t => t.isInteractive));
 
 			// A tap on the pair collapses it; the tutorial's second message waits for its continue button.
-			Run("tap 540 838", "seconds 3");
+			HostRun.Run("tap 540 838", "seconds 3");
 			Assert.Equal(2, Assert.Single(game.GetGroup(GameMatcher.Goal).GetEntities()).goal.Amount);
 			Assert.Equal(19, game.gameBoardEntity.turnLimit.Value);
-			Run("click ContinueButton", "seconds 1");
+			HostRun.Run("click ContinueButton", "seconds 1");
 			Assert.False(game.isInIngameTutorial);
 			Assert.All(game.GetGroup(GameMatcher.StandardToken).GetEntities(), t => Assert.True(t.isInteractive));
 
 			// The three red groups at the bottom of the board complete the goal.
-			Run("tap 191 663", "seconds 3", "tap 1063 489", "seconds 3", "tap 191 314", "seconds 15");
+			HostRun.Run("tap 191 663", "seconds 3", "tap 1063 489", "seconds 3", "tap 191 314", "seconds 15");
 			Assert.Equal(1, Contexts.sharedInstance.gameState.GetGroup(GameStateMatcher.LevelWon).count);
 			// The moves left were spent on the win's bonus power-ups.
 			Assert.Equal(0, game.gameBoardEntity.turnLimit.Value);
 
-			Run("click LevelCompleteDialog/ContinueButton", "seconds 5");
+			HostRun.Run("click LevelCompleteDialog/ContinueButton", "seconds 5");
 			Assert.Equal(SRScenes.MapScene.name, SceneManager.GetActiveScene().name);
 			Assert.Equal(2, GameData.MaxLevel);
 			Assert.Equal(1, GameData.Stars);
 		}
 		finally
 		{
-			Part003PuzzleFixture.TearDownLevel();
-		}
-	}
-
-	private static void Run(params string[] lines)
-	{
-		foreach (var line in lines)
-		{
-			Assert.True(GameHost.Command(line), line);
+			HostRun.Stop();
 		}
 	}
 }

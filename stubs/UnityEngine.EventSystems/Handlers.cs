@@ -50,8 +50,18 @@ namespace UnityEngine.EventSystems
                 handlers.Add((T)(object)component);
             }
 
+            // As the engine does, a handler's exception is logged and the event goes on.
             foreach (var handler in handlers)
-                functor(handler, eventData);
+            {
+                try
+                {
+                    functor(handler, eventData);
+                }
+                catch (System.Exception e)
+                {
+                    Debug.LogException(e);
+                }
+            }
             return handlers.Count > 0;
         }
 

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using AldeTix.Host;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>
+/// The program run through its start (GameHost) as a new process runs it, over a data folder
+/// (a fresh one, or one that an earlier run left), and the host's commands as a player types them.
+/// </summary>
+internal static class HostRun
+{
+	/// <summary>Starts the program over the folder (a new one when null) and returns the folder.</summary>
+	public static string Start(string data = null)
+	{
+		Part003PuzzleFixture.TearDownLevel();
+		EngineLoop.Reset();
+		Facebook.Unity.FB.LogOut();
+		ServiceRegistry.Clear();
+		ModelRegistry.Clear();
+		Part003PuzzleFixture.ResetContexts();
+		FreshProcess.ResetGameStatics();
+		data = data ?? NewFolder();
+		GameHost.Start(data);
+		return data;
+	}
+
+	/// <summary>Starts the program and waits until the map is the active scene.</summary>
+	public static string StartOnMap(string data = null)
+	{
+		data = Start(data);
+		Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == SRScenes.MapScene.name, 1200));
+		EngineLoop.RunFor(1f);
+		return data;
+	}
+
+	/// <summary>Host commands, one a line, as standard input gives them.</summary>
+	public static void Run(params string[] lines)
+	{
+		foreach (var line in lines)
+		{
+			Assert.True(GameHost.Command(line), line);
+		}
+	}
+
+	/// <summary>Ends the run as a quitting player's does.</summary>
+	public static void Stop()
+	{
+		Part003PuzzleFixture.TearDownLevel();
+	}
+
+	public static string NewFolder()
+	{
+		return Path.Combine(Path.GetTempPath(), "hostrun-" + Guid.NewGuid().ToString("N"));
+	}
+}
