@@ -140,7 +140,8 @@ public class BoostersTests : IDisposable
 		Assert.Equal(coins - 2500, GameData.Coins);
 		Assert.Equal(0, BoosterHelpers.GetBoosterCount(BoosterId.Hammer));
 		Assert.Contains(Contexts.sharedInstance.state.GetEntities(), e => e.hasBoughtBooster && e.isTransactionRequestForward);
-		HostRun.Run("seconds 1");
+		// The reachability check times out after 2 s; the no-internet request follows 0.5 s later.
+		HostRun.Run("seconds 3");
 		Assert.Contains(Contexts.sharedInstance.state.GetEntities(), e => e.isNoInternet);
 	}
 
