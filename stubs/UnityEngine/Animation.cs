@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): Animator (keeps its parameters, triggers and the
 // state it was told to play, else its controller's default state; a state's normalized time runs
 // with the clock over a one-second length; triggers change no state, but a trigger sends the
-// animation events its controller lists for it, each after its time), AnimatorStateInfo,
+// animation events its controller lists for it, each after its time, and sets the objects its clip
+// switches on or off, each at its time), AnimatorStateInfo,
 // RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
 using System;
 using System.Collections;
@@ -59,15 +60,24 @@ namespace UnityEngine
     /// <summary>
     /// An animator controller asset; the parameters it declares and the default state of its base
     /// layer (full path, e.g. "BaseLayer.NewState"), if its JSON gives them; the state machine
-    /// behaviours on its states (m_Behaviours); and per trigger the
-    /// events of the clip it plays ({"trigger": "Hide", "events": [{"time": 0.3, "functionName": ..}]}).
+    /// behaviours on its states (m_Behaviours); and per trigger the events of the clip it plays and
+    /// the objects (paths under the animator's object) whose active state its clip sets
+    /// ({"trigger": "Show", "events": [{"time": 0.3, "functionName": ..}],
+    /// "objects": [{"time": 0, "path": "Content", "active": true}]}).
     /// </summary>
     public class RuntimeAnimatorController : Object
     {
         [Serializable]
-        internal class TriggerEvents { public string trigger; public List<ClipEvent> events = new List<ClipEvent>(); }
+        internal class TriggerEvents
+        {
+            public string trigger;
+            public List<ClipEvent> events = new List<ClipEvent>();
+            public List<ClipActive> objects = new List<ClipActive>();
+        }
         [Serializable]
         internal class ClipEvent { public float time; public string functionName; }
+        [Serializable]
+        internal class ClipActive { public float time; public string path; public bool active; }
 
         [SerializeField] private List<AnimatorControllerParameter> m_Parameters = new List<AnimatorControllerParameter>();
         [SerializeField] private string m_DefaultState;
@@ -75,6 +85,10 @@ namespace UnityEngine
         internal IEnumerable<ClipEvent> EventsOf(int trigger)
         {
             return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.events ?? new List<ClipEvent>());
+        }
+        internal IEnumerable<ClipActive> ObjectsOf(int trigger)
+        {
+            return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.objects ?? new List<ClipActive>());
         }
         [SerializeField] private AnimationClip[] m_AnimationClips = new AnimationClip[0];
         [SerializeField] private List<StateMachineBehaviour> m_Behaviours = new List<StateMachineBehaviour>();
@@ -168,24 +182,36 @@ namespace UnityEngine
         public void SetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, true); SendEvents(id); }
 
         /// <summary>
-        /// The trigger's clip events: each is sent (SendMessage on this GameObject) once its time has
-        /// passed on the animator's clock while the animator is active and enabled.
+        /// The trigger's clip: each object it lists is set active or inactive, and each event is sent
+        /// (SendMessage on this GameObject), once its time has passed on the animator's clock while
+        /// the animator is active and enabled.
         /// </summary>
         private void SendEvents(int trigger)
         {
             if (m_Controller == null) return;
+            foreach (var o in m_Controller.ObjectsOf(trigger).ToList())
+            {
+                var target = string.IsNullOrEmpty(o.path) ? transform : transform.Find(o.path);
+                if (target == null) { Debug.LogWarning("Animator " + name + ": no object " + o.path); continue; }
+                var active = o.active;
+                AtClipTime(o.time, () => target.gameObject.SetActive(active));
+            }
             foreach (var e in m_Controller.EventsOf(trigger).ToList())
             {
                 var ev = e;
-                var start = Now;
-                EngineLoop.AddPendingOperation(() =>
-                {
-                    if (this == null) return true;
-                    if (Now - start < ev.time / Math.Max(0.0001f, m_Speed) || !isActiveAndEnabled) return false;
-                    gameObject.SendMessage(ev.functionName, null, SendMessageOptions.RequireReceiver);
-                    return true;
-                });
+                AtClipTime(ev.time, () => gameObject.SendMessage(ev.functionName, null, SendMessageOptions.RequireReceiver));
             }
+        }
+        private void AtClipTime(float time, Action apply)
+        {
+            var start = Now;
+            EngineLoop.AddPendingOperation(() =>
+            {
+                if (this == null) return true;
+                if (Now - start < time / Math.Max(0.0001f, m_Speed) || !isActiveAndEnabled) return false;
+                apply();
+                return true;
+            });
         }
         private float Now { get { return updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledTime : Time.time; } }
         public void ResetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, false); }

@@ -165,13 +165,14 @@ namespace UnityEngine
             return s;
         }
 
-        /// <summary>Fills an object's serialized fields from a JSON object (unknown keys ignored).</summary>
+        /// <summary>Fills an object's serialized fields from a JSON object (by name, else by a FormerlySerializedAs name; unknown keys ignored).</summary>
         internal static void Populate(object target, JObject json, JsonSerializer serializer)
         {
             foreach (var f in SerializedFields(target.GetType()))
             {
                 JToken tok;
-                if (!json.TryGetValue(f.Name, out tok)) continue;
+                if (!json.TryGetValue(f.Name, out tok) && !f.GetCustomAttributes(typeof(Serialization.FormerlySerializedAsAttribute), false)
+                        .Cast<Serialization.FormerlySerializedAsAttribute>().Any(a => json.TryGetValue(a.oldName, out tok))) continue;
                 try
                 {
                     var value = tok.Type == JTokenType.Null ? null : tok.ToObject(f.FieldType, serializer);
