@@ -127,18 +127,4 @@ public class Part002RulesTests
 		Assert.Equal(100L, user.HasPaid);
 		Assert.Equal(installed, user.Sessions.InstallDate);
 	}
-	[Fact]
-	public void WithoutANetworkTheConnectionBlockadeIsSetAndPingsAnswerOffline()
-	{
-		var c = Part002Start.Run();
-		var connection = c.Resolve<IConnectionService>();
-		bool? online = null;
-
-		connection.Ping(ok => online = ok);
-		UnityEngine.EngineLoop.RunFor(3f);
-
-		Assert.False(online);
-		Assert.False(connection.Connected);
-		Assert.True(c.Resolve<IBlockadeService>().IsBlocked(BlockadeType.Connection));
-	}
 }

@@ -31,7 +31,7 @@ public class Part002StoreTests
 		StoreConfig.BundledItem awarded = null;
 		events.AddEventHandler<PopupEnqueuedEvent>(e => popupTitle = ((GenericPopupConfig)e.PopupConfig).title);
 		events.AddEventHandler<PurchaseSuccessEvent>(e => awarded = e.storeItem);
-		// No connectivity check passes on this machine; the test answers for the store that it is reachable.
+		// The store starts once the connectivity check answers, some frames later; the test does not wait.
 		Storekit(store).Initialize();
 
 		store.BuySKU(item.sku);
@@ -47,7 +47,11 @@ public class Part002StoreTests
 	[Fact]
 	public void ABuyBeforeTheStoreIsReadyShowsTheErrorPopupOverTheBlockingOverlayUntilClosed()
 	{
+		// The connectivity check's file looked for where it is not: the store never starts.
+		var project = Application.dataPath;
+		Application.dataPath = HostRun.NewFolder();
 		var c = Part002Start.Run();
+		Application.dataPath = project;
 		var blockade = c.Resolve<IBlockadeService>();
 		var container = c.Resolve<PopupContainer>();
 		var popups = c.Resolve<IPopupService>();

@@ -56,6 +56,7 @@ namespace UnityEngine
             set { s_PersistentDataPath = value; }
         }
         public static string streamingAssetsPath { get; set; }
+        /// <summary>The project's folder (Unity's Assets folder: the one holding the game's parts), else the working directory. Host-settable.</summary>
         public static string dataPath { get; set; }
         public static string temporaryCachePath { get; set; }
 
@@ -85,7 +86,8 @@ namespace UnityEngine
         {
             var cwd = Directory.GetCurrentDirectory();
             streamingAssetsPath = Path.Combine(cwd, "StreamingAssets");
-            dataPath = cwd;
+            var parts = AssetStore.ResourceRoots.FirstOrDefault();
+            dataPath = parts == null ? cwd : Path.GetDirectoryName(Path.GetDirectoryName(parts));
             temporaryCachePath = Path.Combine(Path.GetTempPath(), "AldeTix", "cache");
             version = "1.0.0";
             identifier = "com.aldetix.game";

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): WWW. file:// URLs and loopback http(s) addresses are
-// fetched for real; any other address answers with an error, as a machine without a network would.
+// fetched for real (a URL without a scheme is a file path, relative to Application.dataPath, the
+// project's folder); any other address answers with an error, as a machine without a network would.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,7 +46,8 @@ namespace UnityEngine
             Uri uri;
             if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
             {
-                if (File.Exists(url)) uri = new Uri(Path.GetFullPath(url));
+                var file = Path.Combine(Application.dataPath, url.Split('?')[0]);
+                if (File.Exists(file)) uri = new Uri(Path.GetFullPath(file));
                 else return Task.FromResult(new Result { error = "<url> malformed" });
             }
             if (uri.IsFile)

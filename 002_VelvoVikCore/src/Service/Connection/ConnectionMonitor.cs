@@ -13,7 +13,7 @@ namespace VelvoVik.Core.Service.Connection
     /// </summary>
     public class ConnectionMonitor : IConnectionService
     {
-        private const string TEST_URL = "https://connectivity-check.example/crossdomain.xml?c={0}";
+        public const string TEST_URL = "https://connectivity-check.example/crossdomain.xml?c={0}";
         private const string DEFAULT_ERROR = "NetworkReachability.NotReachable";
         private const float MINIMUM_RETRY_DELAY = 1f;
         private const float TIME_OUT = 2f; 
@@ -24,6 +24,7 @@ namespace VelvoVik.Core.Service.Connection
         /// </summary>
         private bool blocking = false;
         private float secondsBeforeRetry;
+        private readonly string testUrl;
 
         private readonly ConnectionStatusEventArgs connectionStatusArgs = new ConnectionStatusEventArgs();
 
@@ -35,9 +36,10 @@ namespace VelvoVik.Core.Service.Connection
         private readonly BlockadeToken token = new BlockadeToken<BlockadeType>("ConnectionMonitor", BlockadeType.Connection);
 
         [Inject]
-        public ConnectionMonitor(Future<gs.Client> futureBackend, float secondsBeforeRetry)
+        public ConnectionMonitor(Future<gs.Client> futureBackend, float secondsBeforeRetry, string testUrl)
         {
             this.secondsBeforeRetry = secondsBeforeRetry;
+            this.testUrl = testUrl;
 
             futureBackend.WithValue(backend =>
             {
@@ -114,7 +116,7 @@ namespace VelvoVik.Core.Service.Connection
             else
             {
                 // A fresh Guid in the query keeps each request from being served from cache.
-                var testWWW = new WWW(string.Format(TEST_URL, Guid.NewGuid()));
+                var testWWW = new WWW(string.Format(testUrl, Guid.NewGuid()));
 
                 float timeSpent = 0;
                 // The timeout adds up frame deltaTime, so it depends on Time.timeScale and ends

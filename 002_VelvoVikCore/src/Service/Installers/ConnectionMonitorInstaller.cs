@@ -9,10 +9,14 @@ namespace VelvoVik.Core.Service.Installers
 	{
 		[SerializeField]
 		private float secondsBeforeRetry;
+		// The address the reachability check fetches ({0}: a fresh value against caching).
+		[SerializeField]
+		private string testUrl = ConnectionMonitor.TEST_URL;
 
 		protected override void BindDependencies() {
 			// Retry delay applies only to injection into IConnectionService.
 			Container.Bind<float>().FromInstance(secondsBeforeRetry).WhenInjectedInto<IConnectionService>();
+			Container.Bind<string>().FromInstance(testUrl).WhenInjectedInto<IConnectionService>();
 			base.BindDependencies();
 		}
 	}
