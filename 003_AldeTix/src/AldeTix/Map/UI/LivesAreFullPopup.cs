@@ -13,14 +13,6 @@ namespace AldeTix.Map.UI
         [SerializeField] private TextMeshProUGUI livesfullDescText;
         [SerializeField] private TextMeshProUGUI okButtonText;
 
-        /// <summary>
-        /// This hides BasePopup.Awake instead of overriding it, so the shared dialog options are
-        /// only loaded if another popup has already done so.
-        /// </summary>
-        private void Awake()
-        {
-        }
-        
         protected override void OnEnable()
         {
             base.OnEnable();
