@@ -3,7 +3,8 @@ using System.Reflection;
 
 /// <summary>
 /// The game's own static state, as a new process starts it: no scene switch behind it, no service
-/// locator, a quests tool not yet initialized, no loading screen counted as shown.
+/// locator, a quests tool not yet initialized, no loading screen counted as shown, no reachability
+/// ping pending.
 /// </summary>
 internal static class FreshProcess
 {
@@ -14,5 +15,6 @@ internal static class FreshProcess
 		typeof(Selrolor.AldeTix.QuestsTool.QuestsTool).GetField("instance", flags).SetValue(null, null);
 		typeof(AldeTix.Core.Service.State.ServiceLocator).GetField("instance", flags).SetValue(null, null);
 		((IList)typeof(LoadingImageMediator).GetField("shownMediators", flags).GetValue(null)).Clear();
+		typeof(AldeTix.Scripts.NetworkHelper).GetField("currentlyPinging", flags).SetValue(null, false);
 	}
 }
