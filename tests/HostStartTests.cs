@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -7,11 +10,21 @@ public class HostStartTests
 	/// <summary>
 	/// The start as a player runs it through the host, from a fresh data folder: Init, the map, the
 	/// briefing's play button, level 1 with its tutorial, the taps that win it, the level-complete
-	/// dialog and back to the map with the progress saved.
+	/// dialog and back to the map with the progress saved; the round's start and end go to the
+	/// game server's analytics with the values the game computed.
 	/// </summary>
 	[Fact]
 	public void FromInitThroughTheTutorialLevelToAWinAndBackToTheMap()
 	{
+		var analytics = new List<string>();
+		Application.LogCallback onLog = (message, trace, type) =>
+		{
+			if (message.StartsWith("gs.analytics: game_round_"))
+			{
+				analytics.Add(message);
+			}
+		};
+		Application.logMessageReceived += onLog;
 		HostRun.Start();
 		try
 		{
@@ -46,9 +59,16 @@ public class HostStartTests
 			Assert.Equal(SRScenes.MapScene.name, SceneManager.GetActiveScene().name);
 			Assert.Equal(2, GameData.MaxLevel);
 			Assert.Equal(1, GameData.Stars);
+
+			Assert.Equal(2, analytics.Count);
+			Assert.StartsWith("gs.analytics: game_round_start {\"level_cd\":1,", analytics[0]);
+			var end = JObject.Parse(analytics[1].Substring("gs.analytics: game_round_end ".Length));
+			Assert.Equal(new object[] { 1L, "Win", 1L, 90L }, new object[] { (long)end["level_cd"], (string)end["result_type"], (long)end["stars_won"], (long)end["score"] });
+			Assert.Equal(12, (int)end["matches"]["Red"]);
 		}
 		finally
 		{
+			Application.logMessageReceived -= onLog;
 			HostRun.Stop();
 		}
 	}
