@@ -18,7 +18,7 @@ public static class LevelSetupHelper
         // Resource path is the levels folder plus the number, e.g. level 5 gives the path ending
         // in "5".
         LevelSetupSO originalLevelSetupSO = Resources.Load<LevelSetupSO>(GameData.LevelsResourcePath + level);
-        LevelSetupSO instancedLevelSetupSO = Object.Instantiate(originalLevelSetupSO);
+        LevelSetupSO instancedLevelSetupSO = originalLevelSetupSO != null ? Object.Instantiate(originalLevelSetupSO) : null;
 
         StateContext stateContext = Contexts.sharedInstance.state;
         stateContext.ReplaceGameLevelData(instancedLevelSetupSO);
