@@ -5,7 +5,8 @@ public static class LevelSetupHelper
 {
     /// <summary>
     /// Level 0 is treated as level 1; a copy of the asset is stored so runtime changes never touch
-    /// the loaded resource.
+    /// the loaded resource. A level without an asset stores none, and the board plays the safety
+    /// level.
     /// </summary>
     public static void SetLevelSO()
     {
