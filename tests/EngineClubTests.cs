@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using AldeTix.Core.Service.Config;
-using AldeTix.Core.Service.State;
 using AldeTix.Services;
 using gs.clan;
 using UnityEngine;
@@ -11,15 +9,14 @@ public class EngineClubTests
 {
 	/// <summary>
 	/// The app object as the Init scene holds it; once the app is initialized the bridge binds the
-	/// game's services, then again with clubs switched on, as a server config would switch them.
+	/// game's services, clubs switched on as the shipped config has them.
 	/// </summary>
 	private static void StartWithClubs(string data)
 	{
 		var c = EngineStart.Run(data);
 		EngineStart.App(c);
 		EngineLoop.RunFrames(1);
-		ServiceLocator.Config.Get<ClansConfig>().enableClans = true;
-		AldeTixBridge.Execute();
+		Assert.True(ClansAdminService.ClansEnabled);
 	}
 
 	[Fact]

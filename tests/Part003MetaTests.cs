@@ -362,6 +362,7 @@ public class Part003MetaClubRulesTests : IDisposable
 		Part003Meta.Start();
 		var config = ServiceLocator.Config.Get<ClansConfig>();
 		ServiceLocator.UserState.MaxLevel = config.minClansLevel;
+		config.enableClans = false;
 		Assert.False(ClansAdminService.ClansUnlocked);
 
 		config.enableClans = true;
