@@ -106,6 +106,7 @@ public class LevelsTests : IDisposable
 	{
 		var game = PlayFromMap(level);
 		Assert.True(game.isInIngameTutorial);
+		Assert.True(TutorialManager.Instance.GetTutorialSequencePopup().gameObject.activeInHierarchy);
 		var unlocked = game.GetGroup(GameMatcher.StandardToken).GetEntities().Where(t => t.isInteractive).ToArray();
 		Assert.Equal(groupSize, unlocked.Length);
 		Assert.Single(unlocked.Select(t => t.tokenColor.Value).Distinct());
