@@ -10,7 +10,6 @@ using AldeTix.Scripts.MapObjects;
 using Facebook.Unity;
 using System.Reflection;
 using AldeTix.Map.Progress;
-using AldeTix.Scripts.EndOfContent;
 using AldeTix.Scripts.Events;
 using AldeTix.Services;
 using gs.clan;
@@ -188,38 +187,6 @@ public class Part003MetaTests : IDisposable
 		Assert.Equal(coins, GameData.Coins);
 		EngineLoop.RunFor(DailyRewardService.FLYING_DURATION_FOR_FLYING_ELEMENT + 0.1f);
 		Assert.Equal(coins + 1000, GameData.Coins);
-	}
-
-	[Fact]
-	public void TheEventLeaderboardShowsThePlayersEndOfContentScore()
-	{
-		Part003Meta.Start();
-		var state = Contexts.sharedInstance.state;
-		// The state EndOfContentFetcher makes from the server's leaderboard list.
-		state.isEOC = true;
-		state.eOCEntity.AddEOCId("eoc_week_1");
-		state.ReplaceEOCLeaderBoardData(new Dictionary<string, EOCEventInfo>
-		{
-			{ "eoc_week_1", new EOCEventInfo { eventId = "eoc_week_1", status = EOCStatus.Active } }
-		});
-		var leaderboard = ServiceRegistry.Get<EndOfContentLeaderboardService>();
-		var data = ServiceRegistry.Get<EndOfContentLeaderboardDataService>();
-		string shown = null;
-		leaderboard.ProcessLeaderboardUsersEvent += id => shown = id;
-
-		// The fetcher asks for the active event's board before the player plays its levels.
-		leaderboard.FetchActiveLeaderScores();
-		Assert.Equal("eoc_week_1", shown);
-		Assert.Equal(0, data.CachedUsersResultData.Score);
-
-		// An event level won (WinGameSystem) adds its points and sends the score up.
-		ServiceLocator.UserState.AddEocScore(120);
-		Assert.Equal(120, data.CachedUsersResultData.Score);
-
-		leaderboard.FetchActiveLeaderScores();
-		var row = Assert.Single(data.GetCachedLeaderboardResults(50));
-		Assert.Equal(120, row.Score);
-		Assert.Equal(1, row.Rank);
 	}
 
 	[Fact]

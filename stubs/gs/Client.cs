@@ -95,7 +95,7 @@ namespace gs
             Config = Copy(Data.Opt<object>(Descriptor, "config0", null));
 
             DeviceInfo = new gs.unity.DeviceInfo();
-            ConfigV2 = new gs.configurationv2.ConfigurationV2();
+            ConfigV2 = new gs.configurationv2.ConfigurationV2(Config);
             Wallet = new gs.currency.Wallet(this);
             Analytics = new gs.analytics.Analytics();
             QuestManager = new gs.quest.QuestManager(this);

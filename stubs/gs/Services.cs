@@ -203,10 +203,19 @@ namespace gs.configurationv2
     {
     }
 
-    /// <summary>Modular config roots: none unless given, so the game's own config assets stand.</summary>
+    /// <summary>
+    /// Modular config roots: the client's config by root name (its top-level entries, e.g.
+    /// "levelConfig"); a root the config does not hold answers null, so the game's own config
+    /// assets stand.
+    /// </summary>
     public class ConfigurationV2
     {
-        private readonly Dictionary<string, object> roots = new Dictionary<string, object>();
+        private readonly IDictionary<string, object> roots;
+
+        public ConfigurationV2(IDictionary<string, object> roots)
+        {
+            this.roots = roots;
+        }
 
         public event EventHandler<ConfigChangedArgs> ConfigChanged;
 
@@ -236,7 +245,10 @@ namespace gs.leaderboard
     /// <summary>
     /// Leaderboards: the list comes from the config's "leaderboards" entry (none unless given); a
     /// player's score is read, as the server does, from the player state entry named by the Init
-    /// descriptor's "leaderboardScoreKey" (default "EocScore") when updateUser is called.
+    /// descriptor's "leaderboardScoreKey" (default "EocScore") when updateUser is called. Ranks
+    /// count from 0 (the best score). Once a board's "endTime" has passed, a player on it gets the
+    /// reward of the "rewards" tier whose range ("from" inclusive, "to" exclusive) holds their
+    /// rank; acknowledging it marks it ("ackedAt") so it is paid once.
     /// </summary>
     public class LeaderboardManager
     {
@@ -257,7 +269,13 @@ namespace gs.leaderboard
         {
             var key = Data.Opt<string>(client.Descriptor, "leaderboardScoreKey", "EocScore");
             long score = Data.Opt<long>(client.State, key, 0L);
-            Board(leaderboardId)[client.ClientId] = Data.Obj("score", score);
+            object entry;
+            if (!Board(leaderboardId).TryGetValue(client.ClientId, out entry) || !(entry is IDictionary<string, object>))
+            {
+                entry = new Dictionary<string, object>();
+                Board(leaderboardId)[client.ClientId] = entry;
+            }
+            ((IDictionary<string, object>)entry)["score"] = score;
             client.Save();
             UnityEngine.Debug.Log("gs.leaderboard: " + leaderboardId + " score " + score);
             onSuccess(true);
@@ -266,20 +284,19 @@ namespace gs.leaderboard
         public void fetchTopUsers(string leaderboardId, int count, int offset, Action<IDictionary<string, object>> onSuccess, Action<APIError> onError)
         {
             var names = client.ServerSection("names");
-            var ranked = Board(leaderboardId)
-                .OrderByDescending(entry => Data.Opt<long>(entry.Value, "score", 0L))
+            var ranked = Ranked(leaderboardId)
                 .Select((entry, index) => (object)new Dictionary<string, object>
                 {
                     {"id", entry.Key},
                     {"score", Data.Opt<long>(entry.Value, "score", 0L)},
-                    {"rank", (long)(index + 1)},
+                    {"rank", (long)index},
                     {"display", Data.Obj("name", Data.Opt<string>(names, entry.Key, "Player"), "img", "")}
                 })
                 .ToList();
             var user = ranked.Cast<IDictionary<string, object>>().FirstOrDefault(u => (string)u["id"] == client.ClientId)
                 ?? new Dictionary<string, object>
                 {
-                    {"id", client.ClientId}, {"score", 0L}, {"rank", (long)(ranked.Count + 1)},
+                    {"id", client.ClientId}, {"score", 0L}, {"rank", (long)ranked.Count},
                     {"display", Data.Obj("name", Data.Opt<string>(names, client.ClientId, "Player"), "img", "")}
                 };
             onSuccess(new Dictionary<string, object>
@@ -292,12 +309,69 @@ namespace gs.leaderboard
 
         public void getReward(string leaderboardId, Action<IDictionary<string, object>> onSuccess, Action<APIError> onError)
         {
-            onError(new APIError(404, "no reward for " + leaderboardId));
+            var reward = Reward(leaderboardId);
+            if (reward == null)
+            {
+                onError(new APIError(404, "no reward for " + leaderboardId));
+                return;
+            }
+            onSuccess(Data.Obj("reward", reward));
         }
 
         public void ackReward(string leaderboardId, Action<IDictionary<string, object>> onSuccess, Action<APIError> onError)
         {
-            onError(new APIError(404, "no reward to acknowledge for " + leaderboardId));
+            var reward = Reward(leaderboardId);
+            if (reward == null || reward.ContainsKey("ackedAt"))
+            {
+                onError(new APIError(404, "no reward to acknowledge for " + leaderboardId));
+                return;
+            }
+            long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            ((IDictionary<string, object>)Board(leaderboardId)[client.ClientId])["ackedAt"] = now;
+            client.Save();
+            reward["ackedAt"] = now;
+            UnityEngine.Debug.Log("gs.leaderboard: " + leaderboardId + " reward acknowledged");
+            onSuccess(Data.Obj("reward", reward));
+        }
+
+        /// <summary>
+        /// The player's reward on an ended board ({"rank", "rewards", "ackedAt" once acknowledged}),
+        /// or null: the board is not configured or has not ended, the player is not on it, or no
+        /// tier covers their rank.
+        /// </summary>
+        private IDictionary<string, object> Reward(string leaderboardId)
+        {
+            var config = Data.Opt<IDictionary<string, object>>(client.Config, "leaderboards", null);
+            var board = config == null ? null : Data.Opt<IDictionary<string, object>>(config, leaderboardId, null);
+            long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
+            if (board == null || now < Data.Opt<long>(board, "endTime", long.MaxValue))
+            {
+                return null;
+            }
+            var ranked = Ranked(leaderboardId);
+            long rank = ranked.FindIndex(entry => entry.Key == client.ClientId);
+            if (rank < 0)
+            {
+                return null;
+            }
+            var tier = (Data.Opt<IList<object>>(board, "rewards", null) ?? new List<object>())
+                .FirstOrDefault(t => Data.Opt<long>(t, "from", 0L) <= rank && rank < Data.Opt<long>(t, "to", 0L));
+            if (tier == null)
+            {
+                return null;
+            }
+            var reward = Data.Obj("rank", rank, "rewards", Data.Opt<IList<object>>(tier, "rewards", null) ?? new List<object>());
+            object ackedAt;
+            if (((IDictionary<string, object>)ranked[(int)rank].Value).TryGetValue("ackedAt", out ackedAt))
+            {
+                reward["ackedAt"] = ackedAt;
+            }
+            return reward;
+        }
+
+        private List<KeyValuePair<string, object>> Ranked(string leaderboardId)
+        {
+            return Board(leaderboardId).OrderByDescending(entry => Data.Opt<long>(entry.Value, "score", 0L)).ToList();
         }
 
         private IDictionary<string, object> Board(string leaderboardId)
