@@ -25,7 +25,10 @@ namespace AldeTix.Host
         static partial void MapInput(SceneBuilder b, GameObject ui, GameObject layer)
         {
             b.Child(ui, "BackButtonListener", typeof(BackButtonListener));
+            Fader(b, ui);
             b.Root("MapMover", typeof(MapMover));
+            // The map's drag bounds (art in the scene): wide enough that the camera limits decide.
+            b.FindRoot("MapManager").transform.Find("Bounds").GetComponent<BoxCollider2D>().size = new Vector2(1000f, 1000f);
             // TouchArrowService finds it at MapManager/TouchArrowMediator.
             var mediator = b.Child(b.FindRoot("MapManager"), "TouchArrowMediator", typeof(TouchArrowMediator));
             var arrow = b.Child(mediator, "Arrow");
@@ -49,10 +52,7 @@ namespace AldeTix.Host
 
         static partial void IngameInput(SceneBuilder b, GameObject ui, GameObject layer)
         {
-            // The fader under the UIManager (found by it); its fade-in starts the scene's music.
-            var fader = b.Child(ui, "FadeInOutEffect", typeof(CanvasGroup), typeof(ScreenTransitionImageEffect), typeof(FadeInOutEffectMediator));
-            SceneBuilder.Set(fader.GetComponent<FadeInOutEffectMediator>(), "screenTransitionImageEffect", fader.GetComponent<ScreenTransitionImageEffect>());
-            SceneBuilder.Set(fader.GetComponent<FadeInOutEffectMediator>(), "raycastShield", fader.GetComponent<CanvasGroup>());
+            Fader(b, ui);
 
             GoalsView(b, layer.transform.Find("LevelCompleteDialog").gameObject, typeof(LevelCompleteGoalsMediator));
             GoalsView(b, layer.transform.Find("NoMovesDialog").gameObject, typeof(NoMovesGoalsMediator));
@@ -61,6 +61,17 @@ namespace AldeTix.Host
             var hud = layer.transform.Find("HUD").gameObject;
             var blocker = b.Child(hud, "TutorialClickBlocker", typeof(TutorialClickBlocker));
             SceneBuilder.Set(blocker.GetComponent<TutorialClickBlocker>(), "clickBlocker", b.Child(blocker, "Blocker", typeof(Image)));
+        }
+
+        /// <summary>
+        /// The screen fader under the UIManager (which finds it there): the first scene shown fades
+        /// in, and its fade-in starts that scene's music.
+        /// </summary>
+        private static void Fader(SceneBuilder b, GameObject ui)
+        {
+            var fader = b.Child(ui, "FadeInOutEffect", typeof(CanvasGroup), typeof(ScreenTransitionImageEffect), typeof(FadeInOutEffectMediator));
+            SceneBuilder.Set(fader.GetComponent<FadeInOutEffectMediator>(), "screenTransitionImageEffect", fader.GetComponent<ScreenTransitionImageEffect>());
+            SceneBuilder.Set(fader.GetComponent<FadeInOutEffectMediator>(), "raycastShield", fader.GetComponent<CanvasGroup>());
         }
 
         /// <summary>The three goal slots a goals view finds: GoalsContainer/Goal0-2 with Text, Image, goalTick.</summary>

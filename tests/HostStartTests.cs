@@ -52,6 +52,8 @@ public class HostStartTests
 			// The three red groups at the bottom of the board complete the goal.
 			HostRun.Run("tap 191 663", "seconds 3", "tap 1063 489", "seconds 3", "tap 191 314", "seconds 15");
 			Assert.Equal(1, Contexts.sharedInstance.gameState.GetGroup(GameStateMatcher.LevelWon).count);
+			// The level-complete dialog's goal view shows the goal met.
+			Assert.Equal("12", GameObject.Find("UIManager/UILayer/LevelCompleteDialog/Goals/GoalsContainer/Goal0").GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
 			// The moves left were spent on the win's bonus power-ups.
 			Assert.Equal(0, game.gameBoardEntity.turnLimit.Value);
 

@@ -169,6 +169,10 @@ public class Part003PuzzleTests : IDisposable
         Assert.Equal(tokens, game.GetGroup(GameMatcher.Token).GetEntities().Select(t => t.id.Id).ToList());
         var offer = UnityEngine.Object.FindObjectOfType<AldeTix.Ingame.UI.NoMovesDialog>();
         Assert.True(offer != null && offer.gameObject.activeInHierarchy);
+        // Its goal view lists what is left of each goal.
+        var left = game.GetGroup(GameMatcher.Goal).GetEntities().Select(g => (g.goal.Max - g.goal.Amount).ToString()).ToArray();
+        var shown = Enumerable.Range(0, left.Length).Select(i => offer.transform.Find("Goals/GoalsContainer/Goal" + i + "/Text").GetComponent<TMPro.TextMeshProUGUI>().text).ToArray();
+        Assert.Equal(left, shown);
 
         offer.OnCallCloseDialog();
         EngineLoop.RunFrames(120);

@@ -305,6 +305,7 @@ namespace AldeTix.Map
             {
                 drag.y = 0;
             }
+            SetCamerasDisplacements(drag);
 
             // A real drag between the two presses cancels the double tap, so a drag followed by a
             // tap does not zoom.

@@ -1,0 +1,86 @@
+using System;
+using AldeTix.Map;
+using UnityEngine;
+using Xunit;
+
+public class InputTests : IDisposable
+{
+	public void Dispose()
+	{
+		HostRun.Stop();
+	}
+
+	/// <summary>A second start, so no first-run sequence holds the map.</summary>
+	static void MapOfASecondRun()
+	{
+		var data = HostRun.StartOnMap();
+		HostRun.Start(data);
+		HostRun.Run("seconds 12");
+	}
+
+	/// <summary>
+	/// A drag moves the map camera's holder against the finger, by the viewport distance the
+	/// finger went; a pinch moves the camera in or out along its axis, in no further than the holder
+	/// and out no higher than the sky limit.
+	/// </summary>
+	[Fact]
+	public void ADragMovesTheMapCameraAndAPinchZoomsItWithinTheLimits()
+	{
+		MapOfASecondRun();
+		var holder = GameObject.Find("MapManager/CameraHolder").transform;
+		var camera = Camera.main.transform;
+		var start = holder.position;
+
+		// A finger moving left by 400 of the screen's 1080 pixels moves the view right as much.
+		HostRun.Run("drag 700 960 300 960", "seconds 1");
+		Assert.Equal(start.x + 400f / 1080f, holder.position.x, 2);
+		Assert.Equal(start.z, holder.position.z, 3);
+
+		// Fingers opening zoom in, down to the holder itself.
+		HostRun.Run("pinch 540 960 200 600", "seconds 1");
+		Assert.Equal(0f, camera.localPosition.z, 3);
+		// Fingers closing zoom out, up to the sky limit (22 high).
+		HostRun.Run("pinch 540 960 1000 100", "seconds 1");
+		Assert.True(camera.localPosition.z < -5f);
+		Assert.Equal(22f, camera.position.y, 1);
+	}
+
+	static string Text(string path)
+	{
+		return GameObject.Find(path).GetComponent<TMPro.TextMeshProUGUI>().text;
+	}
+
+	/// <summary>
+	/// The map HUD's chapter progress bar shows the chapter and its progress, the map's music
+	/// plays from its fade-in, and the briefing lists the level's goals.
+	/// </summary>
+	[Fact]
+	public void TheMapShowsTheChapterProgressPlaysItsMusicAndTheBriefingListsTheGoals()
+	{
+		var music = new System.Collections.Generic.List<string>();
+		Application.LogCallback onLog = (message, trace, type) =>
+		{
+			if (message.StartsWith("MasterAudio: play"))
+			{
+				music.Add(message);
+			}
+		};
+		Application.logMessageReceived += onLog;
+		try
+		{
+			HostRun.StartOnMap();
+		}
+		finally
+		{
+			Application.logMessageReceived -= onLog;
+		}
+		Assert.Equal(new[] { "MasterAudio: playlist Map music", "MasterAudio: play clip game_map_music" }, music);
+		Assert.Equal("Chapter 1", Text("UIManager/UILayer/ProgressCurrency/DayProgress/DayText"));
+		Assert.Equal("0%", Text("UIManager/UILayer/ProgressCurrency/DayProgress/PercentText"));
+
+		HostRun.Run("click PlayButton", "seconds 2");
+		var goals = "UIManager/UILayer/BriefingDialog/Content/Panel/Goals/GoalsContainer/";
+		Assert.Equal("12", Text(goals + "Goal0/Text"));
+		Assert.Null(GameObject.Find(goals + "Goal1"));
+	}
+}
