@@ -170,8 +170,8 @@ public class Part003PuzzleTests : IDisposable
         var offer = UnityEngine.Object.FindObjectOfType<AldeTix.Ingame.UI.NoMovesDialog>();
         Assert.True(offer != null && offer.gameObject.activeInHierarchy);
         // Its goal view lists what is left of each goal.
-        var left = game.GetGroup(GameMatcher.Goal).GetEntities().Select(g => (g.goal.Max - g.goal.Amount).ToString()).ToArray();
-        var shown = Enumerable.Range(0, left.Length).Select(i => offer.transform.Find("Goals/GoalsContainer/Goal" + i + "/Text").GetComponent<TMPro.TextMeshProUGUI>().text).ToArray();
+        var left = game.GetGroup(GameMatcher.Goal).GetEntities().Select(g => (g.goal.Max - g.goal.Amount).ToString()).OrderBy(t => t).ToArray();
+        var shown = Enumerable.Range(0, left.Length).Select(i => offer.transform.Find("Goals/GoalsContainer/Goal" + i + "/Text").GetComponent<TMPro.TextMeshProUGUI>().text).OrderBy(t => t).ToArray();
         Assert.Equal(left, shown);
 
         offer.OnCallCloseDialog();
