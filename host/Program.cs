@@ -106,14 +106,15 @@ namespace AldeTix.Host
         }
 
         /// <summary>
-        /// A click on the active, interactable button of that name (or whose path ends with it,
-        /// e.g. "Panel/PlayButton"), then one frame.
+        /// A click on the active, interactable button or toggle of that name (or whose path ends
+        /// with it, e.g. "Panel/PlayButton", or whose shown label reads it), then one frame.
         /// </summary>
         private static void Click(string name)
         {
-            var button = UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Button>()
-                .Where(b => b.isActiveAndEnabled && b.interactable)
-                .FirstOrDefault(b => b.name == name || PathOf(b.transform).EndsWith("/" + name));
+            var button = UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Selectable>()
+                .Where(b => b is IPointerClickHandler && b.isActiveAndEnabled && b.interactable)
+                .FirstOrDefault(b => b.name == name || PathOf(b.transform).EndsWith("/" + name)
+                    || b.GetComponentsInChildren<TMPro.TMP_Text>().Any(t => t.text == name));
             if (button == null)
             {
                 Console.WriteLine("host: no active button named '" + name + "'");

@@ -1,6 +1,8 @@
 // Stand-in for the Facebook SDK for Unity (Facebook.Unity, Facebook.MiniJSON): no network. FB.Init
 // calls back at once; nobody is logged in until LogInWithReadPermissions, which logs in one local
-// stand-in user. FB.API answers from that user's own data (a profile, no friends, no requests).
+// stand-in user. FB.API answers from that user's own data: a profile, and the friends and the
+// requests addressed to the user that <persistentDataPath>/facebook.json holds (none when it is
+// absent); the requests the game sends (AppRequest) are kept in that file's "sent" list.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -77,8 +79,7 @@ namespace Facebook.Unity
         private const string LOCAL_USER_ID = "100000000000001";
         private const string LOCAL_USER_NAME = "Local Player";
 
-        private static readonly List<Dictionary<string, object>> sentRequests = new List<Dictionary<string, object>>();
-        private static int requestCount;
+        private const string DATA_FILE = "facebook.json";
 
         public static bool IsInitialized { get; private set; }
         public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
@@ -126,8 +127,9 @@ namespace Facebook.Unity
         }
 
         /// <summary>
-        /// Graph queries answered: "me" (the profile fields asked for), "me/friends" (none),
-        /// "me/apprequests" (none), "&lt;id&gt;/picture" (a blank texture), DELETE "?ids=...".
+        /// Graph queries answered: "me" (the profile fields asked for), "me/friends" and
+        /// "me/apprequests" (the data file's), "&lt;id&gt;/picture" (a blank texture), DELETE "?ids=..."
+        /// (removes those requests from the file).
         /// </summary>
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback, IDictionary<string, string> formData = null)
         {
@@ -155,11 +157,14 @@ namespace Facebook.Unity
                 if (method == HttpMethod.DELETE)
                 {
                     var ids = parameters.StartsWith("ids=") ? parameters.Substring(4).Split(',') : new[] { path };
+                    var data = ReadData();
+                    var requests = List(data, "requests");
                     var deleted = new Dictionary<string, object>();
                     foreach (var id in ids.Where(i => i.Length > 0))
                     {
-                        deleted[id] = false;
+                        deleted[id] = requests.RemoveAll(r => Equals(((Dictionary<string, object>)r)["id"], id)) > 0;
                     }
+                    WriteData(data);
                     result = new LocalResult(deleted, null);
                 }
                 else if (path == "me" || path == LOCAL_USER_ID)
@@ -175,9 +180,19 @@ namespace Facebook.Unity
                     }
                     result = new LocalResult(answer, null);
                 }
-                else if (path == "me/friends" || path == "me/apprequests")
+                else if (path == "me/friends")
                 {
-                    result = new LocalResult(new Dictionary<string, object> { { "data", new List<object>() } }, null);
+                    result = new LocalResult(new Dictionary<string, object> { { "data", List(ReadData(), "friends") } }, null);
+                }
+                else if (path == "me/apprequests")
+                {
+                    // A request that names no application was sent from this app.
+                    var requests = List(ReadData(), "requests").Cast<Dictionary<string, object>>().ToList();
+                    foreach (var request in requests.Where(r => !r.ContainsKey("application")))
+                    {
+                        request["application"] = new Dictionary<string, object> { { "id", AppId } };
+                    }
+                    result = new LocalResult(new Dictionary<string, object> { { "data", requests.Cast<object>().ToList() } }, null);
                 }
                 else if (path.EndsWith("/picture"))
                 {
@@ -198,13 +213,42 @@ namespace Facebook.Unity
         public static void AppRequest(string message, IEnumerable<string> to = null, IEnumerable<object> filters = null, IEnumerable<string> excludeIds = null, int? maxRecipients = null, string data = "", string title = "", FacebookDelegate<IAppRequestResult> callback = null)
         {
             var recipients = to == null ? new List<object>() : to.Cast<object>().ToList();
-            var request = new Dictionary<string, object> { { "request", "local-request-" + (++requestCount) }, { "to", recipients } };
-            sentRequests.Add(new Dictionary<string, object> { { "message", message }, { "title", title }, { "data", data }, { "to", recipients } });
-            UnityEngine.Debug.Log("FB: AppRequest '" + title + "' to " + recipients.Count + " friends");
+            var stored = ReadData();
+            var sent = List(stored, "sent");
+            var request = new Dictionary<string, object> { { "request", "local-request-" + (sent.Count + 1) }, { "to", recipients } };
+            sent.Add(new Dictionary<string, object> { { "request", request["request"] }, { "message", message }, { "title", title }, { "data", data }, { "to", recipients } });
+            WriteData(stored);
+            UnityEngine.Debug.Log("FB: AppRequest '" + title + "' (" + data + ") to " + string.Join(",", recipients) + ", kept in " + DATA_FILE);
             if (callback != null)
             {
                 callback(new LocalResult(request, null));
             }
+        }
+
+        private static string DataPath { get { return System.IO.Path.Combine(UnityEngine.Application.persistentDataPath, DATA_FILE); } }
+
+        /// <summary>The file's {"friends": [{id, name}], "requests": [{id, from: {id, name}, data, ...}], "sent": [...]}.</summary>
+        private static Dictionary<string, object> ReadData()
+        {
+            return System.IO.File.Exists(DataPath)
+                ? (Dictionary<string, object>)Facebook.MiniJSON.Json.Deserialize(System.IO.File.ReadAllText(DataPath))
+                : new Dictionary<string, object>();
+        }
+
+        private static void WriteData(Dictionary<string, object> data)
+        {
+            System.IO.Directory.CreateDirectory(UnityEngine.Application.persistentDataPath);
+            System.IO.File.WriteAllText(DataPath, Facebook.MiniJSON.Json.Serialize(data));
+        }
+
+        private static List<object> List(Dictionary<string, object> data, string key)
+        {
+            object list;
+            if (!data.TryGetValue(key, out list))
+            {
+                data[key] = list = new List<object>();
+            }
+            return (List<object>)list;
         }
     }
 }
