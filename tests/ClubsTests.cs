@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using AldeTix.Core.Service.State;
 using AldeTix.Map.UI;
 using AldeTix.Services;
+using gs.clan;
 using Newtonsoft.Json.Linq;
 using TMPro;
 using UnityEngine;
@@ -40,6 +42,13 @@ public class ClubsTests : IDisposable
 		HostRun.StartOnMap(data);
 		HostRun.Run("click ClaimButton", "seconds 3");
 		return data;
+	}
+
+	/// <summary>Another player's club in the game server's store, as it keeps the clubs it was sent.</summary>
+	private static void BakersClub(JObject server, int joinPermission)
+	{
+		server["clans"] = JObject.FromObject(new { bakers = new { id = "bakers", name = "Bread Bakers", image = "icon_2", language = "en", joinPermission, players = new { baker = new { rank = 0 } }, pending = new { } } });
+		server["names"] = JObject.FromObject(new { baker = "Baker" });
 	}
 
 	private static void CreateClub(string name)
@@ -105,11 +114,7 @@ public class ClubsTests : IDisposable
 	[Fact]
 	public void SearchingByNameFindsAnotherPlayersClubAndItsJoinButtonJoinsIt()
 	{
-		OnClubMap(server =>
-		{
-			server["clans"] = JObject.FromObject(new { bakers = new { id = "bakers", name = "Bread Bakers", image = "icon_2", language = "en", joinPermission = 0, players = new { baker = new { rank = 0 } }, pending = new { } } });
-			server["names"] = JObject.FromObject(new { baker = "Baker" });
-		});
+		OnClubMap(server => BakersClub(server, 0));
 
 		HostRun.Run("click ClansButton", "seconds 2", "type SearchField bread", "click SearchButton", "seconds 1");
 		Assert.Equal(new[] { "Bread Bakers", "1" }, Texts("SearchTab/Results/ClansSearchRow").Take(2));
@@ -119,6 +124,20 @@ public class ClubsTests : IDisposable
 		Assert.Equal("bakers", Admin.CurrentClan.id);
 		Assert.Equal(2, Admin.CurrentClan.players.Count);
 		Assert.IsType<ClansHomeDialog>(UIManager.Instance.OpenedDialog);
+	}
+
+	[Fact]
+	public void JoiningAnInviteOnlyClubSendsARequestThatAnAdminMustApprove()
+	{
+		OnClubMap(server => BakersClub(server, 1));
+
+		HostRun.Run("click ClansButton", "seconds 2", "type SearchField bread", "click SearchButton", "seconds 1", "click ClansSearchRow(Clone)/JoinButton", "seconds 1");
+
+		Assert.False(Admin.PlayerInClan);
+		Assert.Equal(new[] { "Request sent", "Requires admin approval" }, new[] { "TitleText", "DescriptionText" }.Select(t => Text("UniversalPopup/" + t)));
+		IEnumerable<Clan> found = null;
+		ServiceRegistry.Get<ClansSearchService>().NameSearch("bread").Search(result => found = result, error => { });
+		Assert.True(Assert.Single(found).pending.ContainsKey(Admin.UserId));
 	}
 
 	[Fact]
@@ -184,5 +203,19 @@ public class ClubsTests : IDisposable
 		Assert.Equal(4, GameData.Lives);
 		Assert.Empty(Texts("InboxMessageRow(Clone)/SubjectText"));
 		Assert.Single(Texts("InboxDialog/EmptyLabel"));
+	}
+
+	[Fact]
+	public void TheInboxKeepsTheLivesWhileTheyAreFull()
+	{
+		OnClubMap();
+		CreateClub("Pie Makers");
+		HostRun.Run("click RequestButton", "click ClansHomeDialog/CloseButton", "seconds 61");
+
+		HostRun.Run("click InboxButton", "seconds 2", "click InboxMessageRow(Clone)/CollectButton", "seconds 1");
+
+		Assert.Equal("Lives full", Text("UniversalPopup/TitleText"));
+		Assert.Equal(GameData.HeartsConfig.maxLives, GameData.Lives);
+		Assert.Single(Texts("InboxMessageRow(Clone)/SubjectText"));
 	}
 }
