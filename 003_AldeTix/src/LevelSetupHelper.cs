@@ -5,7 +5,8 @@ public static class LevelSetupHelper
 {
     /// <summary>
     /// Level 0 is treated as level 1; a copy of the asset is stored so runtime changes never touch
-    /// the loaded resource.
+    /// the loaded resource. A level without an asset stores none, and the board plays the safety
+    /// level.
     /// </summary>
     public static void SetLevelSO()
     {
@@ -18,7 +19,7 @@ public static class LevelSetupHelper
         // Resource path is the levels folder plus the number, e.g. level 5 gives the path ending
         // in "5".
         LevelSetupSO originalLevelSetupSO = Resources.Load<LevelSetupSO>(GameData.LevelsResourcePath + level);
-        LevelSetupSO instancedLevelSetupSO = Object.Instantiate(originalLevelSetupSO);
+        LevelSetupSO instancedLevelSetupSO = originalLevelSetupSO != null ? Object.Instantiate(originalLevelSetupSO) : null;
 
         StateContext stateContext = Contexts.sharedInstance.state;
         stateContext.ReplaceGameLevelData(instancedLevelSetupSO);
