@@ -182,6 +182,7 @@ public class ClubsTests : IDisposable
 
 		Assert.False(Admin.PlayerInClan);
 		Assert.Null(UIManager.Instance.OpenedDialog);
+		Assert.False(UIManager.Instance.IsAnyPopupOpen());
 		HostRun.Run("click ClansButton", "seconds 2");
 		Assert.IsType<ClansSearchDialog>(UIManager.Instance.OpenedDialog);
 	}
