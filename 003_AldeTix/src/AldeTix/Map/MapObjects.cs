@@ -56,8 +56,6 @@ namespace AldeTix.Map
     public override void Setup(IDictionary<string, object> parentState)
     {
       base.Setup(parentState);
-
-      CheckForUpgrade();
     }
 
     /// <summary>
