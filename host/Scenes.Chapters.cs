@@ -3,7 +3,9 @@
 // and edit mode show.
 using System.Collections.Generic;
 using System.Linq;
+using AldeTix.Map;
 using AldeTix.Scripts.MapObjects;
+using TMPro;
 using UnityEngine;
 
 namespace AldeTix.Host
@@ -68,6 +70,45 @@ namespace AldeTix.Host
             {
                 KitchenLocation(b, location);
             }
+            ChapterComplete(b, layer);
+            FadeAndOverlay(b, layer);
+        }
+
+        /// <summary>
+        /// A chapter's end: the checker that opens the chapter-complete dialog when a chapter is
+        /// finished (and the one that offers it again after a restart while its reward is pending),
+        /// and the dialog: its opening clip shows its reward items (prefab Map/ChapterRewardItem),
+        /// which animate in, then its CollectButton pays the chapter's reward.
+        /// </summary>
+        private static void ChapterComplete(SceneBuilder b, GameObject layer)
+        {
+            b.Child(layer, "ChapterCompleteChecker", typeof(ChapterCompleteChecker));
+            SceneBuilder.Set(b.Child(layer, "ChapterRewardsPendingChecker", typeof(ChapterRewardsPendingChecker)).GetComponent<ChapterRewardsPendingChecker>(), "showDialogDelay", 1f);
+            var dialogObject = b.Child(layer, "ChapterCompleteDialog", typeof(RectTransform), typeof(CanvasGroup), typeof(Animator), typeof(ChapterCompleteDialog));
+            dialogObject.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Animators/ChapterCompleteDialog");
+            var dialog = dialogObject.GetComponent<ChapterCompleteDialog>();
+            var rewards = b.Child(dialogObject, "RewardCollection", typeof(RectTransform), typeof(RewardCollection));
+            SceneBuilder.Set(rewards.GetComponent<RewardCollection>(), "rewardItemPrefab", Resources.Load<RewardItem>("Map/ChapterRewardItem"));
+            SceneBuilder.Set(rewards.GetComponent<RewardCollection>(), "chapterRewardParent", rewards.transform);
+            SceneBuilder.Set(dialog, "rewardCollection", rewards.GetComponent<RewardCollection>());
+            var collect = b.Child(dialogObject, "CollectButton", typeof(UIButton));
+            SceneBuilder.Set(dialog, "collectButotn", collect.GetComponent<UIButton>());
+            SceneBuilder.Set(dialog, "collectButtonGameObject", collect);
+            SceneBuilder.Set(dialog, "claimButtontitle", b.Child(collect, "Title", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
+            SceneBuilder.Set(dialog, "chapterTitle", b.Child(dialogObject, "ChapterTitle", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
+        }
+
+        /// <summary>
+        /// What the sequences' FadeMapScene/UnfadeMapScene (the screen transition over the map and
+        /// its raycast shield) and ShowOverlayMessage/HideOverlayMessage (a text over the map) use.
+        /// </summary>
+        private static void FadeAndOverlay(SceneBuilder b, GameObject layer)
+        {
+            var fade = b.Child(layer, "FadeInOutEffect", typeof(RectTransform), typeof(CanvasGroup), typeof(FadeInOutEffectMediator));
+            SceneBuilder.Set(fade.GetComponent<FadeInOutEffectMediator>(), "raycastShield", fade.GetComponent<CanvasGroup>());
+            SceneBuilder.Set(fade.GetComponent<FadeInOutEffectMediator>(), "screenTransitionImageEffect", b.Child(fade, "TransitionCamera", typeof(Camera), typeof(ScreenTransitionImageEffect)).GetComponent<ScreenTransitionImageEffect>());
+            var overlay = b.Child(layer, "OverlayMessage", typeof(RectTransform), typeof(OverlayMessageDisplayMediator));
+            SceneBuilder.Set(overlay.GetComponent<OverlayMessageDisplayMediator>(), "text", b.Child(overlay, "Text", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
         }
 
         /// <summary>The decisions the sequences open, in the map objects container MapObjectsController finds.</summary>

@@ -1,6 +1,7 @@
 using System;
 using AldeTix.Core.Service.State;
 using AldeTix.Map.Progress;
+using AldeTix.Map.UI;
 using AldeTix.Scripts.MapObjects;
 using Xunit;
 
@@ -31,13 +32,18 @@ public class ChaptersTests : IDisposable
 	}
 
 	/// <summary>The quests list's first task started, its version chosen, its lines tapped.</summary>
-	private static void PlayFirstTask(string option)
+	private static void PlayFirstTask(string option, int lines = 10)
 	{
 		HostRun.Run("click TaskButton", "seconds 5", "click ButtonContainer/Button", "seconds 6", "click " + option, "seconds 1", "click OkButton", "seconds 3");
-		for (int i = 0; i < 10; i++)
+		for (int i = 0; i < lines; i++)
 		{
 			HostRun.Run("tap 540 960", "seconds 1");
 		}
+	}
+
+	private static bool IsShown<T>() where T : UnityEngine.Component
+	{
+		return UIManager.Instance.GetComponentInChildren<T>(true).gameObject.activeSelf;
 	}
 
 	[Fact]
@@ -69,5 +75,28 @@ public class ChaptersTests : IDisposable
 		Assert.True(prepTable.IsVisible);
 		Assert.Equal(2, prepTable.CurrentVersion);
 		Assert.False(MapObjectsController.Instance.IsLoadedAndVisible("Kitchen_PrepTable"));
+	}
+
+	[Fact]
+	public void ChapterOnesLastQuestPaysTheChapterRewardAndChapterTwosFirstSequenceStarts()
+	{
+		HostRun.StartOnMap(SaveWithQuestsDone("ch_01_q_01", "ch_01_q_02", "ch_01_q_03", "ch_01_q_04", "ch_01_q_05", "ch_01_q_06"));
+		int coins = GameData.Coins;
+		// Ch1_ReplaceOrderUp: the order-up counter replaced, its lines, then FinishChapter 1.
+		PlayFirstTask("Option2", 7);
+		Assert.True(IsShown<ChapterCompleteDialog>());
+
+		// Its reward items animate in, then its collect button pays chapter 1's reward.
+		HostRun.Run("seconds 3", "click ChapterCompleteDialog/CollectButton", "seconds 2");
+		Assert.False(IsShown<ChapterCompleteDialog>());
+		Assert.Equal(coins + 2500, GameData.Coins);
+		Assert.Equal(1, ServiceLocator.UserState.ChapterOfLatestCollectedReward);
+
+		// The fade, "The next morning", then Ch2_PreClearSmoke: its smoke cinematic and chapter 2's start.
+		HostRun.Run("seconds 8");
+		Assert.True(MapObjectsController.Instance.IsLoadedAndVisible("CINE_2A_SmokeClear"));
+		HostRun.Run("seconds 20");
+		Assert.True(IsShown<ChapterStartDialog>());
+		Assert.EndsWith(" 2", UIManager.Instance.GetComponentInChildren<ChapterStartDialog>().transform.Find("TitleText").GetComponent<TMPro.TextMeshProUGUI>().text);
 	}
 }

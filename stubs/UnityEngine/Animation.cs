@@ -1,7 +1,9 @@
 // Stand-in for the Unity engine (UnityEngine): Animator (keeps its parameters, triggers and the
 // state it was told to play, else its controller's default state; a state's normalized time runs
 // with the clock over a one-second length; triggers change no state, but a trigger sends the
-// animation events its controller lists for it, each after its time), AnimatorStateInfo,
+// animation events its controller lists for it, each after its time; the default state's clip
+// switches the children its controller lists on or off, each after its time, whenever the animator
+// starts running), AnimatorStateInfo,
 // RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
 using System;
 using System.Collections;
@@ -72,6 +74,11 @@ namespace UnityEngine
         [SerializeField] private List<AnimatorControllerParameter> m_Parameters = new List<AnimatorControllerParameter>();
         [SerializeField] private string m_DefaultState;
         [SerializeField] private List<TriggerEvents> m_TriggerEvents = new List<TriggerEvents>();
+        [Serializable]
+        internal class Activation { public float time; public string path; public bool active; }
+        /// <summary>The children the default state's clip switches on or off ({"time", "path", "active"}).</summary>
+        [SerializeField] private List<Activation> m_DefaultStateActivations = new List<Activation>();
+        internal List<Activation> DefaultStateActivations { get { return m_DefaultStateActivations; } }
         internal IEnumerable<ClipEvent> EventsOf(int trigger)
         {
             return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.events ?? new List<ClipEvent>());
@@ -188,6 +195,26 @@ namespace UnityEngine
             }
         }
         private float Now { get { return updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledTime : Time.time; } }
+
+        /// <summary>The default state's clip: each listed child is switched once its time has passed.</summary>
+        internal override void OnBecameRunning()
+        {
+            base.OnBecameRunning();
+            if (m_Controller == null) return;
+            foreach (var a in m_Controller.DefaultStateActivations)
+            {
+                var activation = a;
+                var start = Now;
+                EngineLoop.AddPendingOperation(() =>
+                {
+                    if (this == null || !isActiveAndEnabled) return true;
+                    if (Now - start < activation.time) return false;
+                    var child = string.IsNullOrEmpty(activation.path) ? transform : transform.Find(activation.path);
+                    if (child != null) child.gameObject.SetActive(activation.active);
+                    return true;
+                });
+            }
+        }
         public void ResetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, false); }
         public void ResetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, false); }
         /// <summary>Whether a trigger was set and not reset (no state machine consumes it).</summary>
