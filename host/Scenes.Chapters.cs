@@ -4,9 +4,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using AldeTix.Map;
+using AldeTix.Map.UI;
+using AldeTix.Scripts.Discovery;
 using AldeTix.Scripts.MapObjects;
 using TMPro;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace AldeTix.Host
 {
@@ -72,6 +75,32 @@ namespace AldeTix.Host
             }
             ChapterComplete(b, layer);
             FadeAndOverlay(b, layer);
+            Discovery(b, layer);
+            // The backdrop of a phone call (ShowConversationBackground), at the right side.
+            var background = b.Child(layer, "ContextBackgroundDialog", typeof(RectTransform), typeof(CanvasGroup), typeof(ContextBackgroundDialog));
+            var right = b.Child(background, "Right", typeof(RectTransform), typeof(Animator), typeof(Image));
+            right.SetActive(false);
+            SceneBuilder.Set(background.GetComponent<ContextBackgroundDialog>(), "rightSideAnimator", right.GetComponent<Animator>());
+            SceneBuilder.Set(background.GetComponent<ContextBackgroundDialog>(), "rightImage", right.GetComponent<Image>());
+            // The quests list's panel when no quest is left to show.
+            SceneBuilder.Set(layer.transform.Find("QuestDialog").GetComponent<QuestDialog>(), "OutOfContentTask", Resources.Load<GameObject>("Map/OutOfQuestsTaskElement"));
+        }
+
+        /// <summary>
+        /// A story discovery (ShowDiscoveryAndWaitForIt): the manager and its item, inactive until
+        /// shown (icon DiscoveryIcons/ID, title, description); its CloseButton hides it.
+        /// </summary>
+        private static void Discovery(SceneBuilder b, GameObject layer)
+        {
+            var manager = b.Child(layer, "DiscoveryManager", typeof(RectTransform), typeof(DiscoveryManager));
+            var itemObject = b.Child(manager, "DiscoveryItem", typeof(RectTransform), typeof(DiscoveryItem));
+            itemObject.SetActive(false);
+            var item = itemObject.GetComponent<DiscoveryItem>();
+            SceneBuilder.Set(item, "iconImage", b.Child(itemObject, "Icon", typeof(Image)).GetComponent<Image>());
+            SceneBuilder.Set(item, "titleText", b.Child(itemObject, "TitleText", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
+            SceneBuilder.Set(item, "descText", b.Child(itemObject, "DescText", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
+            SceneBuilder.Set(item, "closeButton", b.Child(itemObject, "CloseButton", typeof(Button)).GetComponent<Button>());
+            SceneBuilder.Set(manager.GetComponent<DiscoveryManager>(), "discoveryItem", item);
         }
 
         /// <summary>

@@ -1,8 +1,11 @@
 using System;
+using System.Linq;
 using AldeTix.Core.Service.State;
 using AldeTix.Map.Progress;
 using AldeTix.Map.UI;
+using AldeTix.Scripts.Discovery;
 using AldeTix.Scripts.MapObjects;
+using Selrolor.AldeTix.QuestsTool;
 using Xunit;
 
 /// <summary>
@@ -17,15 +20,31 @@ public class ChaptersTests : IDisposable
 		HostRun.Stop();
 	}
 
-	/// <summary>A first run that leaves the save: the intro seen, the quests finished, stars.</summary>
+	/// <summary>
+	/// A first run that leaves the save: the intro seen, the quests finished (each finished
+	/// chapter's reward collected), stars.
+	/// </summary>
 	private static string SaveWithQuestsDone(params string[] questIds)
+	{
+		return SaveWithQuestsDone(() => questIds);
+	}
+
+	/// <summary>The save with every quest before the given one (by id) finished.</summary>
+	private static string SaveWithQuestsBefore(string questId)
+	{
+		return SaveWithQuestsDone(() => QuestsTool.Instance.QuestsInfoProvider.GetAllDescriptions().Select(q => q.Id).Where(id => string.CompareOrdinal(id, questId) < 0).ToArray());
+	}
+
+	private static string SaveWithQuestsDone(Func<string[]> questIds)
 	{
 		string folder = HostRun.StartOnMap();
 		ServiceLocator.UserState.InitialSequenceSeen = true;
-		foreach (var id in questIds)
+		foreach (var id in questIds())
 		{
 			QuestsManager.Instance.MarkQuestCompleted(id, false);
 		}
+		ServiceLocator.UserState.ChapterOfLatestCollectedReward = ServiceLocator.UserState.ChapterNumber - 1;
+		ServiceLocator.UserState.ChapterRewardsPending = false;
 		GameData.Stars = 10;
 		HostRun.Stop();
 		return folder;
@@ -98,5 +117,33 @@ public class ChaptersTests : IDisposable
 		HostRun.Run("seconds 20");
 		Assert.True(IsShown<ChapterStartDialog>());
 		Assert.EndsWith(" 2", UIManager.Instance.GetComponentInChildren<ChapterStartDialog>().transform.Find("TitleText").GetComponent<TMPro.TextMeshProUGUI>().text);
+	}
+
+	[Fact]
+	public void ChapterTwoShowsADiscoveryAndADecision()
+	{
+		HostRun.StartOnMap(SaveWithQuestsBefore("ch_02_q_04"));
+		// Ch2_CookRoast: the roast out of the oven, three speech bubbles, then its discovery.
+		HostRun.Run("click TaskButton", "seconds 5", "click ButtonContainer/Button", "seconds 20");
+		Assert.True(DiscoveryManager.Instance.IsAnyItemShownNow);
+		HostRun.Run("click DiscoveryItem/CloseButton", "seconds 1");
+		Assert.False(DiscoveryManager.Instance.IsAnyItemShownNow);
+		HostRun.Stop();
+
+		// Ch2_SecretIngredient: the decision's selection menu; the chosen one is kept.
+		HostRun.StartOnMap(SaveWithQuestsBefore("ch_02_q_06"));
+		PlayFirstTask("Option3", 0);
+		Assert.True(MapObjectsController.Instance.IsLoadedAndVisible("Decisions_SecretIngredient"));
+		Assert.Equal(2, ServiceLocator.UserState.MapObjects["Decisions_SecretIngredient"].CurrentSelection);
+	}
+
+	[Fact]
+	public void WithNoQuestLeftTheQuestsListShowsTheOutOfQuestsTask()
+	{
+		HostRun.StartOnMap(SaveWithQuestsBefore("ch_99"));
+		HostRun.Run("click TaskButton", "seconds 3");
+		Assert.True(IsShown<QuestDialog>());
+		Assert.NotNull(UIManager.Instance.GetComponentInChildren<OutOfQuestsTaskElement>());
+		Assert.Empty(UIManager.Instance.GetComponentsInChildren<TaskElementNormal>());
 	}
 }
