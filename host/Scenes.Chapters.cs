@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AldeTix.Map;
 using AldeTix.Map.UI;
+using AldeTix.Map.UI.MapObjectSelectionMenu;
 using AldeTix.Scripts.Discovery;
 using AldeTix.Scripts.MapObjects;
 using TMPro;
@@ -82,8 +83,46 @@ namespace AldeTix.Host
             right.SetActive(false);
             SceneBuilder.Set(background.GetComponent<ContextBackgroundDialog>(), "rightSideAnimator", right.GetComponent<Animator>());
             SceneBuilder.Set(background.GetComponent<ContextBackgroundDialog>(), "rightImage", right.GetComponent<Image>());
+            EditMode(b, layer);
             // The quests list's panel when no quest is left to show.
             SceneBuilder.Set(layer.transform.Find("QuestDialog").GetComponent<QuestDialog>(), "OutOfContentTask", Resources.Load<GameObject>("Map/OutOfQuestsTaskElement"));
+        }
+
+        /// <summary>
+        /// Edit mode: the HUD's EditModeButton opens the EditModeDialog (its CloseButton ends it) and
+        /// shows an icon (prefab EditMode/EditModeIcon) on each visible map object that has an
+        /// EditModeBehaviour; an icon opens the menu of the objects it can be changed to
+        /// (ObjectSelectionMenuMaster and its view EditModeSelectionMenu: Option1-2, CancelButton,
+        /// ConfirmButton).
+        /// </summary>
+        private static void EditMode(SceneBuilder b, GameObject layer)
+        {
+            var button = layer.transform.Find("EditModeButton").gameObject.AddComponent<UIButton>();
+            SceneBuilder.Set(b.Child(layer, "EditMode", typeof(EditModeMediator)).GetComponent<EditModeMediator>(), "editModeButton", button);
+            var dialog = b.Child(layer, "EditModeDialog", typeof(RectTransform), typeof(CanvasGroup), typeof(EditModeDialog));
+            SceneBuilder.Set(dialog.GetComponent<EditModeDialog>(), "closeButton", b.Child(dialog, "CloseButton", typeof(UIButton)).GetComponent<UIButton>());
+            var master = b.Child(layer, "ObjectSelectionMenuMaster", typeof(RectTransform), typeof(ObjectSelectionMenuMaster));
+            var viewObject = b.Child(master, "EditModeSelectionMenu", typeof(RectTransform), typeof(Animator), typeof(ObjectSelectionMenuVc));
+            viewObject.SetActive(false);
+            var view = viewObject.GetComponent<ObjectSelectionMenuVc>();
+            var options = new Button[2];
+            var buttonViews = new ObjectSelectionMenuButtonView[options.Length];
+            for (var i = 0; i < options.Length; i++)
+            {
+                var option = b.Child(viewObject, "Option" + (i + 1), typeof(Button), typeof(ObjectSelectionMenuButtonView));
+                options[i] = option.GetComponent<Button>();
+                buttonViews[i] = option.GetComponent<ObjectSelectionMenuButtonView>();
+                SceneBuilder.Set(buttonViews[i], "optionIndex", i);
+                SceneBuilder.Set(buttonViews[i], "icon", b.Child(option, "Icon", typeof(Image)).GetComponent<Image>());
+                SceneBuilder.Set(buttonViews[i], "selectedBackground", b.Child(option, "Selected", typeof(RectTransform)));
+                SceneBuilder.Set(buttonViews[i], "notSelectedBackground", b.Child(option, "NotSelected", typeof(RectTransform)));
+            }
+            SceneBuilder.Set(view, "optionButtons", options);
+            SceneBuilder.Set(view, "buttonViews", buttonViews);
+            SceneBuilder.Set(view, "cancelButton", b.Child(viewObject, "CancelButton", typeof(Button)).GetComponent<Button>());
+            SceneBuilder.Set(view, "confirmButton", b.Child(viewObject, "ConfirmButton", typeof(Button)).GetComponent<Button>());
+            SceneBuilder.Set(view, "animator", viewObject.GetComponent<Animator>());
+            SceneBuilder.Set(master.GetComponent<ObjectSelectionMenuMaster>(), "view", view);
         }
 
         /// <summary>

@@ -146,4 +146,47 @@ public class ChaptersTests : IDisposable
 		Assert.NotNull(UIManager.Instance.GetComponentInChildren<OutOfQuestsTaskElement>());
 		Assert.Empty(UIManager.Instance.GetComponentsInChildren<TaskElementNormal>());
 	}
+
+	[Fact]
+	public void AnObjectIsChangedAgainInEditModeAndStaysChanged()
+	{
+		string folder = HostRun.StartOnMap();
+		// The save of a run that renovated the wine fridge (quest 1, its second version).
+		ServiceLocator.UserState.InitialSequenceSeen = true;
+		QuestsManager.Instance.MarkQuestCompleted("ch_01_q_01", false);
+		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge"].Visibility = MapObjectStates.NotVisible;
+		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].Visibility = MapObjectStates.Visible;
+		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].CurrentSelection = 1;
+		HostRun.Stop();
+
+		HostRun.StartOnMap(folder);
+		HostRun.Run("click EditModeButton", "seconds 2");
+		Assert.True(IsShown<EditModeDialog>());
+		// The renovated fridge's icon offers the old fridge and the renovated one.
+		HostRun.Run("click Kitchen_WineFridge_New/EditMode/EditModeIcon(Clone)", "seconds 2", "click EditModeSelectionMenu/Option1", "seconds 1");
+		Assert.True(MapObjectsController.Instance.IsLoadedAndVisible("Kitchen_WineFridge"));
+		HostRun.Run("click EditModeSelectionMenu/ConfirmButton", "seconds 2", "click EditModeDialog/CloseButton", "seconds 2");
+		Assert.False(IsShown<EditModeDialog>());
+		Assert.False(MapObjectsController.Instance.IsLoaded("Kitchen_WineFridge_New"));
+		HostRun.Stop();
+
+		HostRun.StartOnMap(folder);
+		HostRun.Run("seconds 3");
+		Assert.True(MapObjectsController.Instance.IsLoadedAndVisible("Kitchen_WineFridge"));
+		Assert.Equal(MapObjectStates.NotVisible, ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].Visibility);
+	}
+
+	[Fact]
+	public void AChapterRewardNotCollectedBeforeARestartIsOfferedAgain()
+	{
+		string folder = SaveWithQuestsBefore("ch_02");
+		HostRun.StartOnMap(folder);
+		ServiceLocator.UserState.ChapterOfLatestCollectedReward = 0;
+		ServiceLocator.UserState.ChapterRewardsPending = true;
+		HostRun.Stop();
+
+		HostRun.StartOnMap(folder);
+		HostRun.Run("seconds 3");
+		Assert.True(IsShown<ChapterCompleteDialog>());
+	}
 }
