@@ -41,7 +41,7 @@ public class BerryBasketIngameTutorialSystem : IngameTutorialSystem
                 tokensToHighlight = GetTokensToHighlight();
                 HighlightElements(tokensToHighlight);
                 SetTokensInteractivity(GetAllTokens(), false);
-                tutorialSequencePopup = OpenDialog( "tut_olives_jar", setBackground: true, showType: TutorialSequencePopUpShowType.FromTop );
+                tutorialSequencePopup = OpenDialog( "tut_olives_jar", showContinueButton: true, setBackground: true, showType: TutorialSequencePopUpShowType.FromTop );
                 // The close callback only sets TO_FINISH; cleanup runs on the next Execute, so it
                 // takes place inside the system's update.
                 tutorialSequencePopup.OnTutorialClosed += OnTutorialDialogClosed;

@@ -47,7 +47,7 @@ public class BigCakeIngameTutorialSystem : IngameTutorialSystem
                 HighlightElements(tokensToHighlight);
                 SetTokensInteractivity(tokensToHighlight, true);
 
-                tutorialSequencePopup = OpenDialog( "tut_bigCake", setBackground: true, showType: TutorialSequencePopUpShowType.FromTop );
+                tutorialSequencePopup = OpenDialog( "tut_bigCake", showContinueButton: true, setBackground: true, showType: TutorialSequencePopUpShowType.FromTop );
                 tutorialSequencePopup.OnTutorialClosed += OnPopupClosed;                
                 tutorialState = TutorialState.WAITING_FOR_ANY_CLICK;
                 SetTutorialState(true);                

@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AldeTix.Services;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>
+/// The puzzle's mechanics, each in the shipped level that holds it, played from a save at that
+/// level through the map's play buttons.
+/// </summary>
+public class MechanicsTests : IDisposable
+{
+    public void Dispose()
+    {
+        HostRun.Stop();
+    }
+
+    /// <summary>A save at the level, then the HUD's play button and the briefing's.</summary>
+    private static GameContext StartAt(int level)
+    {
+        HostRun.StartOnMap();
+        GameData.MaxLevel = level;
+        GameData.CurrentLevel = level;
+        HostRun.Run("click PlayButton", "seconds 2", "click Panel/PlayButton");
+        var game = Contexts.sharedInstance.game;
+        Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == SRScenes.Ingame.name
+            && game.hasGameBoard && game.isInputEnabled, 1200));
+        EngineLoop.RunFor(3f);
+        return game;
+    }
+
+    private static GoalComponent Goal(GameContext game, Target target)
+    {
+        return game.GetGroup(GameMatcher.Goal).GetEntities().Select(g => g.goal).First(g => g.Target == target);
+    }
+
+    private static IEnumerable<GameEntity> Tokens(GameContext game, Func<GameEntity, bool> which)
+    {
+        return game.GetGroup(GameMatcher.AllOf(GameMatcher.Token, GameMatcher.Position)).GetEntities().Where(which);
+    }
+
+    /// <summary>
+    /// The level's tutorial: its popup is open over the board with every token locked and the
+    /// cells it names raised; its continue button closes it and unlocks the board.
+    /// </summary>
+    private static void PlayTutorial(GameContext game, Func<GameEntity, bool> mechanic, bool locks = true)
+    {
+        var popup = TutorialManager.Instance.GetTutorialSequencePopup();
+        Assert.True(popup.gameObject.activeInHierarchy);
+        var raised = game.GetGroup(GameMatcher.ViewLink).GetEntities()
+            .Where(e => e.viewLink.ViewLinkGameObject.gameObject.layer == LayerMask.NameToLayer("IngameTutorialTop")).ToList();
+        Assert.NotEmpty(raised);
+        Assert.All(raised, t => Assert.True(mechanic(t)));
+        Assert.True(!locks || Tokens(game, t => t.isStandardToken).All(t => !t.isInteractive));
+        HostRun.Run("click ContinueButton", "seconds 2");
+        Assert.False(popup.gameObject.activeInHierarchy);
+        Assert.All(Tokens(game, t => t.isStandardToken), t => Assert.True(t.isInteractive));
+    }
+
+    [Fact]
+    public void NeighbourBlockersBreakNextToACollapseAndCount()
+    {
+        // Crate (21), berry basket (31), gas stove (51), cloche (platter, 161): each takes a hit
+        // from a collapse beside it, whatever its colour. A crate breaks at once; a basket gives a
+        // berry for each hit; a stove and a cloche break at their second hit (a cloche only in the
+        // move after it opened). Each level holds the groups tapped here beside its blockers.
+        var cases = new[]
+        {
+            new { Level = 21, Taps = new[] { new IntVector2(0, 3) }, Target = Target.BOXES, Counted = 2 },
+            new { Level = 31, Taps = new[] { new IntVector2(1, 2) }, Target = Target.BERRY_BASKET, Counted = 2 },
+            new { Level = 51, Taps = new[] { new IntVector2(0, 5), new IntVector2(0, 3) }, Target = Target.GAS_STOVE, Counted = 1 },
+            new { Level = 161, Taps = new[] { new IntVector2(0, 3), new IntVector2(1, 2) }, Target = Target.PLATTER, Counted = 1 },
+        };
+        foreach (var c in cases)
+        {
+            var game = StartAt(c.Level);
+            PlayTutorial(game, t => t.hasBoxToken || t.isBerryBasket || t.hasGasStove || t.hasPlatter);
+            foreach (var tap in c.Taps)
+            {
+                Assert.Equal(0, Goal(game, c.Target).Amount);
+                Part003PuzzleFixture.Tap(tap);
+                EngineLoop.RunFor(2f);
+            }
+            Assert.True(Goal(game, c.Target).Amount >= c.Counted, "level " + c.Level);
+            HostRun.Stop();
+        }
+    }
+
+    [Fact]
+    public void ColouredBlockersBreakOnlyNextToTheirColour()
+    {
+        // Coloured mugs (41) and coloured crates (71) take a hit only from a collapse of their
+        // colour: the red pair beside a red and a blue one breaks the red one only, and the goal
+        // of its colour counts it.
+        var game = StartAt(41);
+        PlayTutorial(game, t => t.isMug);
+        Func<int, int> mugs = colour => Tokens(game, t => t.isMug && t.tokenColor.Value == colour).Count();
+        Part003PuzzleFixture.Tap(new IntVector2(2, 3));
+        EngineLoop.RunFor(2f);
+        Assert.Equal(1, Goal(game, Target.MUG).Amount);
+        Assert.Equal((7, 8), (mugs((int)TokenColorId.Red), mugs((int)TokenColorId.Blue)));
+        HostRun.Stop();
+
+        game = StartAt(71);
+        PlayTutorial(game, t => t.hasBoxToken);
+        Part003PuzzleFixture.Tap(new IntVector2(0, 5));
+        EngineLoop.RunFor(2f);
+        var goals = game.GetGroup(GameMatcher.Goal).GetEntities().Select(g => g.goal).ToList();
+        Assert.Equal(1, goals.Single(g => g.Color == (int)TokenColorId.Red).Amount);
+        Assert.Equal(0, goals.Single(g => g.Color == (int)TokenColorId.Blue).Amount);
+        Assert.Equal(5, Tokens(game, t => t.hasBoxToken && t.tokenColor.Value == (int)TokenColorId.Blue).Count());
+    }
+
+    [Fact]
+    public void OilJarSpillsJellyAndJellyBreaks()
+    {
+        // Level 9: a hit cracks the oil jar (marmalade jar), which leaves spreading jelly in its cell
+        // and counts toward the jar goal.
+        var game = StartAt(9);
+        PlayTutorial(game, t => t.isMarmaladeJar);
+        Part003PuzzleFixture.Tap(new IntVector2(2, 8));
+        EngineLoop.RunFor(3f);
+        Assert.Equal(2, Goal(game, Target.MARMALADE_JAR).Amount);
+        Assert.NotEmpty(game.GetGroup(GameMatcher.SpreadingJelly).GetEntities());
+        HostRun.Stop();
+
+        // Level 61: jelly next to a collapse breaks and counts.
+        game = StartAt(61);
+        PlayTutorial(game, t => t.hasSpreadingJelly);
+        var jellies = game.GetGroup(GameMatcher.SpreadingJelly).count;
+        Part003PuzzleFixture.Tap(new IntVector2(0, 2));
+        EngineLoop.RunFor(2f);
+        Assert.Equal(2, Goal(game, Target.SPREADING_JELLY).Amount);
+        Assert.True(game.GetGroup(GameMatcher.SpreadingJelly).count < jellies);
+    }
+
+    [Fact]
+    public void CoconutsAndBigCakesTakePowerUpHits()
+    {
+        // Level 81: the vertical slicer above the coconut column (small pinatas) breaks the three
+        // coconuts below it, each counted.
+        var game = StartAt(81);
+        PlayTutorial(game, t => t.isPinataSmall);
+        Part003PuzzleFixture.Tap(new IntVector2(4, 5));
+        EngineLoop.RunFor(3f);
+        Assert.Equal(3, Goal(game, Target.PINATA).Amount);
+        Assert.Equal(6, Tokens(game, t => t.isPinataSmall).Count());
+        HostRun.Stop();
+
+        // Level 181: the bomb between the two bottom big cakes takes a life off each.
+        game = StartAt(181);
+        // (Its lock runs before the board's views exist; see the README.)
+        PlayTutorial(game, t => t.hasPinataBig, false);
+        Part003PuzzleFixture.Tap(new IntVector2(4, 0));
+        EngineLoop.RunFor(3f);
+        var lives = game.GetGroup(GameMatcher.PinataBig).GetEntities().Select(p => p.pinataBig.Lives).OrderBy(l => l).ToArray();
+        Assert.Equal(new[] { 2, 2, 3, 3 }, lives);
+    }
+
+    [Fact]
+    public void BubblesAndMuffinTossesBreakFromCollapses()
+    {
+        // Level 15: a collapse on bubble cells pops their bubbles, each counted.
+        var game = StartAt(15);
+        var bubbles = game.GetGroup(GameMatcher.Grass).count;
+        PlayTutorial(game, t => game.GetEntitiesWithPosition(t.position.Pos).Any(e => e.hasGrass));
+        Assert.Equal(15, bubbles);
+        Part003PuzzleFixture.Tap(new IntVector2(1, 2));
+        EngineLoop.RunFor(2f);
+        Assert.True(Goal(game, Target.BUBBLE).Amount > 0);
+        Assert.Equal(bubbles - Goal(game, Target.BUBBLE).Amount, game.GetGroup(GameMatcher.Grass).count);
+        HostRun.Stop();
+
+        // Level 141: a collapse beside a muffin toss (can toss) takes its muffins, each counted.
+        game = StartAt(141);
+        PlayTutorial(game, t => t.hasCanToss);
+        Part003PuzzleFixture.Tap(new IntVector2(1, 5));
+        EngineLoop.RunFor(2f);
+        Assert.True(Goal(game, Target.CAN_TOSS).Amount > 0);
+        Assert.Contains(game.GetGroup(GameMatcher.CanToss).GetEntities(), c => c.canToss.Lives < 3);
+    }
+
+    [Fact]
+    public void FlowerTutorialGuidesTwoMovesThatPaintThenBreakFlowers()
+    {
+        // Level 101: step 1 unlocks only columns 1-2 of rows 4-6; the red group there paints the
+        // flowers (paintable breakers) of column 0 red. Step 2 unlocks columns 2-3; the blue group
+        // paints column 4's flowers blue. A red collapse beside a red flower then breaks it.
+        var game = StartAt(101);
+        Func<IntVector2, GameEntity> at = p => game.GetTokenAt(p);
+        Assert.True(at(new IntVector2(1, 4)).isInteractive);
+        Part003PuzzleFixture.Tap(new IntVector2(1, 4));
+        EngineLoop.RunFor(2f);
+        Assert.All(new[] { 4, 5, 6 }, y => Assert.Equal((1, 4), (at(new IntVector2(0, y)).paintableBreaker.Lives, at(new IntVector2(0, y)).tokenColor.Value)));
+        Assert.True(at(new IntVector2(3, 4)).isInteractive);
+        Assert.False(at(new IntVector2(1, 4)).isInteractive);
+        Part003PuzzleFixture.Tap(new IntVector2(3, 4));
+        EngineLoop.RunFor(2f);
+        Assert.All(new[] { 4, 5, 6 }, y => Assert.Equal((1, 3), (at(new IntVector2(4, y)).paintableBreaker.Lives, at(new IntVector2(4, y)).tokenColor.Value)));
+        Assert.True(at(new IntVector2(1, 4)).isInteractive);
+        Assert.Equal(0, Goal(game, Target.PAINTABLE_BREAKER).Amount);
+        Part003PuzzleFixture.Tap(new IntVector2(0, 7));
+        EngineLoop.RunFor(2f);
+        Assert.Equal(1, Goal(game, Target.PAINTABLE_BREAKER).Amount);
+    }
+
+    [Fact]
+    public void CageTutorialEndsOnTheMatchThatBreaksTheCages()
+    {
+        // Level 121: only the highlighted red block is playable; its collapse breaks the cages
+        // (fences) around it, each counted, and unlocks the board.
+        var game = StartAt(121);
+        Assert.True(game.GetTokenAt(new IntVector2(4, 4)).isInteractive);
+        Assert.False(game.GetTokenAt(new IntVector2(0, 0)).isInteractive);
+        var cages = game.GetGroup(GameMatcher.Fence).count;
+        Part003PuzzleFixture.Tap(new IntVector2(4, 4));
+        EngineLoop.RunFor(2f);
+        Assert.Equal(cages - Goal(game, Target.FENCE).Amount, game.GetGroup(GameMatcher.Fence).count);
+        Assert.Equal(10, Goal(game, Target.FENCE).Amount);
+        Assert.True(game.GetTokenAt(new IntVector2(0, 0)).isInteractive);
+    }
+}
