@@ -31,6 +31,13 @@ public class MechanicsTests : IDisposable
         return game;
     }
 
+    /// <summary>A tap on the cell's token, then time for the board to settle.</summary>
+    private static void Play(IntVector2 cell, float seconds = 2f)
+    {
+        Part003PuzzleFixture.Tap(cell);
+        EngineLoop.RunFor(seconds);
+    }
+
     private static GoalComponent Goal(GameContext game, Target target)
     {
         return game.GetGroup(GameMatcher.Goal).GetEntities().Select(g => g.goal).First(g => g.Target == target);
@@ -80,8 +87,7 @@ public class MechanicsTests : IDisposable
             foreach (var tap in c.Taps)
             {
                 Assert.Equal(0, Goal(game, c.Target).Amount);
-                Part003PuzzleFixture.Tap(tap);
-                EngineLoop.RunFor(2f);
+                Play(tap);
             }
             Assert.True(Goal(game, c.Target).Amount >= c.Counted, "level " + c.Level);
             HostRun.Stop();
@@ -97,16 +103,14 @@ public class MechanicsTests : IDisposable
         var game = StartAt(41);
         PlayTutorial(game, t => t.isMug);
         Func<int, int> mugs = colour => Tokens(game, t => t.isMug && t.tokenColor.Value == colour).Count();
-        Part003PuzzleFixture.Tap(new IntVector2(2, 3));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(2, 3));
         Assert.Equal(1, Goal(game, Target.MUG).Amount);
         Assert.Equal((7, 8), (mugs((int)TokenColorId.Red), mugs((int)TokenColorId.Blue)));
         HostRun.Stop();
 
         game = StartAt(71);
         PlayTutorial(game, t => t.hasBoxToken);
-        Part003PuzzleFixture.Tap(new IntVector2(0, 5));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(0, 5));
         var goals = game.GetGroup(GameMatcher.Goal).GetEntities().Select(g => g.goal).ToList();
         Assert.Equal(1, goals.Single(g => g.Color == (int)TokenColorId.Red).Amount);
         Assert.Equal(0, goals.Single(g => g.Color == (int)TokenColorId.Blue).Amount);
@@ -120,8 +124,7 @@ public class MechanicsTests : IDisposable
         // and counts toward the jar goal.
         var game = StartAt(9);
         PlayTutorial(game, t => t.isMarmaladeJar);
-        Part003PuzzleFixture.Tap(new IntVector2(2, 8));
-        EngineLoop.RunFor(3f);
+        Play(new IntVector2(2, 8), 3f);
         Assert.Equal(2, Goal(game, Target.MARMALADE_JAR).Amount);
         Assert.NotEmpty(game.GetGroup(GameMatcher.SpreadingJelly).GetEntities());
         HostRun.Stop();
@@ -130,8 +133,7 @@ public class MechanicsTests : IDisposable
         game = StartAt(61);
         PlayTutorial(game, t => t.hasSpreadingJelly);
         var jellies = game.GetGroup(GameMatcher.SpreadingJelly).count;
-        Part003PuzzleFixture.Tap(new IntVector2(0, 2));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(0, 2));
         Assert.Equal(2, Goal(game, Target.SPREADING_JELLY).Amount);
         Assert.True(game.GetGroup(GameMatcher.SpreadingJelly).count < jellies);
     }
@@ -143,8 +145,7 @@ public class MechanicsTests : IDisposable
         // coconuts below it, each counted.
         var game = StartAt(81);
         PlayTutorial(game, t => t.isPinataSmall);
-        Part003PuzzleFixture.Tap(new IntVector2(4, 5));
-        EngineLoop.RunFor(3f);
+        Play(new IntVector2(4, 5), 3f);
         Assert.Equal(3, Goal(game, Target.PINATA).Amount);
         Assert.Equal(6, Tokens(game, t => t.isPinataSmall).Count());
         HostRun.Stop();
@@ -153,8 +154,7 @@ public class MechanicsTests : IDisposable
         game = StartAt(181);
         // (Its lock runs before the board's views exist; see the README.)
         PlayTutorial(game, t => t.hasPinataBig, false);
-        Part003PuzzleFixture.Tap(new IntVector2(4, 0));
-        EngineLoop.RunFor(3f);
+        Play(new IntVector2(4, 0), 3f);
         var lives = game.GetGroup(GameMatcher.PinataBig).GetEntities().Select(p => p.pinataBig.Lives).OrderBy(l => l).ToArray();
         Assert.Equal(new[] { 2, 2, 3, 3 }, lives);
     }
@@ -167,8 +167,7 @@ public class MechanicsTests : IDisposable
         var bubbles = game.GetGroup(GameMatcher.Grass).count;
         PlayTutorial(game, t => game.GetEntitiesWithPosition(t.position.Pos).Any(e => e.hasGrass));
         Assert.Equal(15, bubbles);
-        Part003PuzzleFixture.Tap(new IntVector2(1, 2));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(1, 2));
         Assert.True(Goal(game, Target.BUBBLE).Amount > 0);
         Assert.Equal(bubbles - Goal(game, Target.BUBBLE).Amount, game.GetGroup(GameMatcher.Grass).count);
         HostRun.Stop();
@@ -176,8 +175,7 @@ public class MechanicsTests : IDisposable
         // Level 141: a collapse beside a muffin toss (can toss) takes its muffins, each counted.
         game = StartAt(141);
         PlayTutorial(game, t => t.hasCanToss);
-        Part003PuzzleFixture.Tap(new IntVector2(1, 5));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(1, 5));
         Assert.True(Goal(game, Target.CAN_TOSS).Amount > 0);
         Assert.Contains(game.GetGroup(GameMatcher.CanToss).GetEntities(), c => c.canToss.Lives < 3);
     }
@@ -191,18 +189,15 @@ public class MechanicsTests : IDisposable
         var game = StartAt(101);
         Func<IntVector2, GameEntity> at = p => game.GetTokenAt(p);
         Assert.True(at(new IntVector2(1, 4)).isInteractive);
-        Part003PuzzleFixture.Tap(new IntVector2(1, 4));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(1, 4));
         Assert.All(new[] { 4, 5, 6 }, y => Assert.Equal((1, 4), (at(new IntVector2(0, y)).paintableBreaker.Lives, at(new IntVector2(0, y)).tokenColor.Value)));
         Assert.True(at(new IntVector2(3, 4)).isInteractive);
         Assert.False(at(new IntVector2(1, 4)).isInteractive);
-        Part003PuzzleFixture.Tap(new IntVector2(3, 4));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(3, 4));
         Assert.All(new[] { 4, 5, 6 }, y => Assert.Equal((1, 3), (at(new IntVector2(4, y)).paintableBreaker.Lives, at(new IntVector2(4, y)).tokenColor.Value)));
         Assert.True(at(new IntVector2(1, 4)).isInteractive);
         Assert.Equal(0, Goal(game, Target.PAINTABLE_BREAKER).Amount);
-        Part003PuzzleFixture.Tap(new IntVector2(0, 7));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(0, 7));
         Assert.Equal(1, Goal(game, Target.PAINTABLE_BREAKER).Amount);
     }
 
@@ -215,10 +210,105 @@ public class MechanicsTests : IDisposable
         Assert.True(game.GetTokenAt(new IntVector2(4, 4)).isInteractive);
         Assert.False(game.GetTokenAt(new IntVector2(0, 0)).isInteractive);
         var cages = game.GetGroup(GameMatcher.Fence).count;
-        Part003PuzzleFixture.Tap(new IntVector2(4, 4));
-        EngineLoop.RunFor(2f);
+        Play(new IntVector2(4, 4));
         Assert.Equal(cages - Goal(game, Target.FENCE).Amount, game.GetGroup(GameMatcher.Fence).count);
         Assert.Equal(10, Goal(game, Target.FENCE).Amount);
         Assert.True(game.GetTokenAt(new IntVector2(0, 0)).isInteractive);
+    }
+
+    [Fact]
+    public void IngredientsAndKeysAreCollectedAtTheBottom()
+    {
+        // Level 182: the pair under an ingredient goes, the ingredient falls to the bottom row and is
+        // collected (more spawn from the top while the goal is open).
+        var game = StartAt(182);
+        Play(new IntVector2(2, 0), 3f);
+        Assert.Equal(1, Goal(game, Target.INGREDIENT).Amount);
+        Assert.Single(Tokens(game, t => t.isIngredientColor && t.position.Pos == new IntVector2(6, 1)));
+        HostRun.Stop();
+
+        // Level 183: the 2x2 big ingredient drops onto the bottom row and is collected whole.
+        game = StartAt(183);
+        Play(new IntVector2(3, 0), 3f);
+        Assert.Equal(1, Goal(game, Target.BIG_INGREDIENT).Amount);
+        Assert.Empty(game.GetGroup(GameMatcher.BigIngredient).GetEntities());
+        HostRun.Stop();
+
+        // Level 187: key 1 reaches the bottom, is collected, and opens both locks 1.
+        game = StartAt(187);
+        Assert.Equal(2, game.GetGroup(GameMatcher.Keylock).count);
+        Play(new IntVector2(4, 0), 3f);
+        Assert.Equal(1, Goal(game, Target.KEY).Amount);
+        Assert.Empty(game.GetGroup(GameMatcher.Keylock).GetEntities());
+    }
+
+    [Fact]
+    public void CandlesArmourGiftBoxesAndBottlesTakeTheirHits()
+    {
+        // Level 184: a red collapse beside a red candle lights it, and the lit candle counts.
+        var game = StartAt(184);
+        Play(new IntVector2(1, 2));
+        Assert.Equal(1, Goal(game, Target.CANDLE).Amount);
+        Assert.Equal(1, Tokens(game, t => t.hasCandle && t.candle.Lit).Count());
+        HostRun.Stop();
+
+        // Level 185: armoured tokens go only as part of their colour's group (power-ups and
+        // neighbours leave them); the red armoured pair and the red pair below count as red.
+        game = StartAt(185);
+        Play(new IntVector2(0, 3));
+        Assert.Equal(4, Goal(game, Target.STANDARD).Amount);
+        Assert.Equal(7, Tokens(game, t => t.isArmoredToken).Count());
+        HostRun.Stop();
+
+        // Level 186: the one-life gift box opens on a hit and leaves the piece it held; the big
+        // gift box (2x2) opens on a hit beside it; each is counted.
+        game = StartAt(186);
+        Play(new IntVector2(2, 3), 3f);
+        Assert.Equal(1, Goal(game, Target.GIFT_BOX).Amount);
+        Assert.Empty(game.GetGroup(GameMatcher.GiftBoxToken).GetEntities());
+        Play(new IntVector2(5, 3), 3f);
+        Assert.Equal(1, Goal(game, Target.BIG_GIFT_BOX).Amount);
+        HostRun.Stop();
+
+        // Level 188: the 2x2 coloured bottles lose their red bottle to a red collapse, then their
+        // blue one to a blue collapse; each bottle counts.
+        game = StartAt(188);
+        var bottles = game.GetGroup(GameMatcher.ColorBottles).GetEntities().Single();
+        Play(new IntVector2(2, 5));
+        Assert.Equal(1, Goal(game, Target.COLOR_BOTTLES).Amount);
+        Assert.Equal(new[] { TokenColorId.Blue }, bottles.colorBottles.ColorIds);
+        Play(new IntVector2(5, 5));
+        Assert.Equal(2, Goal(game, Target.COLOR_BOTTLES).Amount);
+    }
+
+    [Fact]
+    public void PortalsCrossSectionsWildcardsAndSwitchyRockets()
+    {
+        // Level 189: column 4 is cut at row 4; the piece on portal entrance A (4, 5) drops through
+        // to exit A (4, 3) when the red pair below the exit goes.
+        var game = StartAt(189);
+        Assert.Single(game.GetGroup(GameMatcher.PortalEnter).GetEntities());
+        var onEntrance = game.GetTokenAt(new IntVector2(4, 5)).id.Id;
+        Play(new IntVector2(3, 2), 3f);
+        Assert.True(game.GetEntityWithId(onEntrance).position.Pos.y < 4);
+        HostRun.Stop();
+
+        // Level 190: the bomb beside the cross section breaks it, and the two red pieces it
+        // covered appear in their cells.
+        game = StartAt(190);
+        Assert.Equal(2, game.GetGroup(GameMatcher.CrossSectionAffected).count);
+        Play(new IntVector2(3, 4), 3f);
+        Assert.Empty(game.GetGroup(GameMatcher.CrossSection).GetEntities());
+        Assert.Empty(game.GetGroup(GameMatcher.CrossSectionAffected).GetEntities());
+        HostRun.Stop();
+
+        // Level 191: after a move the wildcard takes its next colour and the switchy rockets turn.
+        game = StartAt(191);
+        var wildcard = Tokens(game, t => t.isWildcard).Single();
+        var rockets = game.GetGroup(GameMatcher.SwitchyRocket).GetEntities().OrderBy(r => r.position.Pos.x).ToArray();
+        Assert.Equal(new[] { OnGridOriantation.Horizontal, OnGridOriantation.Vertical }, rockets.Select(r => r.lineKiller.Oriantation));
+        Play(new IntVector2(1, 6), 3f);
+        Assert.NotEqual((int)TokenColorId.Red, wildcard.tokenColor.Value);
+        Assert.Equal(new[] { OnGridOriantation.Vertical, OnGridOriantation.Horizontal }, rockets.Select(r => r.lineKiller.Oriantation));
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): Animator (keeps its parameters, triggers and the
 // state it was told to play, else its controller's default state; a state's normalized time runs
 // with the clock over a one-second length; triggers change no state, but a trigger sends the
-// animation events its controller lists for it, each after its time), AnimatorStateInfo,
+// animation events its controller lists for it, each after its time, and enters the state behaviours it lists for it), AnimatorStateInfo,
 // RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
 using System;
 using System.Collections;
@@ -60,18 +60,23 @@ namespace UnityEngine
     /// An animator controller asset; the parameters it declares and the default state of its base
     /// layer (full path, e.g. "BaseLayer.NewState"), if its JSON gives them; the state machine
     /// behaviours on its states (m_Behaviours); and per trigger the
-    /// events of the clip it plays ({"trigger": "Hide", "events": [{"time": 0.3, "functionName": ..}]}).
+    /// events of the clip it plays ({"trigger": "Hide", "events": [{"time": 0.3, "functionName": ..}]})
+    /// and the behaviours of the state it enters ("behaviours", each entered when the trigger is set).
     /// </summary>
     public class RuntimeAnimatorController : Object
     {
         [Serializable]
-        internal class TriggerEvents { public string trigger; public List<ClipEvent> events = new List<ClipEvent>(); }
+        internal class TriggerEvents { public string trigger; public List<ClipEvent> events = new List<ClipEvent>(); public List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>(); }
         [Serializable]
         internal class ClipEvent { public float time; public string functionName; }
 
         [SerializeField] private List<AnimatorControllerParameter> m_Parameters = new List<AnimatorControllerParameter>();
         [SerializeField] private string m_DefaultState;
         [SerializeField] private List<TriggerEvents> m_TriggerEvents = new List<TriggerEvents>();
+        internal IEnumerable<StateMachineBehaviour> BehavioursOf(int trigger)
+        {
+            return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.behaviours ?? new List<StateMachineBehaviour>());
+        }
         internal IEnumerable<ClipEvent> EventsOf(int trigger)
         {
             return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.events ?? new List<ClipEvent>());
@@ -174,6 +179,12 @@ namespace UnityEngine
         private void SendEvents(int trigger)
         {
             if (m_Controller == null) return;
+            // The state the trigger leads to is entered: its behaviours' OnStateEnter runs.
+            foreach (var b in m_Controller.BehavioursOf(trigger).ToList())
+            {
+                var enter = b.GetType().GetMethod("OnStateEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(Animator), typeof(AnimatorStateInfo), typeof(int) }, null);
+                if (enter != null) enter.Invoke(b, new object[] { this, GetCurrentAnimatorStateInfo(0), 0 });
+            }
             foreach (var e in m_Controller.EventsOf(trigger).ToList())
             {
                 var ev = e;
