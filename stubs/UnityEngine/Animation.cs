@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): Animator (keeps its parameters, triggers and the
 // state it was told to play, else its controller's default state; a state's normalized time runs
 // with the clock over a one-second length; triggers change no state, but a trigger sends the
-// animation events its controller lists for it, each after its time, and sets the objects its clip
-// switches on or off, each at its time; the default state's clip switches the objects its
+// animation events its controller lists for it, each after its time, enters the state behaviours
+// it lists for it and sets the objects its clip switches on or off, each at its time; the default state's clip switches the objects its
 // controller lists whenever the animator starts running), AnimatorStateInfo,
 // RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
 using System;
@@ -64,7 +64,8 @@ namespace UnityEngine
     /// behaviours on its states (m_Behaviours); and per trigger the events of the clip it plays and
     /// the objects (paths under the animator's object) whose active state its clip sets
     /// ({"trigger": "Show", "events": [{"time": 0.3, "functionName": ..}],
-    /// "objects": [{"time": 0, "path": "Content", "active": true}]}).
+    /// "objects": [{"time": 0, "path": "Content", "active": true}]}) and the behaviours of the state it
+    /// enters ("behaviours", each entered when the trigger is set).
     /// </summary>
     public class RuntimeAnimatorController : Object
     {
@@ -74,6 +75,7 @@ namespace UnityEngine
             public string trigger;
             public List<ClipEvent> events = new List<ClipEvent>();
             public List<ClipActive> objects = new List<ClipActive>();
+            public List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>();
         }
         [Serializable]
         internal class ClipEvent { public float time; public string functionName; }
@@ -86,6 +88,10 @@ namespace UnityEngine
         /// <summary>The children the default state's clip switches on or off ({"time", "path", "active"}).</summary>
         [SerializeField] private List<ClipActive> m_DefaultStateActivations = new List<ClipActive>();
         internal List<ClipActive> DefaultStateActivations { get { return m_DefaultStateActivations; } }
+        internal IEnumerable<StateMachineBehaviour> BehavioursOf(int trigger)
+        {
+            return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.behaviours ?? new List<StateMachineBehaviour>());
+        }
         internal IEnumerable<ClipEvent> EventsOf(int trigger)
         {
             return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.events ?? new List<ClipEvent>());
@@ -193,6 +199,12 @@ namespace UnityEngine
         private void SendEvents(int trigger)
         {
             if (m_Controller == null) return;
+            // The state the trigger leads to is entered: its behaviours' OnStateEnter runs.
+            foreach (var b in m_Controller.BehavioursOf(trigger).ToList())
+            {
+                var enter = b.GetType().GetMethod("OnStateEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(Animator), typeof(AnimatorStateInfo), typeof(int) }, null);
+                if (enter != null) enter.Invoke(b, new object[] { this, GetCurrentAnimatorStateInfo(0), 0 });
+            }
             SetObjects(m_Controller.ObjectsOf(trigger).ToList());
             foreach (var e in m_Controller.EventsOf(trigger).ToList())
             {
