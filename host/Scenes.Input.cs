@@ -25,7 +25,6 @@ namespace AldeTix.Host
         static partial void MapInput(SceneBuilder b, GameObject ui, GameObject layer)
         {
             b.Child(ui, "BackButtonListener", typeof(BackButtonListener));
-            Fader(b, ui);
             b.Root("MapMover", typeof(MapMover));
             // The map's drag bounds (art in the scene): wide enough that the camera limits decide.
             b.FindRoot("MapManager").transform.Find("Bounds").GetComponent<BoxCollider2D>().size = new Vector2(1000f, 1000f);
@@ -64,8 +63,8 @@ namespace AldeTix.Host
         }
 
         /// <summary>
-        /// The screen fader under the UIManager (which finds it there): the first scene shown fades
-        /// in, and its fade-in starts that scene's music.
+        /// The level's screen fader under the UIManager (which finds it there), as the map's is: the
+        /// first scene shown fades in, and its fade-in starts that scene's music.
         /// </summary>
         private static void Fader(SceneBuilder b, GameObject ui)
         {
