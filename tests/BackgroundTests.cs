@@ -22,7 +22,8 @@ public class BackgroundTests : IDisposable
 
 	/// <summary>
 	/// From the map, the app goes to the background and comes back: the reminders due are scheduled
-	/// (lives full or not, the active quest affordable or not) and cancelled on the return.
+	/// (lives full or not, the active quest affordable or not) and cancelled on the return; none
+	/// once the player turns them off in the settings.
 	/// </summary>
 	[Fact]
 	public void GoingToTheBackgroundSchedulesTheDueRemindersAndComingBackCancelsThem()
@@ -40,6 +41,11 @@ public class BackgroundTests : IDisposable
 		HostRun.Run("background");
 		Assert.Equal(new[] { "Daily bonus", "Lives full", "Task ready" }, Scheduled());
 		HostRun.Run("foreground");
+		Assert.Empty(Scheduled());
+
+		HostRun.Run("click SettingsButton", "seconds 1", "click NotificationsToggle", "seconds 1");
+		Assert.False(GameData.IsLocalNotifactionsEnabled());
+		HostRun.Run("background");
 		Assert.Empty(Scheduled());
 	}
 }
