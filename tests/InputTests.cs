@@ -1,5 +1,6 @@
 using System;
 using AldeTix.Map;
+using AldeTix.Map.UI;
 using UnityEngine;
 using Xunit;
 
@@ -82,5 +83,36 @@ public class InputTests : IDisposable
 		var goals = "UIManager/UILayer/BriefingDialog/Content/Panel/Goals/GoalsContainer/";
 		Assert.Equal("12", Text(goals + "Goal0/Text"));
 		Assert.Null(GameObject.Find(goals + "Goal1"));
+	}
+
+	static bool Shows<T>() where T : Component
+	{
+		var shown = UnityEngine.Object.FindObjectOfType<T>();
+		return shown != null && shown.gameObject.activeInHierarchy;
+	}
+
+	/// <summary>
+	/// The device's back key closes the open dialog; on the bare map it asks whether to exit, and
+	/// the answer no keeps the game running, yes quits it.
+	/// </summary>
+	[Fact]
+	public void TheBackKeyClosesTheOpenDialogAndOnTheBareMapAsksToExit()
+	{
+		MapOfASecondRun();
+		HostRun.Run("click PlayButton", "seconds 2");
+		Assert.True(Shows<AldeTix.Map.UI.BriefingDialog>());
+		HostRun.Run("back", "seconds 2");
+		Assert.False(Shows<AldeTix.Map.UI.BriefingDialog>());
+		Assert.False(Shows<UniversalPopup>());
+
+		HostRun.Run("back", "seconds 1");
+		Assert.True(Shows<UniversalPopup>());
+		HostRun.Run("click UniversalPopup/NoButton", "seconds 1");
+		Assert.False(Shows<UniversalPopup>());
+		Assert.False(EngineLoop.IsQuitting);
+
+		HostRun.Run("back", "seconds 1");
+		Assert.False(AldeTix.Host.GameHost.Command("click UniversalPopup/YesButton"));
+		Assert.True(EngineLoop.IsQuitting);
 	}
 }
