@@ -33,21 +33,21 @@ namespace AldeTix.Host
             var dialog = ClubDialog<ClansSearchDialog>(b, layer, "ClansSearchDialog");
             var search = ClubTab<ClansSearchTab>(b, dialog, "SearchTab", "club_search");
             SearchResults(b, search);
-            SceneBuilder.Set(search, "searchField", Field(b, search.gameObject, "SearchField"));
+            SceneBuilder.Set(search, "searchField", ClubField(b, search.gameObject, "SearchField"));
             SceneBuilder.Set(search, "searchButton", ClubButton(b, search.gameObject, "SearchButton"));
             var join = ClubTab<ClansJoinTab>(b, dialog, "JoinTab", "club_join");
             SearchResults(b, join);
             SceneBuilder.Set(join, "moreButton", ClubButton(b, join.gameObject, "MoreButton"));
             var create = ClubTab<ClansCreateTab>(b, dialog, "CreateTab", "club_create");
-            SceneBuilder.Set(create, "createNameField", Field(b, create.gameObject, "NameField"));
-            SceneBuilder.Set(create, "createDescriptionField", Field(b, create.gameObject, "DescriptionField"));
+            SceneBuilder.Set(create, "createNameField", ClubField(b, create.gameObject, "NameField"));
+            SceneBuilder.Set(create, "createDescriptionField", ClubField(b, create.gameObject, "DescriptionField"));
             SceneBuilder.Set(create, "createIconSelector", ClubButton(b, create.gameObject, "IconSelector", typeof(Image)));
             SceneBuilder.Set(create, "createButton", ClubButton(b, create.gameObject, "CreateButton"));
-            SceneBuilder.Set(create, "iconConfig", Icons("ClanIconSO"));
-            SceneBuilder.Set(create, "privacySelect", Selector(b, create.gameObject, "PrivacySelect", null));
-            SceneBuilder.Set(create, "levelSelect", Selector(b, create.gameObject, "LevelSelect", null));
-            SceneBuilder.Set(create, "languageSelect", Selector(b, create.gameObject, "LanguageSelect", Icons("ClanLanguageSO")));
-            Tabs(b, dialog, search, join, create);
+            SceneBuilder.Set(create, "iconConfig", ClubIcons("ClanIconSO"));
+            SceneBuilder.Set(create, "privacySelect", ClubSelector(b, create.gameObject, "PrivacySelect", null));
+            SceneBuilder.Set(create, "levelSelect", ClubSelector(b, create.gameObject, "LevelSelect", null));
+            SceneBuilder.Set(create, "languageSelect", ClubSelector(b, create.gameObject, "LanguageSelect", ClubIcons("ClanLanguageSO")));
+            ClubTabs(b, dialog, search, join, create);
         }
 
         /// <summary>
@@ -58,16 +58,16 @@ namespace AldeTix.Host
         private static void ClansHomeDialog(SceneBuilder b, GameObject layer)
         {
             var dialog = ClubDialog<ClansHomeDialog>(b, layer, "ClansHomeDialog");
-            SceneBuilder.Set(dialog, "clanTitle", Text(b, dialog.gameObject, "ClanTitle"));
+            SceneBuilder.Set(dialog, "clanTitle", ClubText(b, dialog.gameObject, "ClanTitle"));
             SceneBuilder.Set(dialog, "infoButton", ClubButton(b, dialog.gameObject, "InfoButton", typeof(Image)));
-            SceneBuilder.Set(dialog, "iconConfig", Icons("ClanIconSO"));
-            SceneBuilder.Set(dialog, "clanCurrency", Text(b, dialog.gameObject, "ClanCurrency"));
+            SceneBuilder.Set(dialog, "iconConfig", ClubIcons("ClanIconSO"));
+            SceneBuilder.Set(dialog, "clanCurrency", ClubText(b, dialog.gameObject, "ClanCurrency"));
             var activity = ClubTab<ClansActivityTab>(b, dialog, "ActivityTab", "club_activity");
             SceneBuilder.Set(activity, "messageConfig", Resources.Load<ClansChatMessageSO>("Clans/ClansChatMessageSO"));
             var scroller = b.Child(activity.gameObject, "ChatScroller", typeof(RectTransform), typeof(ScrollRect));
             SceneBuilder.Set(activity, "chatScroller", scroller.GetComponent<ScrollRect>());
             SceneBuilder.Set(activity, "displayArea", b.Child(scroller, "Content", typeof(RectTransform)).GetComponent<RectTransform>());
-            SceneBuilder.Set(activity, "chatField", Field(b, activity.gameObject, "ChatField"));
+            SceneBuilder.Set(activity, "chatField", ClubField(b, activity.gameObject, "ChatField"));
             foreach (var button in new[] { "post", "emoji", "request" })
             {
                 SceneBuilder.Set(activity, button + "Button", ClubButton(b, activity.gameObject, char.ToUpperInvariant(button[0]) + button.Substring(1) + "Button"));
@@ -75,14 +75,14 @@ namespace AldeTix.Host
             var info = ClubTab<ClansInfoTab>(b, dialog, "InfoTab", "club_info");
             InfoContent(b, info);
             var edit = ClubTab<ClansEditTab>(b, dialog, "EditTab", "club_edit");
-            SceneBuilder.Set(edit, "nameField", Field(b, edit.gameObject, "NameField"));
-            SceneBuilder.Set(edit, "descriptionField", Field(b, edit.gameObject, "DescriptionField"));
+            SceneBuilder.Set(edit, "nameField", ClubField(b, edit.gameObject, "NameField"));
+            SceneBuilder.Set(edit, "descriptionField", ClubField(b, edit.gameObject, "DescriptionField"));
             SceneBuilder.Set(edit, "iconSelectButton", ClubButton(b, edit.gameObject, "IconSelector", typeof(Image)));
-            SceneBuilder.Set(edit, "iconConfig", Icons("ClanIconSO"));
-            SceneBuilder.Set(edit, "levelSelect", Selector(b, edit.gameObject, "LevelSelect", null));
-            SceneBuilder.Set(edit, "languageSelect", Selector(b, edit.gameObject, "LanguageSelect", Icons("ClanLanguageSO")));
+            SceneBuilder.Set(edit, "iconConfig", ClubIcons("ClanIconSO"));
+            SceneBuilder.Set(edit, "levelSelect", ClubSelector(b, edit.gameObject, "LevelSelect", null));
+            SceneBuilder.Set(edit, "languageSelect", ClubSelector(b, edit.gameObject, "LanguageSelect", ClubIcons("ClanLanguageSO")));
             SceneBuilder.Set(edit, "updateButton", ClubButton(b, edit.gameObject, "UpdateButton"));
-            Tabs(b, dialog, activity, info, edit);
+            ClubTabs(b, dialog, activity, info, edit);
         }
 
         /// <summary>
@@ -97,8 +97,8 @@ namespace AldeTix.Host
             SceneBuilder.Set(dialog, "closeButton", ClubButton(b, dialogObject, "CloseButton"));
             SceneBuilder.Set(dialog, "messageArea", b.Child(dialogObject, "Messages", typeof(RectTransform)).transform);
             SceneBuilder.Set(dialog, "messagePrefab", Resources.Load<InboxMessageRow>("Clans/InboxMessageRow"));
-            SceneBuilder.Set(dialog, "messageLabel", Text(b, dialogObject, "EmptyLabel"));
-            SceneBuilder.Set(dialog, "rewardIcons", Icons("ClanRewardIconSO"));
+            SceneBuilder.Set(dialog, "messageLabel", ClubText(b, dialogObject, "EmptyLabel"));
+            SceneBuilder.Set(dialog, "rewardIcons", ClubIcons("ClanRewardIconSO"));
             var panel = b.Child(dialogObject, "RewardPanel", typeof(RectTransform));
             panel.SetActive(false);
             SceneBuilder.Set(dialog, "rewardPopup", new InboxDialog.RewardPopup
@@ -106,7 +106,7 @@ namespace AldeTix.Host
                 Panel = panel,
                 CollectButton = ClubButton(b, panel, "CollectButton"),
                 ItemImage = b.Child(panel, "ItemImage", typeof(Image)).GetComponent<Image>(),
-                ItemCount = Text(b, panel, "ItemCount"),
+                ItemCount = ClubText(b, panel, "ItemCount"),
             });
         }
 
@@ -135,8 +135,8 @@ namespace AldeTix.Host
         {
             var popup = b.Child(layer, "UniversalPopup", typeof(RectTransform), typeof(CanvasGroup), typeof(UniversalPopup)).GetComponent<UniversalPopup>();
             SceneBuilder.Set(popup, "clickableBackground", ClubButton(b, popup.gameObject, "Background"));
-            SceneBuilder.Set(popup, "titleText", Text(b, popup.gameObject, "TitleText"));
-            SceneBuilder.Set(popup, "descriptionText", Text(b, popup.gameObject, "DescriptionText"));
+            SceneBuilder.Set(popup, "titleText", ClubText(b, popup.gameObject, "TitleText"));
+            SceneBuilder.Set(popup, "descriptionText", ClubText(b, popup.gameObject, "DescriptionText"));
             foreach (var button in new[] { "yes", "no", "close" })
             {
                 var uiButton = ClubButton(b, popup.gameObject, char.ToUpperInvariant(button[0]) + button.Substring(1) + "Button");
@@ -171,7 +171,7 @@ namespace AldeTix.Host
             return tab;
         }
 
-        private static void Tabs(SceneBuilder b, ClansTabbedDialog dialog, params BaseClansTab[] contents)
+        private static void ClubTabs(SceneBuilder b, ClansTabbedDialog dialog, params BaseClansTab[] contents)
         {
             var tabs = contents.Select(content => new ClansTabbedDialog.TabInfo
             {
@@ -185,7 +185,7 @@ namespace AldeTix.Host
         {
             SceneBuilder.Set(tab, "rowPrefab", Resources.Load<ClansSearchRow>("Clans/ClansSearchRow"));
             SceneBuilder.Set(tab, "resultArea", b.Child(tab.gameObject, "Results", typeof(RectTransform)).GetComponent<RectTransform>());
-            SceneBuilder.Set(tab, "resultMessageField", Text(b, tab.gameObject, "ResultMessage"));
+            SceneBuilder.Set(tab, "resultMessageField", ClubText(b, tab.gameObject, "ResultMessage"));
         }
 
         /// <summary>
@@ -198,21 +198,21 @@ namespace AldeTix.Host
             var go = info.gameObject;
             SceneBuilder.Set(info, "listArea", b.Child(go, "Members", typeof(RectTransform)).GetComponent<RectTransform>());
             SceneBuilder.Set(info, "playerPrefab", Resources.Load<ClansPlayerRow>("Clans/ClansPlayerRow"));
-            SceneBuilder.Set(info, "clanTitle", Text(b, go, "ClanTitle"));
-            SceneBuilder.Set(info, "clanDescription", Text(b, go, "ClanDescription"));
+            SceneBuilder.Set(info, "clanTitle", ClubText(b, go, "ClanTitle"));
+            SceneBuilder.Set(info, "clanDescription", ClubText(b, go, "ClanDescription"));
             SceneBuilder.Set(info, "clanIcon", b.Child(go, "ClanIcon", typeof(Image)).GetComponent<Image>());
-            SceneBuilder.Set(info, "iconConfig", Icons("ClanIconSO"));
-            SceneBuilder.Set(info, "clanStats", Text(b, go, "ClanStats"));
+            SceneBuilder.Set(info, "iconConfig", ClubIcons("ClanIconSO"));
+            SceneBuilder.Set(info, "clanStats", ClubText(b, go, "ClanStats"));
             SceneBuilder.Set(info, "clanLanguageIcon", b.Child(go, "LanguageIcon", typeof(Image)).GetComponent<Image>());
-            SceneBuilder.Set(info, "languageConfig", Icons("ClanLanguageSO"));
+            SceneBuilder.Set(info, "languageConfig", ClubIcons("ClanLanguageSO"));
             SceneBuilder.Set(info, "actionButton", ClubButton(b, go, "ActionButton"));
-            var query = SubPopup(b, go, "Query", "YesButton", "NoButton", null);
-            query.Text = Text(b, query.Panel, "Text");
+            var query = ClubSubPopup(b, go, "Query", "YesButton", "NoButton", null);
+            query.Text = ClubText(b, query.Panel, "Text");
             SceneBuilder.Set(info, "queryPopup", query);
-            SceneBuilder.Set(info, "adminPopup", SubPopup(b, go, "Admin", "PromoteButton", "DemoteButton", "CloseButton"));
+            SceneBuilder.Set(info, "adminPopup", ClubSubPopup(b, go, "Admin", "PromoteButton", "DemoteButton", "CloseButton"));
         }
 
-        private static ClansInfoTab.SubPopup SubPopup(SceneBuilder b, GameObject parent, string name, string positive, string negative, string close)
+        private static ClansInfoTab.SubPopup ClubSubPopup(SceneBuilder b, GameObject parent, string name, string positive, string negative, string close)
         {
             var panel = b.Child(parent, name, typeof(RectTransform));
             return new ClansInfoTab.SubPopup
@@ -229,15 +229,15 @@ namespace AldeTix.Host
             SceneBuilder.Set(popup, "confirmButton", ClubButton(b, popup.gameObject, "ConfirmButton"));
             SceneBuilder.Set(popup, "iconPrefab", Resources.Load<UIButton>("Clans/ClanIconButton"));
             SceneBuilder.Set(popup, "iconArea", b.Child(popup.gameObject, "IconArea", typeof(RectTransform)).GetComponent<RectTransform>());
-            SceneBuilder.Set(popup, "iconConfig", Icons(icons));
+            SceneBuilder.Set(popup, "iconConfig", ClubIcons(icons));
             SceneBuilder.Set(popup, "iconPreview", b.Child(popup.gameObject, "IconPreview", typeof(Image)).GetComponent<Image>());
         }
 
         /// <summary>A selector: its value text and the left/right buttons that step through the options.</summary>
-        private static SelectorField Selector(SceneBuilder b, GameObject parent, string name, ClanIconSO icons)
+        private static SelectorField ClubSelector(SceneBuilder b, GameObject parent, string name, ClanIconSO icons)
         {
             var selector = b.Child(parent, name, typeof(RectTransform), typeof(SelectorField)).GetComponent<SelectorField>();
-            SceneBuilder.Set(selector, "nameField", Text(b, selector.gameObject, "Value"));
+            SceneBuilder.Set(selector, "nameField", ClubText(b, selector.gameObject, "Value"));
             SceneBuilder.Set(selector, "leftButton", ClubButton(b, selector.gameObject, "LeftButton"));
             SceneBuilder.Set(selector, "rightButton", ClubButton(b, selector.gameObject, "RightButton"));
             if (icons != null)
@@ -252,23 +252,23 @@ namespace AldeTix.Host
         private static UIButton ClubButton(SceneBuilder b, GameObject parent, string name, params System.Type[] extra)
         {
             var go = b.Child(parent, name, extra.Concat(new[] { typeof(RectTransform), typeof(UIButton) }).ToArray());
-            Text(b, go, "Text");
+            ClubText(b, go, "Text");
             return go.GetComponent<UIButton>();
         }
 
-        private static TextMeshProUGUI Text(SceneBuilder b, GameObject parent, string name)
+        private static TextMeshProUGUI ClubText(SceneBuilder b, GameObject parent, string name)
         {
             return b.Child(parent, name, typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>();
         }
 
-        private static TMP_InputField Field(SceneBuilder b, GameObject parent, string name)
+        private static TMP_InputField ClubField(SceneBuilder b, GameObject parent, string name)
         {
             var field = b.Child(parent, name, typeof(RectTransform), typeof(TMP_InputField)).GetComponent<TMP_InputField>();
-            field.textComponent = Text(b, field.gameObject, "Text");
+            field.textComponent = ClubText(b, field.gameObject, "Text");
             return field;
         }
 
-        private static ClanIconSO Icons(string name)
+        private static ClanIconSO ClubIcons(string name)
         {
             return Resources.Load<ClanIconSO>("Clans/" + name);
         }
