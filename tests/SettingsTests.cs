@@ -153,7 +153,7 @@ public class SettingsTests
 	}
 
 	[Fact]
-	public void LivesAreSentToBothFriendsAndAskedOfThemAndNobodyLeftSendsNothing()
+	public void LivesAreSentToBothFriendsAndAskedOfThemAndNobodySelectedSendsNothing()
 	{
 		var folder = HostRun.StartOnMap(FolderWithFriends(null));
 		try
@@ -161,7 +161,12 @@ public class SettingsTests
 			// Logged out, the send button logs in; logged in, it opens the friends list.
 			HostRun.Run("click SendLivesButton", "seconds 1");
 			Assert.True(FB.IsLoggedIn);
-			HostRun.Run("click SendLivesButton", "seconds 2", "click SendLivesDialog/Panel/SendButton", "seconds 1");
+			HostRun.Run("click SendLivesButton", "seconds 2");
+			// Select all, then none: the send button sends nothing.
+			HostRun.Run("click SendLivesDialog/Panel/SelectAll", "click SendLivesDialog/Panel/SelectAll", "click SendLivesDialog/Panel/SendButton", "seconds 1");
+			Assert.Empty(Sent(folder));
+
+			HostRun.Run("click SendLivesDialog/Panel/SelectAll", "click SendLivesDialog/Panel/SendButton", "seconds 1");
 			var sent = Assert.Single(Sent(folder));
 			Assert.Equal("LivesSend", sent["data"]);
 			Assert.Equal(new object[] { "200", "300" }, (List<object>)sent["to"]);
@@ -170,11 +175,6 @@ public class SettingsTests
 			var asked = Sent(folder).Last();
 			Assert.Equal("LivesRequest", asked["data"]);
 			Assert.Equal(new object[] { "200", "300" }, (List<object>)asked["to"]);
-
-			// Both friends have had their life: nobody is selected and the button sends nothing.
-			HostRun.Run("tap 540 960", "seconds 2", "click SendLivesButton", "seconds 2");
-			HostRun.Run("click SendLivesDialog/Panel/SendButton", "seconds 1");
-			Assert.Equal(2, Sent(folder).Count);
 		}
 		finally
 		{
@@ -206,19 +206,52 @@ public class SettingsTests
 	}
 
 	[Fact]
-	public void TheSettingsToggleLogsOutOfFacebookAndClearsTheSocialId()
+	public void TheMapButtonLogsInAndTheSettingsToggleLogsOutAndInAgain()
 	{
 		HostRun.StartOnMap();
 		try
 		{
-			HostRun.Run("click SendLivesButton", "seconds 2", "tap 540 960", "seconds 1", "click SettingsButton", "seconds 1");
+			HostRun.Run("click FacebookLoginButton", "seconds 2");
+			Assert.True(FB.IsLoggedIn);
+			Assert.Equal("Connected", Shown<TextMeshProUGUI>("FacebookLoginButton/Text").text);
+
+			HostRun.Run("click SettingsButton", "seconds 1");
 			Assert.True(Shown<Toggle>("Facebook/FacebookToggle").isOn);
 			Assert.Equal("Signed in to Facebook", Shown<TextMeshProUGUI>("Facebook/Title").text);
-
 			HostRun.Run("click Facebook/FacebookButton", "seconds 1");
 			Assert.False(FB.IsLoggedIn);
 			Assert.False(Shown<Toggle>("Facebook/FacebookToggle").isOn);
 			Assert.True(string.IsNullOrEmpty(ServiceLocator.UserState.GetSocialId()));
+
+			HostRun.Run("click Facebook/FacebookButton", "seconds 2");
+			Assert.True(FB.IsLoggedIn);
+			Assert.True(Shown<Toggle>("Facebook/FacebookToggle").isOn);
+			Assert.Equal("fb" + AccessToken.CurrentAccessToken.UserId, ServiceLocator.UserState.GetSocialId());
+		}
+		finally
+		{
+			HostRun.Stop();
+		}
+	}
+
+	[Fact]
+	public void AMinimumVersionAboveTheAppsShowsTheForcedUpdatePopupThatOpensTheStore()
+	{
+		HostRun.Start();
+		try
+		{
+			// A config whose minimum is above the app's version, set before the map starts.
+			Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == SRScenes.LoadingFromInit.name, 1200));
+			ServiceLocator.Config.Get<AldeTix.Core.Service.Config.MinVersionConfig>().minRequiredVersion = "99.0.0";
+			Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == SRScenes.MapScene.name, 1200));
+			HostRun.Run("seconds 1");
+			Assert.Equal("Update required", Shown<TextMeshProUGUI>("StandardSmallPopup/TitleText").text);
+
+			// Its button opens the store page and the popup stays (the config makes it not closeable).
+			Application.OpenedUrls.Clear();
+			HostRun.Run("click StandardSmallPopup/AcceptButton", "seconds 1");
+			Assert.Equal(new[] { "market://details?id=com.aldetix.game" }, Application.OpenedUrls);
+			Assert.True(Shown<StandardSmallPopup>("StandardSmallPopup") != null);
 		}
 		finally
 		{
