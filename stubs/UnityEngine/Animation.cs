@@ -2,7 +2,8 @@
 // state it was told to play, else its controller's default state; a state's normalized time runs
 // with the clock over a one-second length; triggers change no state, but a trigger sends the
 // animation events its controller lists for it, each after its time, and sets the objects its clip
-// switches on or off, each at its time), AnimatorStateInfo,
+// switches on or off, each at its time; the default state's clip switches the objects its
+// controller lists whenever the animator starts running), AnimatorStateInfo,
 // RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
 using System;
 using System.Collections;
@@ -82,6 +83,9 @@ namespace UnityEngine
         [SerializeField] private List<AnimatorControllerParameter> m_Parameters = new List<AnimatorControllerParameter>();
         [SerializeField] private string m_DefaultState;
         [SerializeField] private List<TriggerEvents> m_TriggerEvents = new List<TriggerEvents>();
+        /// <summary>The children the default state's clip switches on or off ({"time", "path", "active"}).</summary>
+        [SerializeField] private List<ClipActive> m_DefaultStateActivations = new List<ClipActive>();
+        internal List<ClipActive> DefaultStateActivations { get { return m_DefaultStateActivations; } }
         internal IEnumerable<ClipEvent> EventsOf(int trigger)
         {
             return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.events ?? new List<ClipEvent>());
@@ -189,13 +193,7 @@ namespace UnityEngine
         private void SendEvents(int trigger)
         {
             if (m_Controller == null) return;
-            foreach (var o in m_Controller.ObjectsOf(trigger).ToList())
-            {
-                var target = string.IsNullOrEmpty(o.path) ? transform : transform.Find(o.path);
-                if (target == null) { Debug.LogWarning("Animator " + name + ": no object " + o.path); continue; }
-                var active = o.active;
-                AtClipTime(o.time, () => target.gameObject.SetActive(active));
-            }
+            SetObjects(m_Controller.ObjectsOf(trigger).ToList());
             foreach (var e in m_Controller.EventsOf(trigger).ToList())
             {
                 var ev = e;
@@ -214,6 +212,26 @@ namespace UnityEngine
             });
         }
         private float Now { get { return updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledTime : Time.time; } }
+
+        /// <summary>The default state's clip: each listed child is switched once its time has passed.</summary>
+        internal override void OnBecameRunning()
+        {
+            base.OnBecameRunning();
+            if (m_Controller == null) return;
+            SetObjects(m_Controller.DefaultStateActivations);
+        }
+
+        /// <summary>Each listed object (a path under this one) is set active or inactive at its time.</summary>
+        private void SetObjects(List<RuntimeAnimatorController.ClipActive> objects)
+        {
+            foreach (var o in objects)
+            {
+                var target = string.IsNullOrEmpty(o.path) ? transform : transform.Find(o.path);
+                if (target == null) { Debug.LogWarning("Animator " + name + ": no object " + o.path); continue; }
+                var active = o.active;
+                AtClipTime(o.time, () => target.gameObject.SetActive(active));
+            }
+        }
         public void ResetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, false); }
         public void ResetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, false); }
         /// <summary>Whether a trigger was set and not reset (no state machine consumes it).</summary>
