@@ -99,7 +99,7 @@ public class MechanicsTests : IDisposable
     {
         // Coloured mugs (41) and coloured crates (71) take a hit only from a collapse of their
         // colour: the red pair beside a red and a blue one breaks the red one only, and the goal
-        // of its colour counts it.
+        // of its colour counts it. Mugs also come with the refill where a level allows it (192).
         var game = StartAt(41);
         PlayTutorial(game, t => t.isMug);
         Func<int, int> mugs = colour => Tokens(game, t => t.isMug && t.tokenColor.Value == colour).Count();
@@ -115,6 +115,14 @@ public class MechanicsTests : IDisposable
         Assert.Equal(1, goals.Single(g => g.Color == (int)TokenColorId.Red).Amount);
         Assert.Equal(0, goals.Single(g => g.Color == (int)TokenColorId.Blue).Amount);
         Assert.Equal(5, Tokens(game, t => t.hasBoxToken && t.tokenColor.Value == (int)TokenColorId.Blue).Count());
+        HostRun.Stop();
+
+        // Level 192: its refills spawn mugs as its settings say: one colourless mug (limit 1),
+        // then blue ones (the only colour weighted).
+        game = StartAt(192);
+        Assert.Empty(Tokens(game, t => t.isMug));
+        Play(new IntVector2(0, 0));
+        Assert.Equal(new[] { (int)TokenColorId.None, (int)TokenColorId.Blue }, Tokens(game, t => t.isMug).Select(t => t.tokenColor.Value).OrderBy(c => c));
     }
 
     [Fact]

@@ -98,10 +98,13 @@ public class SpreadJellyEffectSystem : ReactiveSystem<GameEntity>
 	{
 		foreach (var direction in directions)
 		{
-			var gameEntity = _gameContext.GetTokenAt(sourcePosition + direction);
-			if (gameEntity != null && gameEntity.hasSpreadingJelly)
+			// Every entity in the cell is checked: a cracking jar still stands over the jelly it left.
+			foreach (var gameEntity in _gameContext.GetEntitiesWithPosition(sourcePosition + direction))
 			{
-				return direction;
+				if (gameEntity.hasSpreadingJelly)
+				{
+					return direction;
+				}
 			}
 		}
 
