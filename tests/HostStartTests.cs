@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -7,11 +10,21 @@ public class HostStartTests
 	/// <summary>
 	/// The start as a player runs it through the host, from a fresh data folder: Init, the map, the
 	/// briefing's play button, level 1 with its tutorial, the taps that win it, the level-complete
-	/// dialog and back to the map with the progress saved.
+	/// dialog and back to the map with the progress saved; the round's start and end go to the
+	/// game server's analytics with the values the game computed.
 	/// </summary>
 	[Fact]
 	public void FromInitThroughTheTutorialLevelToAWinAndBackToTheMap()
 	{
+		var analytics = new List<string>();
+		Application.LogCallback onLog = (message, trace, type) =>
+		{
+			if (message.StartsWith("gs.analytics: game_round_"))
+			{
+				analytics.Add(message);
+			}
+		};
+		Application.logMessageReceived += onLog;
 		HostRun.Start();
 		try
 		{
@@ -39,6 +52,8 @@ public class HostStartTests
 			// The three red groups at the bottom of the board complete the goal.
 			HostRun.Run("tap 191 663", "seconds 3", "tap 1063 489", "seconds 3", "tap 191 314", "seconds 15");
 			Assert.Equal(1, Contexts.sharedInstance.gameState.GetGroup(GameStateMatcher.LevelWon).count);
+			// The level-complete dialog's goal view shows the goal met.
+			Assert.Equal("12", GameObject.Find("UIManager/UILayer/LevelCompleteDialog/Goals/GoalsContainer/Goal0").GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
 			// The moves left were spent on the win's bonus power-ups.
 			Assert.Equal(0, game.gameBoardEntity.turnLimit.Value);
 
@@ -46,9 +61,16 @@ public class HostStartTests
 			Assert.Equal(SRScenes.MapScene.name, SceneManager.GetActiveScene().name);
 			Assert.Equal(2, GameData.MaxLevel);
 			Assert.Equal(1, GameData.Stars);
+
+			Assert.Equal(2, analytics.Count);
+			Assert.StartsWith("gs.analytics: game_round_start {\"level_cd\":1,", analytics[0]);
+			var end = JObject.Parse(analytics[1].Substring("gs.analytics: game_round_end ".Length));
+			Assert.Equal(new object[] { 1L, "Win", 1L, 90L }, new object[] { (long)end["level_cd"], (string)end["result_type"], (long)end["stars_won"], (long)end["score"] });
+			Assert.Equal(12, (int)end["matches"]["Red"]);
 		}
 		finally
 		{
+			Application.logMessageReceived -= onLog;
 			HostRun.Stop();
 		}
 	}
