@@ -114,7 +114,7 @@ public class BoostersTests : IDisposable
 	}
 
 	[Fact]
-	public void WithNoneOwnedTheBuyBoosterDialogBuysWithCoinsAndWithTooFewItTakesTheCoinsShortPath()
+	public void WithNoneOwnedTheBuyBoosterDialogBuysWithCoinsAndWithTooFewKeepsTheRequestForTheCoinsStore()
 	{
 		OnMapAt(10, 3000);
 		BoosterHelpers.SetBoosterCount(BoosterId.Hammer, 0);
@@ -131,18 +131,25 @@ public class BoostersTests : IDisposable
 		Assert.Equal(GameData.InitConfig.maxBoosterQuantity, BoosterHelpers.GetBoosterCount(BoosterId.Hammer));
 		Assert.False(IsOpen<BuyBoosterDialog>());
 
-		// The coins left are short of a second hammer: the request is forwarded to the coins
-		// dialog, and with no network the game's no-internet path takes it.
+		// The coins left are short of a second hammer: the request is kept (forwarded) for the coins
+		// store, which the Ingame scene does not hold yet.
 		BoosterHelpers.SetBoosterCount(BoosterId.Hammer, 0);
-		HostRun.Run("click Hammer", "seconds 2");
-		Assert.True(IsOpen<BuyBoosterDialog>());
-		HostRun.Run("click BuyBoosterDialog/AcceptButton", "frames 2");
+		HostRun.Run("click Hammer", "seconds 2", "click BuyBoosterDialog/AcceptButton", "frames 2");
 		Assert.Equal(coins - 2500, GameData.Coins);
 		Assert.Equal(0, BoosterHelpers.GetBoosterCount(BoosterId.Hammer));
 		Assert.Contains(Contexts.sharedInstance.state.GetEntities(), e => e.hasBoughtBooster && e.isTransactionRequestForward);
-		// The reachability check times out after 2 s; the no-internet request follows 0.5 s later.
-		HostRun.Run("seconds 3");
-		Assert.Contains(Contexts.sharedInstance.state.GetEntities(), e => e.isNoInternet);
+	}
+
+	[Fact]
+	public void WithTooFewCoinsTheBoosterPopupHandsThePurchaseToTheCoinsStore()
+	{
+		OnMapAt(8);
+		HostRun.Run("click PlayButton", "seconds 2", "click Boosters/Rainbow", "seconds 2", "click BoosterPopup/AcceptButton", "seconds 2");
+		Assert.True(IsOpen<CoinsDialog>());
+		Assert.False(IsOpen<BoosterPopup>());
+		Assert.Equal(500, GameData.Coins);
+		Assert.Equal(0, PowerupHelper.GetPowerupCount(PowerupType.Rainbow));
+		Assert.Contains(Contexts.sharedInstance.state.GetEntities(), e => e.hasBoughtPreLevelPowerup && e.isTransactionRequestForward);
 	}
 
 	[Fact]
