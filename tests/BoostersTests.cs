@@ -153,6 +153,27 @@ public class BoostersTests : IDisposable
 	}
 
 	[Fact]
+	public void BoostersBelowTheirUnlockLevelAreLockedAndAClickDoesNothing()
+	{
+		// Level 5: the pre-level power-ups unlock at 7.
+		OnMapAt(5, 5000);
+		HostRun.Run("click PlayButton", "seconds 2", "click Boosters/Bomb", "seconds 2");
+		Assert.True(IsOpen<BriefingDialog>());
+		Assert.False(IsOpen<BoosterPopup>());
+		Assert.False(ServiceRegistry.Get<BoosterService>().GetActive(PowerupType.Bomb));
+		Assert.True(GameObject.Find("UIManager/UILayer/BriefingDialog/Content/Panel/Boosters/Bomb/lock").activeSelf);
+		HostRun.Stop();
+
+		// Level 10: the rolling pin unlocks at 13.
+		OnMapAt(10, 5000);
+		EnterLevel();
+		HostRun.Run("click RollingPin", "seconds 2");
+		Assert.False(IsOpen<BuyBoosterDialog>());
+		Assert.False(Contexts.sharedInstance.game.hasBoosterActive);
+		Assert.True(GameObject.Find("UIManager/UILayer/HUD/BoostersHud/RollingPin/Locked").activeSelf);
+	}
+
+	[Fact]
 	public void ThePauseDialogStopsTheLevelAndPlayOnResumesIt()
 	{
 		OnMapAt(8);
