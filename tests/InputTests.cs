@@ -1,6 +1,9 @@
 using System;
 using AldeTix.Map;
+using AldeTix.Core.Service.State;
+using AldeTix.Map.Progress;
 using AldeTix.Map.UI;
+using AldeTix.Scripts.MapObjects;
 using UnityEngine;
 using Xunit;
 
@@ -114,5 +117,35 @@ public class InputTests : IDisposable
 		HostRun.Run("back", "seconds 1");
 		Assert.False(AldeTix.Host.GameHost.Command("click UniversalPopup/YesButton"));
 		Assert.True(EngineLoop.IsQuitting);
+	}
+
+	/// <summary>
+	/// A finger held on a renovated map object fills the hold arrow and then opens its selection
+	/// menu on that object; a hold on the empty map opens nothing.
+	/// </summary>
+	[Fact]
+	public void AHoldOnARenovatedObjectOpensItsSelectionMenu()
+	{
+		string folder = HostRun.StartOnMap();
+		// The save of a run that renovated the wine fridge (quest 1, its second version).
+		ServiceLocator.UserState.InitialSequenceSeen = true;
+		QuestsManager.Instance.MarkQuestCompleted("ch_01_q_01", false);
+		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge"].Visibility = MapObjectStates.NotVisible;
+		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].Visibility = MapObjectStates.Visible;
+		HostRun.Stop();
+		HostRun.StartOnMap(folder);
+		HostRun.Run("seconds 3");
+		// The selection menu slides up into view (y 30), and away below the screen (y -400).
+		var menu = (RectTransform)UIManager.Instance.objectSelectionMenu.transform;
+		var hidden = menu.anchoredPosition.y;
+
+		HostRun.Run("hold 540 300 3");
+		Assert.Equal(hidden, menu.anchoredPosition.y);
+
+		var fridge = Camera.main.WorldToScreenPoint(MapObjectsController.Instance.Get("Kitchen_WineFridge_New").transform.position);
+		HostRun.Run("hold " + (int)fridge.x + " " + (int)fridge.y + " 3", "seconds 1");
+		Assert.Equal(30f, menu.anchoredPosition.y);
+		HostRun.Run("click pickUI/CancelButton", "seconds 1");
+		Assert.Equal(-400f, menu.anchoredPosition.y);
 	}
 }

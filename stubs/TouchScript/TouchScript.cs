@@ -61,11 +61,19 @@ namespace TouchScript.Layers
             return LayerHitResult.Hit;
         }
 
+        /// <summary>A UI object takes hits unless its graphic is no raycast target or its collider is off.</summary>
+        private static bool Hittable(Transform t)
+        {
+            var graphic = t.GetComponent<UnityEngine.UI.Graphic>();
+            var collider = t.GetComponent<Collider2D>();
+            return (graphic == null || graphic.raycastTarget) && (collider == null || collider.enabled);
+        }
+
         /// <summary>The object under the point within root (root itself or a child), or null.</summary>
         internal static Transform Find(Vector2 position, Transform root)
         {
             var rect = root as RectTransform;
-            if (rect != null && RectTransformUtility.RectangleContainsScreenPoint(rect, position))
+            if (rect != null && RectTransformUtility.RectangleContainsScreenPoint(rect, position) && Hittable(root))
             {
                 return root;
             }
