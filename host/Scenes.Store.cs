@@ -22,6 +22,8 @@ namespace AldeTix.Host
         static partial void IngameStore(SceneBuilder b, GameObject ui, GameObject layer)
         {
             SmallPopup(b, layer);
+            // The coins store a purchase short of coins opens (boosters, more moves).
+            CoinsDialog(b, layer);
         }
 
         /// <summary>
@@ -39,8 +41,7 @@ namespace AldeTix.Host
 
         /// <summary>
         /// The HUD's coin counter (Coins/Container/Button opens the coins store when online) and the
-        /// store: CoinsDialog (CloseButton) with one pack (prefab Store/SmallCoinsPack) per SKU of the
-        /// first store entry; a tap on a pack buys its SKU.
+        /// store.
         /// </summary>
         private static void CoinsCounter(SceneBuilder b, GameObject top, GameObject layer)
         {
@@ -48,7 +49,15 @@ namespace AldeTix.Host
             var container = b.Child(coins, "Container", typeof(RectTransform));
             b.Child(container, "CoinAmount", typeof(TextMeshProUGUI));
             b.Child(container, "Button", typeof(UIButton));
+            CoinsDialog(b, layer);
+        }
 
+        /// <summary>
+        /// The coins store: CoinsDialog (CloseButton) with one pack (prefab Store/SmallCoinsPack) per
+        /// SKU of the first store entry; a tap on a pack buys its SKU.
+        /// </summary>
+        private static void CoinsDialog(SceneBuilder b, GameObject layer)
+        {
             var dialogObject = b.Child(layer, "CoinsDialog", typeof(RectTransform), typeof(CanvasGroup), typeof(CoinsDialog), typeof(CoinsIapsMediator));
             SceneBuilder.Set(dialogObject.GetComponent<CoinsDialog>(), "closeButton", b.Child(dialogObject, "CloseButton", typeof(UIButton)).GetComponent<UIButton>());
             var iaps = dialogObject.GetComponent<CoinsIapsMediator>();

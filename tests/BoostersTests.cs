@@ -132,12 +132,14 @@ public class BoostersTests : IDisposable
 		Assert.False(IsOpen<BuyBoosterDialog>());
 
 		// The coins left are short of a second hammer: the request is kept (forwarded) for the coins
-		// store, which the Ingame scene does not hold yet.
+		// store, which opens in its place.
 		BoosterHelpers.SetBoosterCount(BoosterId.Hammer, 0);
-		HostRun.Run("click Hammer", "seconds 2", "click BuyBoosterDialog/AcceptButton", "frames 2");
+		HostRun.Run("click Hammer", "seconds 2", "click BuyBoosterDialog/AcceptButton", "seconds 2");
 		Assert.Equal(coins - 2500, GameData.Coins);
 		Assert.Equal(0, BoosterHelpers.GetBoosterCount(BoosterId.Hammer));
 		Assert.Contains(Contexts.sharedInstance.state.GetEntities(), e => e.hasBoughtBooster && e.isTransactionRequestForward);
+		Assert.True(IsOpen<CoinsDialog>());
+		Assert.False(IsOpen<BuyBoosterDialog>());
 	}
 
 	[Fact]
