@@ -60,6 +60,9 @@ namespace AldeTix.Host
             var hud = layer.transform.Find("HUD").gameObject;
             var blocker = b.Child(hud, "TutorialClickBlocker", typeof(TutorialClickBlocker));
             SceneBuilder.Set(blocker.GetComponent<TutorialClickBlocker>(), "clickBlocker", b.Child(blocker, "Blocker", typeof(Image)));
+            // The settings button is off while an in-game tutorial runs.
+            var settings = hud.transform.Find("SettingsHud");
+            SceneBuilder.Set(settings.gameObject.AddComponent<IngameSettingsEnabler>(), "settingsButton", settings.Find("ButtonSettings").GetComponent<Button>());
         }
 
         /// <summary>

@@ -40,6 +40,8 @@ public class HostStartTests
 			// The tutorial leaves only its pair (board cells (3, 3) and (3, 4)) to tap.
 			Assert.True(game.isInIngameTutorial);
 			Assert.Equal(2, game.GetGroup(GameMatcher.StandardToken).GetEntities().Count(t => t.isInteractive));
+			var settings = GameObject.Find("UIManager/UILayer/HUD/SettingsHud/ButtonSettings").GetComponent<UnityEngine.UI.Button>();
+			Assert.False(settings.interactable);
 
 			// A tap on the pair collapses it; the tutorial's second message waits for its continue button.
 			HostRun.Run("tap 540 838", "seconds 3");
@@ -47,6 +49,7 @@ public class HostStartTests
 			Assert.Equal(19, game.gameBoardEntity.turnLimit.Value);
 			HostRun.Run("click ContinueButton", "seconds 1");
 			Assert.False(game.isInIngameTutorial);
+			Assert.True(settings.interactable);
 			Assert.All(game.GetGroup(GameMatcher.StandardToken).GetEntities(), t => Assert.True(t.isInteractive));
 
 			// The three red groups at the bottom of the board complete the goal.
