@@ -75,7 +75,7 @@ namespace AldeTix.Host
                 KitchenLocation(b, location);
             }
             ChapterComplete(b, layer);
-            FadeAndOverlay(b, layer);
+            OverlayMessage(b, layer);
             Discovery(b, layer);
             // The backdrop of a phone call (ShowConversationBackground), at the right side.
             var background = b.Child(layer, "ContextBackgroundDialog", typeof(RectTransform), typeof(CanvasGroup), typeof(ContextBackgroundDialog));
@@ -166,15 +166,9 @@ namespace AldeTix.Host
             SceneBuilder.Set(dialog, "chapterTitle", b.Child(dialogObject, "ChapterTitle", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
         }
 
-        /// <summary>
-        /// What the sequences' FadeMapScene/UnfadeMapScene (the screen transition over the map and
-        /// its raycast shield) and ShowOverlayMessage/HideOverlayMessage (a text over the map) use.
-        /// </summary>
-        private static void FadeAndOverlay(SceneBuilder b, GameObject layer)
+        /// <summary>The text over the map of the sequences' ShowOverlayMessage/HideOverlayMessage.</summary>
+        private static void OverlayMessage(SceneBuilder b, GameObject layer)
         {
-            var fade = b.Child(layer, "FadeInOutEffect", typeof(RectTransform), typeof(CanvasGroup), typeof(FadeInOutEffectMediator));
-            SceneBuilder.Set(fade.GetComponent<FadeInOutEffectMediator>(), "raycastShield", fade.GetComponent<CanvasGroup>());
-            SceneBuilder.Set(fade.GetComponent<FadeInOutEffectMediator>(), "screenTransitionImageEffect", b.Child(fade, "TransitionCamera", typeof(Camera), typeof(ScreenTransitionImageEffect)).GetComponent<ScreenTransitionImageEffect>());
             var overlay = b.Child(layer, "OverlayMessage", typeof(RectTransform), typeof(OverlayMessageDisplayMediator));
             SceneBuilder.Set(overlay.GetComponent<OverlayMessageDisplayMediator>(), "text", b.Child(overlay, "Text", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
         }

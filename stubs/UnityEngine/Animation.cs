@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): Animator (keeps its parameters, triggers and the
 // state it was told to play, else its controller's default state; a state's normalized time runs
 // with the clock over a one-second length; triggers change no state, but a trigger sends the
-// animation events its controller lists for it, each after its time; the default state's clip
-// switches the children its controller lists on or off, each after its time, whenever the animator
+// animation events its controller lists for it, each after its time, and sets the objects its clip
+// switches on or off, each at its time, as the default state's clip does whenever the animator
 // starts running), AnimatorStateInfo,
 // RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
 using System;
@@ -61,27 +61,38 @@ namespace UnityEngine
     /// <summary>
     /// An animator controller asset; the parameters it declares and the default state of its base
     /// layer (full path, e.g. "BaseLayer.NewState"), if its JSON gives them; the state machine
-    /// behaviours on its states (m_Behaviours); and per trigger the
-    /// events of the clip it plays ({"trigger": "Hide", "events": [{"time": 0.3, "functionName": ..}]}).
+    /// behaviours on its states (m_Behaviours); and per trigger the events of the clip it plays and
+    /// the objects (paths under the animator's object) whose active state its clip sets
+    /// ({"trigger": "Show", "events": [{"time": 0.3, "functionName": ..}],
+    /// "objects": [{"time": 0, "path": "Content", "active": true}]}), and the objects the default
+    /// state's clip sets (m_DefaultStateObjects, in the same form).
     /// </summary>
     public class RuntimeAnimatorController : Object
     {
         [Serializable]
-        internal class TriggerEvents { public string trigger; public List<ClipEvent> events = new List<ClipEvent>(); }
+        internal class TriggerEvents
+        {
+            public string trigger;
+            public List<ClipEvent> events = new List<ClipEvent>();
+            public List<ClipActive> objects = new List<ClipActive>();
+        }
         [Serializable]
         internal class ClipEvent { public float time; public string functionName; }
+        [Serializable]
+        internal class ClipActive { public float time; public string path; public bool active; }
 
         [SerializeField] private List<AnimatorControllerParameter> m_Parameters = new List<AnimatorControllerParameter>();
         [SerializeField] private string m_DefaultState;
         [SerializeField] private List<TriggerEvents> m_TriggerEvents = new List<TriggerEvents>();
-        [Serializable]
-        internal class Activation { public float time; public string path; public bool active; }
-        /// <summary>The children the default state's clip switches on or off ({"time", "path", "active"}).</summary>
-        [SerializeField] private List<Activation> m_DefaultStateActivations = new List<Activation>();
-        internal List<Activation> DefaultStateActivations { get { return m_DefaultStateActivations; } }
+        [SerializeField] private List<ClipActive> m_DefaultStateObjects = new List<ClipActive>();
+        internal List<ClipActive> DefaultStateObjects { get { return m_DefaultStateObjects; } }
         internal IEnumerable<ClipEvent> EventsOf(int trigger)
         {
             return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.events ?? new List<ClipEvent>());
+        }
+        internal IEnumerable<ClipActive> ObjectsOf(int trigger)
+        {
+            return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.objects ?? new List<ClipActive>());
         }
         [SerializeField] private AnimationClip[] m_AnimationClips = new AnimationClip[0];
         [SerializeField] private List<StateMachineBehaviour> m_Behaviours = new List<StateMachineBehaviour>();
@@ -175,46 +186,48 @@ namespace UnityEngine
         public void SetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, true); SendEvents(id); }
 
         /// <summary>
-        /// The trigger's clip events: each is sent (SendMessage on this GameObject) once its time has
-        /// passed on the animator's clock while the animator is active and enabled.
+        /// The trigger's clip: each object it lists is set active or inactive, and each event is sent
+        /// (SendMessage on this GameObject), once its time has passed on the animator's clock while
+        /// the animator is active and enabled.
         /// </summary>
         private void SendEvents(int trigger)
         {
             if (m_Controller == null) return;
+            SetObjects(m_Controller.ObjectsOf(trigger).ToList());
             foreach (var e in m_Controller.EventsOf(trigger).ToList())
             {
                 var ev = e;
-                var start = Now;
-                EngineLoop.AddPendingOperation(() =>
-                {
-                    if (this == null) return true;
-                    if (Now - start < ev.time / Math.Max(0.0001f, m_Speed) || !isActiveAndEnabled) return false;
-                    gameObject.SendMessage(ev.functionName, null, SendMessageOptions.RequireReceiver);
-                    return true;
-                });
+                AtClipTime(ev.time, () => gameObject.SendMessage(ev.functionName, null, SendMessageOptions.RequireReceiver));
             }
         }
-        private float Now { get { return updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledTime : Time.time; } }
-
-        /// <summary>The default state's clip: each listed child is switched once its time has passed.</summary>
+        private void SetObjects(IEnumerable<RuntimeAnimatorController.ClipActive> objects)
+        {
+            foreach (var o in objects)
+            {
+                var target = string.IsNullOrEmpty(o.path) ? transform : transform.Find(o.path);
+                if (target == null) { Debug.LogWarning("Animator " + name + ": no object " + o.path); continue; }
+                var active = o.active;
+                AtClipTime(o.time, () => target.gameObject.SetActive(active));
+            }
+        }
+        /// <summary>The default state's clip plays whenever the animator starts running.</summary>
         internal override void OnBecameRunning()
         {
             base.OnBecameRunning();
-            if (m_Controller == null) return;
-            foreach (var a in m_Controller.DefaultStateActivations)
-            {
-                var activation = a;
-                var start = Now;
-                EngineLoop.AddPendingOperation(() =>
-                {
-                    if (this == null || !isActiveAndEnabled) return true;
-                    if (Now - start < activation.time) return false;
-                    var child = string.IsNullOrEmpty(activation.path) ? transform : transform.Find(activation.path);
-                    if (child != null) child.gameObject.SetActive(activation.active);
-                    return true;
-                });
-            }
+            if (m_Controller != null) SetObjects(m_Controller.DefaultStateObjects);
         }
+        private void AtClipTime(float time, Action apply)
+        {
+            var start = Now;
+            EngineLoop.AddPendingOperation(() =>
+            {
+                if (this == null) return true;
+                if (Now - start < time / Math.Max(0.0001f, m_Speed) || !isActiveAndEnabled) return false;
+                apply();
+                return true;
+            });
+        }
+        private float Now { get { return updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledTime : Time.time; } }
         public void ResetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, false); }
         public void ResetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, false); }
         /// <summary>Whether a trigger was set and not reset (no state machine consumes it).</summary>
