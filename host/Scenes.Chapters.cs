@@ -179,10 +179,22 @@ namespace AldeTix.Host
             SceneBuilder.Set(overlay.GetComponent<OverlayMessageDisplayMediator>(), "text", b.Child(overlay, "Text", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
         }
 
+        /// <summary>
+        /// A built-in map scene's root, which the scene transition keeps: hidden while a level plays
+        /// and shown again on the return to the map, instead of the scene being loaded again.
+        /// </summary>
+        private static void KeptRoot(GameObject root, string scene)
+        {
+            var sceneRoot = root.AddComponent<SceneRoot>();
+            SceneBuilder.Set(sceneRoot, "sceneName", scene);
+            SceneBuilder.Set(sceneRoot, "locationRoot", root.transform);
+        }
+
         /// <summary>The decisions the sequences open, in the map objects container MapObjectsController finds.</summary>
         private static void DecisionsScene(SceneBuilder b)
         {
             var container = b.Root("MapObjectsContainer", typeof(MapObjectsContainer));
+            KeptRoot(container, SRScenes.DecisionsScene.name);
             foreach (var id in Decisions.Split(' '))
             {
                 SceneBuilder.Set(b.Child(container, id, typeof(StandardMapObject)).GetComponent<StandardMapObject>(), "MapObjectId", id);
