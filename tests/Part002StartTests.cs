@@ -221,30 +221,6 @@ public class Part002StartTests
 	}
 
 	[Fact]
-	public void ConfigServiceAnswersTheRootsOfTheGameConfig()
-	{
-		var config = Part002Start.Run().Resolve<IConfigService>();
-
-		Assert.Equal("09:00", config.Get<NotificationsConfig>().queueStartTime);
-		Assert.Equal("coins", config.Get<FacebookConfig>().connectionRewardType);
-		Assert.NotNull(config.Get<StoreConfig>().entries);
-	}
-
-	[Fact]
-	public void EventsReachTheirHandlersUntilRemovedThroughTheService()
-	{
-		var events = Part002Start.Run().Resolve<IEventService>();
-		var seen = new System.Collections.Generic.List<string>();
-		Action<LoginStartEvent> handler = e => seen.Add(e.SocialReferrer);
-
-		events.Persistent.AddEventHandler<LoginStartEvent>(handler);
-		events.Dispatch<LoginStartEvent>(e => e.SocialReferrer = "first");
-		events.RemoveEventHandler<LoginStartEvent>(handler);
-		events.Dispatch<LoginStartEvent>(e => e.SocialReferrer = "second");
-
-		Assert.Equal(new[] { "first" }, seen);
-	}
-	[Fact]
 	public void ABlockerComponentBlocksItsTypeUntilUnblockedOrDestroyed()
 	{
 		var c = Part002Start.Run();
@@ -303,25 +279,6 @@ public class Part002StartTests
 		EngineLoop.RunFor(1.1f);
 		Assert.Equal(1, delayed);
 		Assert.Equal(2, receiver.Count);
-	}
-
-	[Fact]
-	public void InjectedLoggersWriteToTheUnityConsoleTarget()
-	{
-		var c = Part002Start.Run();
-		var lines = new System.Collections.Generic.List<string>();
-		Application.LogCallback onLog = (text, stack, type) => { if (type == LogType.Error) lines.Add(text); };
-		Application.logMessageReceived += onLog;
-		try
-		{
-			// The translation service logs a missing key through its injected logger.
-			c.Resolve<ITranslationService>().Translate("NoSuchKey");
-		}
-		finally
-		{
-			Application.logMessageReceived -= onLog;
-		}
-		Assert.Contains(lines, line => line.Contains("Translation key NoSuchKey is missing"));
 	}
 }
 

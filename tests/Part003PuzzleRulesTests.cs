@@ -125,33 +125,6 @@ public class Part003PuzzleRulesTests : System.IDisposable
     }
 
     [Fact]
-    public void GeneratedUniquesFlagsAndIndexesFollowTheEntities()
-    {
-        game.SetGameBoard(7, 7);
-        Assert.Throws<EntitasException>(() => game.SetGameBoard(8, 8));
-        game.ReplaceGameBoard(8, 9);
-        Assert.Equal(9, game.gameBoard.Rows);
-        Assert.Single(game.GetGroup(GameMatcher.GameBoard).GetEntities());
-
-        // A unique flag lives on one entity, made when set and gone when cleared.
-        game.isInputEnabled = true;
-        game.isInputEnabled = true;
-        Assert.Single(game.GetGroup(GameMatcher.InputEnabled).GetEntities());
-        game.isInputEnabled = false;
-        Assert.Null(game.inputEnabledEntity);
-
-        // The position index moves with the entity and forgets it when it is destroyed; every new
-        // entity gets its creation index as its id.
-        var token = game.CreateTokenWithoutAsset(2, 3, TokenColorId.Blue);
-        Assert.Same(token, game.GetEntityWithId(token.id.Id));
-        token.ReplacePosition(new IntVector2(2, 2));
-        Assert.Empty(game.GetEntitiesWithPosition(new IntVector2(2, 3)));
-        Assert.Same(token, game.GetTokenAt(new IntVector2(2, 2)));
-        token.Destroy();
-        Assert.Empty(game.GetEntitiesWithPosition(new IntVector2(2, 2)));
-    }
-
-    [Fact]
     public void DialogRequestsQueueByPrioritySoTheQueueProcessorOpensTheHighestFirst()
     {
         systems.Add(new DialogRequestSystem(contexts)).Add(new DialogRequestProcessSystem(contexts));

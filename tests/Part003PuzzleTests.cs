@@ -140,13 +140,15 @@ public class Part003PuzzleTests : IDisposable
         // Every token has landed where its view is.
         Assert.All(game.GetGroup(GameMatcher.StandardToken).GetEntities(),
             t => Assert.Equal((Vector2)t.position.Pos, (Vector2)t.viewLink.ViewLinkGameObject.transform.position));
-        // A single token is no move.
-        var single = game.GetGroup(GameMatcher.StandardToken).GetEntities().FirstOrDefault(t => CollapseMatchLogic.FindStandardTokensToCollapse(t).Count == 1);
-        if (single != null)
-        {
-            Part003PuzzleFixture.Tap(single.position.Pos);
-            Assert.Equal(moves - 1, game.gameBoardEntity.turnLimit.Value);
-        }
+        // A token of a colour none of its neighbours has is no move.
+        var single = game.GetGroup(GameMatcher.StandardToken).GetEntities()[0];
+        var p = single.position.Pos;
+        var near = new[] { IntVector2.Up, IntVector2.Down, IntVector2.Left, IntVector2.Right }
+            .Select(d => game.GetTokenAt(p + d)).Where(t => t != null && t.hasTokenColor).Select(t => t.tokenColor.Value);
+        single.ReplaceTokenColor(Enumerable.Range(0, 6).First(c => !near.Contains(c)));
+        Part003PuzzleFixture.Tap(p);
+        Assert.Equal(moves - 1, game.gameBoardEntity.turnLimit.Value);
+        Assert.Same(single, game.GetTokenAt(p));
     }
 
     [Fact]

@@ -8,7 +8,6 @@ namespace SRF
     public abstract class SRMonoBehaviour : UnityEngine.MonoBehaviour
     {
         public UnityEngine.GameObject CachedGameObject { get { return gameObject; } }
-        public UnityEngine.Transform CachedTransform { get { return transform; } }
     }
 
     /// <summary>Marks a field that must be set in the inspector.</summary>

@@ -65,21 +65,5 @@ namespace UnityEngine.EventSystems
             return handlers.Count > 0;
         }
 
-        /// <summary>
-        /// Sends the event to the first object, from the target up through its parents, that has
-        /// a handler for it, and returns that object (null when none has).
-        /// </summary>
-        public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction)
-            where T : IEventSystemHandler
-        {
-            var t = root != null ? root.transform : null;
-            while (t != null)
-            {
-                if (Execute(t.gameObject, eventData, callbackFunction))
-                    return t.gameObject;
-                t = t.parent;
-            }
-            return null;
-        }
     }
 }

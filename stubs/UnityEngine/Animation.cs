@@ -26,7 +26,6 @@ namespace UnityEngine
         [SerializeField] private int m_DefaultInt;
         [SerializeField] private bool m_DefaultBool;
         public string name { get { return m_Name; } set { m_Name = value; } }
-        public int nameHash { get { return Animator.StringToHash(name); } }
         public AnimatorControllerParameterType type { get { return m_Type; } set { m_Type = value; } }
         public float defaultFloat { get { return m_DefaultFloat; } set { m_DefaultFloat = value; } }
         public int defaultInt { get { return m_DefaultInt; } set { m_DefaultInt = value; } }
@@ -40,16 +39,10 @@ namespace UnityEngine
         internal float m_Length;
 
         public int fullPathHash { get { return m_Hash; } }
-        public int shortNameHash { get { return m_Hash; } }
-        [Obsolete] public int nameHash { get { return m_Hash; } }
         public float normalizedTime { get { return m_NormalizedTime; } }
         public float length { get { return m_Length; } }
         public float speed { get { return 1f; } }
         public bool loop { get { return false; } }
-        public int tagHash { get { return 0; } }
-        public bool IsName(string name) { return Animator.StringToHash(name) == m_Hash || Animator.StringToHash(LastPart(name)) == m_Hash; }
-        public bool IsTag(string tag) { return false; }
-        private static string LastPart(string n) { var i = n.LastIndexOf('.'); return i < 0 ? n : n.Substring(i + 1); }
     }
 
     public struct AnimatorClipInfo
@@ -100,12 +93,10 @@ namespace UnityEngine
         {
             return m_TriggerEvents.Where(t => t != null && Animator.StringToHash(t.trigger) == trigger).SelectMany(t => t.objects ?? new List<ClipActive>());
         }
-        [SerializeField] private AnimationClip[] m_AnimationClips = new AnimationClip[0];
         [SerializeField] private List<StateMachineBehaviour> m_Behaviours = new List<StateMachineBehaviour>();
         internal List<StateMachineBehaviour> Behaviours { get { return m_Behaviours; } }
         internal List<AnimatorControllerParameter> Parameters { get { return m_Parameters; } }
         internal string DefaultState { get { return m_DefaultState; } }
-        public AnimationClip[] animationClips { get { return m_AnimationClips; } }
     }
 
     public class Avatar : Object { }
@@ -126,14 +117,9 @@ namespace UnityEngine
             set { m_Controller = value; }
         }
         public float speed { get { return m_Speed; } set { m_Speed = value; } }
-        public AnimatorCullingMode cullingMode { get; set; }
         public AnimatorUpdateMode updateMode { get; set; }
-        public bool applyRootMotion { get; set; }
-        public bool keepAnimatorControllerStateOnDisable { get; set; }
         public Avatar avatar { get; set; }
         public bool isInitialized { get { return m_Controller != null; } }
-        public bool hasBoundPlayables { get { return m_Controller != null; } }
-        public int layerCount { get { return 1; } }
 
         public static int StringToHash(string name)
         {
@@ -157,8 +143,6 @@ namespace UnityEngine
                 return list.ToArray();
             }
         }
-        public int parameterCount { get { return parameters.Length; } }
-        public AnimatorControllerParameter GetParameter(int index) { return parameters[index]; }
 
         private void Set(string name, AnimatorControllerParameterType type, object value)
         {
@@ -246,12 +230,8 @@ namespace UnityEngine
         }
         public void ResetTrigger(string name) { Set(name, AnimatorControllerParameterType.Trigger, false); }
         public void ResetTrigger(int id) { Set(id, AnimatorControllerParameterType.Trigger, false); }
-        /// <summary>Whether a trigger was set and not reset (no state machine consumes it).</summary>
-        public bool IsTriggerSet(string name) { return Get<bool>(StringToHash(name)); }
         public void SetBool(string name, bool value) { Set(name, AnimatorControllerParameterType.Bool, value); }
         public void SetBool(int id, bool value) { Set(id, AnimatorControllerParameterType.Bool, value); }
-        public bool GetBool(string name) { return Get<bool>(StringToHash(name)); }
-        public bool GetBool(int id) { return Get<bool>(id); }
         public void SetInteger(string name, int value) { Set(name, AnimatorControllerParameterType.Int, value); }
         public void SetInteger(int id, int value) { Set(id, AnimatorControllerParameterType.Int, value); }
         public int GetInteger(string name) { return Get<int>(StringToHash(name)); }
@@ -273,12 +253,6 @@ namespace UnityEngine
             m_LayerState[l] = stateNameHash;
             m_LayerStateStart[l] = Time.time - (float.IsInfinity(normalizedTime) ? 0f : normalizedTime);
         }
-        public void PlayInFixedTime(string stateName, int layer = -1, float fixedTime = 0f) { Play(stateName, layer, fixedTime); }
-        public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
-        public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer); }
-        public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
-        public void CrossFade(int stateHash, float transitionDuration) { Play(stateHash); }
-        public void CrossFadeInFixedTime(string stateName, float transitionDuration) { Play(stateName); }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
@@ -288,18 +262,7 @@ namespace UnityEngine
             if (!m_LayerStateStart.TryGetValue(layerIndex, out start)) start = 0f;
             return new AnimatorStateInfo { m_Hash = hash, m_NormalizedTime = (Time.time - start) * m_Speed, m_Length = 1f };
         }
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return default(AnimatorStateInfo); }
-        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) { return new AnimatorClipInfo[0]; }
-        public bool IsInTransition(int layerIndex) { return false; }
-        public bool HasState(int layerIndex, int stateID) { return true; }
-        public float GetLayerWeight(int layerIndex) { float w; return m_LayerWeights.TryGetValue(layerIndex, out w) ? w : (layerIndex == 0 ? 1f : 0f); }
-        public void SetLayerWeight(int layerIndex, float weight) { m_LayerWeights[layerIndex] = weight; }
-        public int GetLayerIndex(string layerName) { return 0; }
-        public string GetLayerName(int layerIndex) { return "Base Layer"; }
-
-        public void Rebind() { m_Values.Clear(); m_LayerState.Clear(); m_LayerStateStart.Clear(); }
         public void Update(float deltaTime) { }
-        public void StopPlayback() { }
         public T GetBehaviour<T>() where T : StateMachineBehaviour { return GetBehaviours<T>().FirstOrDefault(); }
         public T[] GetBehaviours<T>() where T : StateMachineBehaviour { return m_Controller == null ? new T[0] : m_Controller.Behaviours.OfType<T>().ToArray(); }
     }
@@ -313,10 +276,7 @@ namespace UnityEngine
         [SerializeField] private float m_FrameRate = 60f;
         public float length { get { return m_Length; } }
         public float frameRate { get { return m_FrameRate; } set { m_FrameRate = value; } }
-        public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; }
-        public bool isLooping { get { return wrapMode == WrapMode.Loop; } }
-        public void SampleAnimation(GameObject go, float time) { }
     }
 
     public sealed class AnimationState
@@ -331,7 +291,6 @@ namespace UnityEngine
         public float normalizedTime { get; set; }
         public float weight { get; set; }
         public bool enabled { get; set; }
-        public WrapMode wrapMode { get; set; }
     }
 
     /// <summary>Legacy animation: clips by name; a played clip counts as playing for its length.</summary>
@@ -339,16 +298,11 @@ namespace UnityEngine
     {
         [SerializeField] private AnimationClip m_Clip;
         [SerializeField] private AnimationClip[] m_Animations = new AnimationClip[0];
-        [SerializeField] private bool m_PlayAutomatically = true;
         private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         private AnimationState playing;
         private float playingUntil;
 
         public AnimationClip clip { get { return m_Clip; } set { m_Clip = value; } }
-        public bool playAutomatically { get { return m_PlayAutomatically; } set { m_PlayAutomatically = value; } }
-        public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
-        public AnimatorCullingMode cullingType { get; set; }
 
         private AnimationState State(string n)
         {
@@ -362,17 +316,6 @@ namespace UnityEngine
         }
 
         public AnimationState this[string name] { get { return State(name); } }
-        public int GetClipCount() { return m_Animations.Length; }
-        public AnimationClip GetClip(string name) { var s = State(name); return s == null ? null : s.clip; }
-        public void AddClip(AnimationClip c, string newName)
-        {
-            if (c == null) return;
-            var list = m_Animations.ToList();
-            list.Add(c);
-            m_Animations = list.ToArray();
-            states[newName] = new AnimationState { name = newName, m_Clip = c, speed = 1f, weight = 1f };
-        }
-        public void RemoveClip(string clipName) { states.Remove(clipName); }
 
         public bool isPlaying { get { return playing != null && Time.time < playingUntil; } }
         public bool IsPlaying(string name) { return isPlaying && playing.name == name; }
@@ -389,17 +332,10 @@ namespace UnityEngine
             playingUntil = Time.time + s.length / Math.Max(0.0001f, s.speed == 0f ? 1f : Math.Abs(s.speed));
             return true;
         }
-        public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation); }
-        public AnimationState PlayQueued(string animation) { Play(animation); return State(animation); }
         public void Blend(string animation) { }
         public void Blend(string animation, float targetWeight) { }
         public void Stop() { playing = null; }
         public void Stop(string name) { if (playing != null && playing.name == name) playing = null; }
-        public void Rewind() { }
-        public void Rewind(string name) { }
-        public void Sample() { }
 
         public IEnumerator GetEnumerator()
         {

@@ -64,7 +64,6 @@ namespace UnityEngine
         public static string identifier { get; set; }
         public static string productName { get; set; }
         public static string companyName { get; set; }
-        public static string unityVersion { get { return "2018.4.0f1"; } }
         public static RuntimePlatform platform { get; set; }
         public static SystemLanguage systemLanguage { get; set; }
         public static NetworkReachability internetReachability { get; set; }
@@ -74,10 +73,6 @@ namespace UnityEngine
         public static bool isEditor { get; set; }
         public static bool isPlaying { get { return true; } }
         public static bool isFocused { get; set; }
-        public static bool isMobilePlatform
-        {
-            get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; }
-        }
 
         /// <summary>The URLs the game asked to open (logged, nothing opens).</summary>
         public static readonly List<string> OpenedUrls = new List<string>();
@@ -164,13 +159,6 @@ namespace UnityEngine
             }
             return lines.ToString();
         }
-
-        internal static void RaiseFocus(bool focus)
-        {
-            isFocused = focus;
-            var f = focusChanged;
-            if (f != null) f(focus);
-        }
     }
 
     /// <summary>The logger behind Debug (Debug.unityLogger).</summary>
@@ -197,7 +185,6 @@ namespace UnityEngine
         public static UnityLogger unityLogger { get { return s_Logger; } }
         public static UnityLogger logger { get { return s_Logger; } }
         public static bool isDebugBuild { get; set; }
-        public static bool developerConsoleVisible { get; set; }
 
         private static void Write(LogType type, string message, string stack)
         {
@@ -247,24 +234,11 @@ namespace UnityEngine
         public static void Assert(bool condition, object message) { if (!condition) LogAssertion(message); }
         public static void Assert(bool condition, string message) { if (!condition) LogAssertion(message); }
         public static void Assert(bool condition, object message, Object context) { if (!condition) LogAssertion(message); }
-        public static void AssertFormat(bool condition, string format, params object[] args)
-        {
-            if (!condition) LogAssertion(string.Format(format, args));
-        }
-
-        public static void Break() { }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
     }
 
     public static class SleepTimeout
     {
         public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
     }
 
     public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
@@ -278,12 +252,9 @@ namespace UnityEngine
         public static bool fullScreen { get; set; }
         public static int sleepTimeout { get; set; }
         public static ScreenOrientation orientation { get; set; }
-        public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
 
         static Screen() { width = 1080; height = 1920; dpi = 420f; fullScreen = true; orientation = ScreenOrientation.Portrait; }
     }
-
 
     /// <summary>Device answers, host-settable.</summary>
     public static class SystemInfo
@@ -319,12 +290,7 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static int vSyncCount { get; set; }
-        public static int antiAliasing { get; set; }
-        private static int s_Level = 2;
         public static string[] names { get { return new[] { "Low", "Medium", "High" }; } }
-        public static int GetQualityLevel() { return s_Level; }
-        public static void SetQualityLevel(int index) { s_Level = index; }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = index; }
     }
 
     /// <summary>Key/value settings kept in &lt;Application.persistentDataPath&gt;/PlayerPrefs.json (written by Save and at Quit).</summary>
@@ -376,7 +342,6 @@ namespace UnityEngine
             object v; return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
         }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); }
         public static void DeleteAll() { Values.Clear(); }
 
         public static void Save()

@@ -16,9 +16,6 @@ namespace UnityEngine
         public int frequency { get { return m_Frequency; } }
         public int channels { get { return m_Channels; } }
         public int samples { get { return (int)(m_Length * m_Frequency); } }
-        public bool LoadAudioData() { return true; }
-        public bool UnloadAudioData() { return true; }
-        public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             return new AudioClip { name = name, m_Length = frequency > 0 ? (float)lengthSamples / frequency : 0f, m_Frequency = frequency, m_Channels = channels };
@@ -40,14 +37,10 @@ namespace UnityEngine
 
         public AudioClip clip { get { return m_Clip; } set { m_Clip = value; } }
         public float volume { get { return m_Volume; } set { m_Volume = Mathf.Clamp01(value); } }
-        public float pitch { get { return m_Pitch; } set { m_Pitch = value; } }
         public bool loop { get { return m_Loop; } set { m_Loop = value; } }
         public bool mute { get { return m_Mute; } set { m_Mute = value; } }
         public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
-        public float spatialBlend { get; set; }
         public int priority { get; set; }
-        public bool ignoreListenerPause { get; set; }
-        public bool ignoreListenerVolume { get; set; }
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
 
         /// <summary>The clips given to PlayOneShot, in order (nothing is heard).</summary>
@@ -70,16 +63,10 @@ namespace UnityEngine
 
         public void Play() { m_StartedAt = Time.unscaledTime; m_Paused = false; }
         public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float delay) { m_StartedAt = Time.unscaledTime + delay; m_Paused = false; }
-        public void PlayScheduled(double time) { Play(); }
         public void PlayOneShot(AudioClip c) { OneShots.Add(c); }
         public void PlayOneShot(AudioClip c, float volumeScale) { OneShots.Add(c); }
         public void Stop() { m_StartedAt = -1f; m_Paused = false; }
         public void Pause() { m_Paused = true; }
-        public void UnPause() { m_Paused = false; }
-
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
 
         private void Awake() { if (m_PlayOnAwake && m_Clip != null) Play(); }
     }
@@ -112,11 +99,7 @@ namespace UnityEngine
 
         public ParticleSystemGradientMode mode { get { return m_Mode; } set { m_Mode = value; } }
         public Color color { get { return m_ColorMax; } set { m_ColorMax = value; } }
-        public Color colorMin { get { return m_ColorMin; } set { m_ColorMin = value; } }
-        public Color colorMax { get { return m_ColorMax; } set { m_ColorMax = value; } }
         public Gradient gradient { get { return m_GradientMax; } set { m_GradientMax = value; } }
-        public Gradient gradientMin { get { return m_GradientMin; } set { m_GradientMin = value; } }
-        public Gradient gradientMax { get { return m_GradientMax; } set { m_GradientMax = value; } }
         public Color Evaluate(float time) { return m_GradientMax != null && m_Mode != ParticleSystemGradientMode.Color ? m_GradientMax.Evaluate(time) : m_ColorMax; }
 
         public static implicit operator MinMaxGradient(Color color) { return new MinMaxGradient(color); }
@@ -138,10 +121,8 @@ namespace UnityEngine
 
         public ParticleSystemCurveMode mode { get { return m_Mode; } set { m_Mode = value; } }
         public float constant { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
-        public float constantMin { get { return m_ConstantMin; } set { m_ConstantMin = value; } }
         public float constantMax { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
         public AnimationCurve curve { get { return m_Curve; } set { m_Curve = value; } }
-        public float curveMultiplier { get { return m_Multiplier; } set { m_Multiplier = value; } }
         public float Evaluate(float time) { return m_Mode == ParticleSystemCurveMode.Curve && m_Curve != null ? m_Curve.Evaluate(time) * m_Multiplier : m_ConstantMax; }
 
         public static implicit operator MinMaxCurve(float constant) { return new MinMaxCurve(constant); }
@@ -156,17 +137,11 @@ namespace UnityEngine
         [SerializeField] internal bool m_PlayOnAwake = true;
         [SerializeField] internal MinMaxGradient m_StartColor = new MinMaxGradient(Color.white);
         [SerializeField] internal MinMaxCurve m_StartLifetime = new MinMaxCurve(5f);
-        [SerializeField] internal MinMaxCurve m_StartSize = new MinMaxCurve(1f);
-        [SerializeField] internal MinMaxCurve m_StartSpeed = new MinMaxCurve(5f);
-        [SerializeField] internal MinMaxCurve m_StartDelay = new MinMaxCurve(0f);
         [SerializeField] internal float m_SimulationSpeed = 1f;
         [SerializeField] internal int m_MaxParticles = 1000;
         [SerializeField] internal bool m_EmissionEnabled = true;
-        [SerializeField] internal MinMaxCurve m_RateOverTime = new MinMaxCurve(10f);
         [SerializeField] internal bool m_ColorOverLifetimeEnabled;
         [SerializeField] internal MinMaxGradient m_ColorOverLifetime = new MinMaxGradient(Color.white);
-        [SerializeField] internal ParticleSystemSimulationSpace m_SimulationSpace;
-        [SerializeField] internal bool m_UseUnscaledTime;
         private float m_StartedAt = -1f;
         private bool m_Paused;
         private int m_Emitted;
@@ -179,24 +154,16 @@ namespace UnityEngine
                 return m_Loop || Time.time - m_StartedAt < m_Duration + m_StartLifetime.constantMax;
             }
         }
-        public bool isEmitting { get { return isPlaying && (m_Loop || Time.time - m_StartedAt < m_Duration); } }
-        public bool isStopped { get { return !isPlaying && !m_Paused; } }
-        public bool isPaused { get { return m_Paused; } }
         public int particleCount { get { return isPlaying ? m_Emitted : 0; } }
         public float time { get { return m_StartedAt < 0f ? 0f : (Time.time - m_StartedAt) % Math.Max(0.0001f, m_Duration); } set { m_StartedAt = Time.time - value; } }
-        public bool useAutoRandomSeed { get; set; }
-        public uint randomSeed { get; set; }
 
         [Obsolete] public float duration { get { return m_Duration; } }
         [Obsolete] public bool loop { get { return m_Loop; } set { m_Loop = value; } }
         [Obsolete] public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
         [Obsolete] public Color startColor { get { return m_StartColor.color; } set { m_StartColor = value; } }
         [Obsolete] public float startLifetime { get { return m_StartLifetime.constant; } set { m_StartLifetime = value; } }
-        [Obsolete] public float startSize { get { return m_StartSize.constant; } set { m_StartSize = value; } }
-        [Obsolete] public float startSpeed { get { return m_StartSpeed.constant; } set { m_StartSpeed = value; } }
 
         public MainModule main { get { return new MainModule(this); } }
-        public EmissionModule emission { get { return new EmissionModule(this); } }
         public ColorOverLifetimeModule colorOverLifetime { get { return new ColorOverLifetimeModule(this); } }
 
         private IEnumerable<ParticleSystem> WithChildren(bool withChildren)
@@ -230,13 +197,7 @@ namespace UnityEngine
             public bool playOnAwake { get { return ps.m_PlayOnAwake; } set { ps.m_PlayOnAwake = value; } }
             public MinMaxGradient startColor { get { return ps.m_StartColor; } set { ps.m_StartColor = value; } }
             public MinMaxCurve startLifetime { get { return ps.m_StartLifetime; } set { ps.m_StartLifetime = value; } }
-            public MinMaxCurve startSize { get { return ps.m_StartSize; } set { ps.m_StartSize = value; } }
-            public MinMaxCurve startSpeed { get { return ps.m_StartSpeed; } set { ps.m_StartSpeed = value; } }
-            public MinMaxCurve startDelay { get { return ps.m_StartDelay; } set { ps.m_StartDelay = value; } }
             public float simulationSpeed { get { return ps.m_SimulationSpeed; } set { ps.m_SimulationSpeed = value; } }
-            public int maxParticles { get { return ps.m_MaxParticles; } set { ps.m_MaxParticles = value; } }
-            public ParticleSystemSimulationSpace simulationSpace { get { return ps.m_SimulationSpace; } set { ps.m_SimulationSpace = value; } }
-            public bool useUnscaledTime { get { return ps.m_UseUnscaledTime; } set { ps.m_UseUnscaledTime = value; } }
         }
 
         public struct EmissionModule
@@ -244,7 +205,6 @@ namespace UnityEngine
             private readonly ParticleSystem ps;
             internal EmissionModule(ParticleSystem ps) { this.ps = ps; }
             public bool enabled { get { return ps.m_EmissionEnabled; } set { ps.m_EmissionEnabled = value; } }
-            public MinMaxCurve rateOverTime { get { return ps.m_RateOverTime; } set { ps.m_RateOverTime = value; } }
         }
 
         public struct ColorOverLifetimeModule

@@ -189,20 +189,15 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
         public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static float fixedDeltaTime { get; set; }
-        public static float fixedTime { get { return time; } }
-        public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
         public static float maximumDeltaTime { get; set; }
-        public static float smoothDeltaTime { get { return deltaTime; } }
         public static int frameCount { get; private set; }
         public static float timeScale
         {
             get { return s_TimeScale; }
             set { s_TimeScale = Math.Max(0f, value); }
         }
-        public static bool inFixedTimeStep { get { return false; } }
 
         internal static float levelLoadTime;
 

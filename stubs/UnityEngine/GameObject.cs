@@ -46,7 +46,6 @@ namespace UnityEngine
         }
 
         public int layer { get; set; }
-        public bool isStatic { get; set; }
         public string tag { get { return m_Tag; } set { m_Tag = value ?? "Untagged"; } }
         public bool CompareTag(string t) { return m_Tag == t; }
 
@@ -261,18 +260,8 @@ namespace UnityEngine
             }
             return EngineObjects.LiveObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            return EngineObjects.LiveObjects().FirstOrDefault(g => g.m_Tag == tag && g.activeInHierarchy);
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            return EngineObjects.LiveObjects().Where(g => g.m_Tag == tag && g.activeInHierarchy).ToArray();
-        }
 
     }
-
 
     /// <summary>The engine's registry of live objects and pending destroys.</summary>
     internal static class EngineObjects

@@ -12,12 +12,9 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 rawPosition { get; set; }
         public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
-        public float pressure { get; set; }
     }
 
     public enum KeyCode
@@ -48,10 +45,7 @@ namespace UnityEngine
         private static readonly List<int> s_MouseClicks = new List<int>();
 
         public static bool multiTouchEnabled { get; set; }
-        public static bool simulateMouseWithTouches { get; set; }
-        public static bool touchSupported { get { return true; } }
         public static bool mousePresent { get; set; }
-        public static Vector2 mouseScrollDelta { get; set; }
         public static string inputString { get; set; }
 
         static Input() { multiTouchEnabled = true; mousePresent = true; inputString = ""; }
@@ -116,19 +110,10 @@ namespace UnityEngine
         private static bool TryKey(string name, out KeyCode k) { return Enum.TryParse(name, true, out k); }
 
         public static bool anyKey { get { return s_KeysFrame.Count > 0 || s_MouseFrame.Any(b => b); } }
-        public static bool anyKeyDown
-        {
-            get { return s_KeysFrame.Any(k => !s_KeysPrev.Contains(k)) || Enumerable.Range(0, 3).Any(GetMouseButtonDown); }
-        }
 
         public static int touchCount { get { return s_Touches.Length; } }
         public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
         public static Touch GetTouch(int index) { return s_Touches[index]; }
-
-        public static float GetAxis(string axisName) { return 0f; }
-        public static float GetAxisRaw(string axisName) { return 0f; }
         public static bool GetButton(string buttonName) { return false; }
-        public static bool GetButtonDown(string buttonName) { return false; }
-        public static bool GetButtonUp(string buttonName) { return false; }
     }
 }

@@ -14,8 +14,6 @@ namespace UnityEngine
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
         internal readonly List<InvokeEntry> m_Invokes = new List<InvokeEntry>();
 
-        public bool useGUILayout { get; set; }
-
         internal override void OnBecameRunning() { EngineLoop.Track(this); }
 
         internal override void OnStoppedRunning()
@@ -89,10 +87,6 @@ namespace UnityEngine
             m_Invokes.Add(new InvokeEntry { method = methodName, due = Time.time + time, repeat = repeatRate });
             EngineLoop.Track(this);
         }
-        public void CancelInvoke() { m_Invokes.Clear(); }
-        public void CancelInvoke(string methodName) { m_Invokes.RemoveAll(i => i.method == methodName); }
-        public bool IsInvoking() { return m_Invokes.Count > 0; }
-        public bool IsInvoking(string methodName) { return m_Invokes.Any(i => i.method == methodName); }
 
         internal void RunInvokes()
         {
@@ -138,8 +132,6 @@ namespace UnityEngine
         }
 
         internal void Stop() { done = true; stack.Clear(); }
-
-        internal bool WaitsForEndOfFrame { get { return waitFor is WaitForEndOfFrame; } }
 
         /// <summary>True when what the coroutine waits on is over.</summary>
         internal bool Ready(bool endOfFrame)
@@ -274,11 +266,6 @@ namespace UnityEngine
     public abstract class StateMachineBehaviour : ScriptableObject
     {
         public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
         public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateMove(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateIK(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateMachineEnter(Animator animator, int stateMachinePathHash) { }
-        public virtual void OnStateMachineExit(Animator animator, int stateMachinePathHash) { }
     }
 }

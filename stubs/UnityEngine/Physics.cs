@@ -22,7 +22,6 @@ namespace UnityEngine
         [SerializeField] private bool m_IsTrigger;
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
         public bool isTrigger { get { return m_IsTrigger; } set { m_IsTrigger = value; } }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
 
         /// <summary>World-space axis-aligned bounds.</summary>
         public virtual Bounds bounds
@@ -39,10 +38,6 @@ namespace UnityEngine
             if (!bounds.IntersectRay(ray, out d) || d > maxDistance) return false;
             hitInfo = new RaycastHit { collider = this, point = ray.GetPoint(d), distance = d };
             return true;
-        }
-        public Vector3 ClosestPoint(Vector3 position)
-        {
-            var b = bounds; return Vector3.Max(b.min, Vector3.Min(b.max, position));
         }
     }
 
@@ -68,8 +63,6 @@ namespace UnityEngine
         [SerializeField] private Vector2 m_Offset = Vector2.zero;
         public bool isTrigger { get { return m_IsTrigger; } set { m_IsTrigger = value; } }
         public Vector2 offset { get { return m_Offset; } set { m_Offset = value; } }
-        public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
-        public bool usedByEffector { get; set; }
 
         protected virtual Vector2 LocalSize { get { return Vector2.one; } }
 
@@ -97,8 +90,6 @@ namespace UnityEngine
     {
         [SerializeField] private Vector2 m_Size = Vector2.one;
         public Vector2 size { get { return m_Size; } set { m_Size = value; } }
-        public float edgeRadius { get; set; }
-        public bool autoTiling { get; set; }
         protected override Vector2 LocalSize { get { return m_Size; } }
     }
 
@@ -119,9 +110,7 @@ namespace UnityEngine
     {
         [SerializeField] private Vector2[] m_Points = new Vector2[0];
         public Vector2[] points { get { return m_Points; } set { m_Points = value ?? new Vector2[0]; } }
-        public int pathCount { get { return 1; } set { } }
         public Vector2[] GetPath(int index) { return m_Points; }
-        public void SetPath(int index, Vector2[] points) { m_Points = points ?? new Vector2[0]; }
         protected override Vector2 LocalSize
         {
             get
@@ -150,62 +139,36 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
         public float mass { get; set; }
         public float drag { get; set; }
-        public bool isKinematic { get; set; }
         public bool useGravity { get; set; }
         public RigidbodyConstraints constraints { get; set; }
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
         public Rigidbody() { mass = 1f; useGravity = true; }
-        public void AddForce(Vector3 force) { }
-        public void AddForce(Vector3 force, ForceMode mode) { }
-        public void AddTorque(Vector3 torque) { }
-        public void MovePosition(Vector3 p) { transform.position = p; }
-        public void MoveRotation(Quaternion r) { transform.rotation = r; }
-        public void Sleep() { }
-        public void WakeUp() { }
     }
 
     public class Rigidbody2D : Component
     {
         public Vector2 velocity { get; set; }
-        public float angularVelocity { get; set; }
         public float mass { get; set; }
         public float gravityScale { get; set; }
         public float drag { get; set; }
-        public bool isKinematic { get { return bodyType == RigidbodyType2D.Kinematic; } set { bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic; } }
-        public RigidbodyType2D bodyType { get; set; }
         public bool simulated { get; set; }
-        public bool freezeRotation { get; set; }
         public RigidbodyConstraints2D constraints { get; set; }
         public Vector2 position { get { return transform.position; } set { transform.position = new Vector3(value.x, value.y, transform.position.z); } }
         public float rotation { get { return transform.eulerAngles.z; } set { transform.eulerAngles = new Vector3(0f, 0f, value); } }
         public Rigidbody2D() { mass = 1f; gravityScale = 1f; simulated = true; }
-        public void AddForce(Vector2 force) { }
-        public void AddForce(Vector2 force, ForceMode2D mode) { }
-        public void AddTorque(float torque) { }
-        public void MovePosition(Vector2 p) { position = p; }
-        public void MoveRotation(float angle) { rotation = angle; }
-        public void Sleep() { }
-        public void WakeUp() { }
     }
 
     public class Joint : Component
     {
-        public Rigidbody connectedBody { get; set; }
         public Vector3 anchor { get; set; }
-        public Vector3 connectedAnchor { get; set; }
-        public bool autoConfigureConnectedAnchor { get; set; }
-        public float breakForce { get; set; }
     }
 
     public class SpringJoint : Joint
     {
         public float spring { get; set; }
-        public float damper { get; set; }
-        public float minDistance { get; set; }
         public float maxDistance { get; set; }
     }
 
@@ -216,7 +179,6 @@ namespace UnityEngine
         public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
     }
 
     public struct RaycastHit2D
@@ -227,7 +189,6 @@ namespace UnityEngine
         public float distance { get; set; }
         public float fraction { get; set; }
         public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public Rigidbody2D rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
         public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 
@@ -235,7 +196,6 @@ namespace UnityEngine
     public static class Physics
     {
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
         public static Vector3 gravity { get; set; }
         public static bool queriesHitTriggers { get; set; }
 
@@ -287,7 +247,6 @@ namespace UnityEngine
     public static class Physics2D
     {
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
         public static Vector2 gravity { get; set; }
         public static bool queriesHitTriggers { get; set; }
         public static bool queriesStartInColliders { get; set; }
@@ -349,15 +308,6 @@ namespace UnityEngine
         {
             return Candidates(layerMask, minDepth, maxDepth).Where(c => c.OverlapPoint(point))
                 .OrderBy(c => c.transform.position.z).ToArray();
-        }
-        public static Collider2D OverlapCircle(Vector2 point, float radius, int layerMask = DefaultRaycastLayers)
-        {
-            return Candidates(layerMask, float.NegativeInfinity, float.PositiveInfinity).FirstOrDefault(c =>
-            {
-                var b = c.bounds;
-                var closest = Vector2.Max((Vector2)b.min, Vector2.Min((Vector2)b.max, point));
-                return (closest - point).sqrMagnitude <= radius * radius;
-            });
         }
     }
 }

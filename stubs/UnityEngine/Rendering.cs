@@ -15,13 +15,9 @@ namespace UnityEngine
         [SerializeField] private float m_OrthographicSize = 5f;
         [SerializeField] private float m_FieldOfView = 60f;
         [SerializeField] private float m_NearClipPlane = 0.3f;
-        [SerializeField] private float m_FarClipPlane = 1000f;
         [SerializeField] private Rect m_Rect = new Rect(0f, 0f, 1f, 1f);
         [SerializeField] private Color m_BackgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
-        [SerializeField] private int m_CullingMask = -1;
         [SerializeField] private float m_Depth;
-        [SerializeField] private CameraClearFlags m_ClearFlags = CameraClearFlags.Skybox;
-        [SerializeField] private RenderTexture m_TargetTexture;
 
         /// <summary>The first enabled camera tagged "MainCamera".</summary>
         public static Camera main
@@ -33,17 +29,9 @@ namespace UnityEngine
             }
         }
         public static Camera current { get { return main; } }
-        public static Camera[] allCameras
-        {
-            get { return EngineObjects.FindObjects(typeof(Camera), false).Cast<Camera>().Where(c => c.enabled).ToArray(); }
-        }
-        public static int allCamerasCount { get { return allCameras.Length; } }
 
         public bool orthographic { get { return m_Orthographic; } set { m_Orthographic = value; } }
         public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
-        public float fieldOfView { get { return m_FieldOfView; } set { m_FieldOfView = value; } }
-        public float nearClipPlane { get { return m_NearClipPlane; } set { m_NearClipPlane = value; } }
-        public float farClipPlane { get { return m_FarClipPlane; } set { m_FarClipPlane = value; } }
         public Rect rect { get { return m_Rect; } set { m_Rect = value; } }
         public Rect pixelRect
         {
@@ -51,18 +39,9 @@ namespace UnityEngine
         }
         public int pixelWidth { get { return (int)pixelRect.width; } }
         public int pixelHeight { get { return (int)pixelRect.height; } }
-        public int scaledPixelWidth { get { return pixelWidth; } }
-        public int scaledPixelHeight { get { return pixelHeight; } }
         public float aspect { get { return pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } set { } }
         public Color backgroundColor { get { return m_BackgroundColor; } set { m_BackgroundColor = value; } }
-        public int cullingMask { get { return m_CullingMask; } set { m_CullingMask = value; } }
         public float depth { get { return m_Depth; } set { m_Depth = value; } }
-        public CameraClearFlags clearFlags { get { return m_ClearFlags; } set { m_ClearFlags = value; } }
-        public RenderTexture targetTexture { get { return m_TargetTexture; } set { m_TargetTexture = value; } }
-        public bool allowHDR { get; set; }
-        public bool allowMSAA { get; set; }
-
-        public void Render() { }
 
         private float HalfHeight(float distance)
         {
@@ -92,14 +71,7 @@ namespace UnityEngine
             var ny = hh == 0f ? 0f : local.y / hh;
             return new Vector3(pr.x + (nx + 1f) * 0.5f * pr.width, pr.y + (ny + 1f) * 0.5f * pr.height, local.z);
         }
-
-        public Vector3 ViewportToWorldPoint(Vector3 v) { return ScreenToWorldPoint(ViewportToScreenPoint(v)); }
         public Vector3 WorldToViewportPoint(Vector3 w) { return ScreenToViewportPoint(WorldToScreenPoint(w)); }
-        public Vector3 ViewportToScreenPoint(Vector3 v)
-        {
-            var pr = pixelRect;
-            return new Vector3(pr.x + v.x * pr.width, pr.y + v.y * pr.height, v.z);
-        }
         public Vector3 ScreenToViewportPoint(Vector3 p)
         {
             var pr = pixelRect;
@@ -117,9 +89,7 @@ namespace UnityEngine
             var near = ScreenToWorldPoint(new Vector3(p.x, p.y, 1f));
             return new Ray(t.position, near - t.position);
         }
-        public Ray ViewportPointToRay(Vector3 v) { return ScreenPointToRay(ViewportToScreenPoint(v)); }
     }
-
 
     public class Renderer : Component
     {
@@ -137,11 +107,6 @@ namespace UnityEngine
             get { return m_SortingLayerName; }
             set { m_SortingLayerName = value; m_SortingLayerID = SortingLayer.NameToID(value); }
         }
-        public int sortingLayerID
-        {
-            get { return m_SortingLayerID; }
-            set { m_SortingLayerID = value; m_SortingLayerName = SortingLayer.IDToName(value); }
-        }
         public Material material
         {
             get
@@ -153,9 +118,6 @@ namespace UnityEngine
         }
         public Material sharedMaterial { get { return material; } set { material = value; } }
         public Material[] materials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = value ?? new Material[0]; } }
-        public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
-        public bool receiveShadows { get; set; }
-        public int shadowCastingMode { get; set; }
 
         private MaterialPropertyBlock m_Block;
         public void SetPropertyBlock(MaterialPropertyBlock properties) { m_Block = properties; }
@@ -183,17 +145,11 @@ namespace UnityEngine
     {
         [SerializeField] private Sprite m_Sprite;
         [SerializeField] private Color m_Color = Color.white;
-        [SerializeField] private bool m_FlipX;
-        [SerializeField] private bool m_FlipY;
         [SerializeField] private Vector2 m_Size = Vector2.one;
 
         public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
         public Color color { get { return m_Color; } set { m_Color = value; } }
-        public bool flipX { get { return m_FlipX; } set { m_FlipX = value; } }
-        public bool flipY { get { return m_FlipY; } set { m_FlipY = value; } }
         public Vector2 size { get { return m_Size; } set { m_Size = value; } }
-        public SpriteDrawMode drawMode { get; set; }
-        public SpriteMaskInteraction maskInteraction { get; set; }
 
         public override Bounds bounds
         {
@@ -213,19 +169,13 @@ namespace UnityEngine
     public sealed class TrailRenderer : Renderer
     {
         public float time { get; set; }
-        public float startWidth { get; set; }
-        public float endWidth { get; set; }
-        public bool emitting { get; set; }
         public Color startColor { get; set; }
-        public Color endColor { get; set; }
         public void Clear() { }
     }
-
 
     public sealed class Light : Behaviour
     {
         public Color color { get; set; }
-        public float intensity { get; set; }
         public float range { get; set; }
     }
 
@@ -249,7 +199,6 @@ namespace UnityEngine
         public Font font { get; set; }
         public int fontSize { get; set; }
         public FontStyle fontStyle { get; set; }
-        public float characterSize { get; set; }
         public TextAnchor anchor { get; set; }
     }
 
@@ -258,15 +207,7 @@ namespace UnityEngine
         private static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
         public static Shader Find(string name) { return new Shader { name = name }; }
         public bool isSupported { get { return true; } }
-        public static int PropertyToID(string name)
-        {
-            int id;
-            if (!ids.TryGetValue(name, out id)) ids[name] = id = ids.Count + 1;
-            return id;
-        }
         internal static string IDToName(int id) { return ids.FirstOrDefault(kv => kv.Value == id).Key ?? ("#" + id); }
-        public static void SetGlobalFloat(string name, float value) { }
-        public static void SetGlobalColor(string name, Color value) { }
         public static void EnableKeyword(string keyword) { }
         public static void DisableKeyword(string keyword) { }
     }
@@ -275,8 +216,6 @@ namespace UnityEngine
     public class MaterialPropertyBlock
     {
         internal readonly Dictionary<string, object> values = new Dictionary<string, object>();
-
-        public bool isEmpty { get { return values.Count == 0; } }
         public void Clear() { values.Clear(); }
         internal void CopyFrom(MaterialPropertyBlock o) { values.Clear(); foreach (var kv in o.values) values[kv.Key] = kv.Value; }
 
@@ -312,11 +251,7 @@ namespace UnityEngine
         public Material() : this((Shader)null) { }
 
         public Shader shader { get; set; }
-        public int renderQueue { get; set; }
         public Color color { get { return props.values.ContainsKey("_Color") ? GetColor("_Color") : Color.white; } set { SetColor("_Color", value); } }
-        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Vector2 mainTextureOffset { get; set; }
-        public Vector2 mainTextureScale { get; set; }
 
         public bool HasProperty(string name) { return props.values.ContainsKey(name); }
         public bool HasProperty(int id) { return HasProperty(Shader.IDToName(id)); }
@@ -339,7 +274,6 @@ namespace UnityEngine
         public void EnableKeyword(string keyword) { keywords.Add(keyword); }
         public void DisableKeyword(string keyword) { keywords.Remove(keyword); }
         public bool IsKeywordEnabled(string keyword) { return keywords.Contains(keyword); }
-        public void CopyPropertiesFromMaterial(Material mat) { if (mat != null) props.CopyFrom(mat.props); }
     }
 
     public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
@@ -350,9 +284,6 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; }
     }
 
     /// <summary>A texture that keeps its pixels and the bytes it was loaded from (no decoding).</summary>
@@ -370,26 +301,13 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat format, bool mipChain, bool linear) : this(width, height, format, mipChain) { }
 
         public TextureFormat format { get; private set; }
-        public static Texture2D whiteTexture { get { var t = new Texture2D(4, 4); for (int i = 0; i < 16; i++) t.pixels[i] = Color.white; return t; } }
-        public static Texture2D blackTexture { get { var t = new Texture2D(4, 4); for (int i = 0; i < 16; i++) t.pixels[i] = Color.black; return t; } }
-
-        public Color GetPixel(int x, int y) { return x >= 0 && y >= 0 && x < width && y < height ? pixels[y * width + x] : Color.clear; }
-        public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) pixels[y * width + x] = c; }
-        public Color[] GetPixels() { return (Color[])pixels.Clone(); }
-        public void SetPixels(Color[] colors) { if (colors != null) pixels = (Color[])colors.Clone(); }
-        public Color32[] GetPixels32() { return pixels.Select(c => (Color32)c).ToArray(); }
-        public void SetPixels32(Color32[] colors) { if (colors != null) pixels = colors.Select(c => (Color)c).ToArray(); }
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
-        public bool Resize(int w, int h) { width = w; height = h; pixels = new Color[w * h]; return true; }
-        public void ReadPixels(Rect source, int destX, int destY) { }
-        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
 
         /// <summary>Keeps the bytes; the size stays as it was (images are not decoded).</summary>
         public bool LoadImage(byte[] data) { encoded = data; return data != null && data.Length > 0; }
         public bool LoadImage(byte[] data, bool markNonReadable) { return LoadImage(data); }
-        public byte[] EncodeToPNG() { return encoded ?? new byte[0]; }
         public byte[] EncodeToJPG() { return encoded ?? new byte[0]; }
         public byte[] EncodeToJPG(int quality) { return EncodeToJPG(); }
     }
@@ -399,12 +317,8 @@ namespace UnityEngine
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
         public int depth { get; set; }
         public static RenderTexture active { get; set; }
-        public static RenderTexture GetTemporary(int width, int height) { return new RenderTexture(width, height, 0); }
-        public static RenderTexture GetTemporary(int width, int height, int depth) { return new RenderTexture(width, height, depth); }
-        public static void ReleaseTemporary(RenderTexture temp) { }
         public bool Create() { return true; }
         public void Release() { }
-        public bool IsCreated() { return true; }
     }
 
     /// <summary>A sprite: its texture, rect, pivot and size (in world units through pixelsPerUnit).</summary>
@@ -436,7 +350,6 @@ namespace UnityEngine
 
         public Texture2D texture { get { return m_Texture; } }
         public Rect rect { get { return m_Rect; } }
-        public Rect textureRect { get { return m_Rect; } }
         public Vector2 pivot { get { return new Vector2(m_Pivot.x * m_Rect.width, m_Pivot.y * m_Rect.height); } }
         public float pixelsPerUnit { get { return m_PixelsPerUnit; } }
         public Vector4 border { get { return Vector4.zero; } }
@@ -466,42 +379,20 @@ namespace UnityEngine
             return Math.Max(0, i);
         }
         public static string IDToName(int id) { return id >= 0 && id < LayerNames.Count ? LayerNames[id] : ""; }
-        public static int GetLayerValueFromName(string name) { return NameToID(name); }
-        public static int GetLayerValueFromID(int id) { return id; }
     }
 
     public enum RenderMode { ScreenSpaceOverlay = 0, ScreenSpaceCamera = 1, WorldSpace = 2 }
 
     public sealed class Canvas : Behaviour
     {
-        [SerializeField] private RenderMode m_RenderMode;
-        [SerializeField] private Camera m_Camera;
         [SerializeField] private int m_SortingOrder;
         [SerializeField] private bool m_OverrideSorting;
         [SerializeField] private string m_SortingLayerName = "Default";
         [SerializeField] private float m_ScaleFactor = 1f;
-        [SerializeField] private float m_PlaneDistance = 100f;
-
-        public RenderMode renderMode { get { return m_RenderMode; } set { m_RenderMode = value; } }
-        public Camera worldCamera { get { return m_Camera; } set { m_Camera = value; } }
         public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
         public bool overrideSorting { get { return m_OverrideSorting; } set { m_OverrideSorting = value; } }
         public string sortingLayerName { get { return m_SortingLayerName; } set { m_SortingLayerName = value; } }
-        public int sortingLayerID { get { return SortingLayer.NameToID(m_SortingLayerName); } set { m_SortingLayerName = SortingLayer.IDToName(value); } }
         public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = value; } }
-        public float planeDistance { get { return m_PlaneDistance; } set { m_PlaneDistance = value; } }
-        public bool pixelPerfect { get; set; }
-        public bool isRootCanvas { get { var p = transform.parent; return p == null || p.GetComponentInParent<Canvas>() == null; } }
-        public Canvas rootCanvas
-        {
-            get
-            {
-                Canvas root = this;
-                for (var t = transform.parent; t != null; t = t.parent) { var c = t.GetComponent<Canvas>(); if (c != null) root = c; }
-                return root;
-            }
-        }
-        public static void ForceUpdateCanvases() { }
     }
 
     /// <summary>Alpha and interaction switches for a UI subtree.</summary>
@@ -510,24 +401,18 @@ namespace UnityEngine
         [SerializeField] private float m_Alpha = 1f;
         [SerializeField] private bool m_Interactable = true;
         [SerializeField] private bool m_BlocksRaycasts = true;
-        [SerializeField] private bool m_IgnoreParentGroups;
 
         public float alpha { get { return m_Alpha; } set { m_Alpha = Mathf.Clamp01(value); } }
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
         public bool blocksRaycasts { get { return m_BlocksRaycasts; } set { m_BlocksRaycasts = value; } }
-        public bool ignoreParentGroups { get { return m_IgnoreParentGroups; } set { m_IgnoreParentGroups = value; } }
     }
 
     public sealed class CanvasRenderer : Component
     {
         [SerializeField] private Color m_Color = Color.white;
         [SerializeField] private float m_Alpha = 1f;
-        public bool cull { get; set; }
         public void SetColor(Color color) { m_Color = color; }
         public Color GetColor() { return m_Color; }
-        public void SetAlpha(float alpha) { m_Alpha = alpha; }
-        public float GetAlpha() { return m_Alpha; }
-        public void SetMaterial(Material material, int index) { }
         public void SetTexture(Texture texture) { }
         public void Clear() { }
     }
@@ -609,7 +494,6 @@ namespace UnityEngine
         public int fontSize { get; set; }
         public FontStyle fontStyle { get; set; }
         public TextAnchor alignment { get; set; }
-        public bool wordWrap { get; set; }
         private readonly GUIStyleState m_Normal = new GUIStyleState();
         public GUIStyleState normal { get { return m_Normal; } }
     }
@@ -634,6 +518,5 @@ namespace UnityEngine
         public static bool Button(Rect position, string text) { return false; }
         public static bool Button(Rect position, string text, GUIStyle style) { return false; }
         public static void Box(Rect position, string text) { }
-        public static void DrawTexture(Rect position, Texture image) { }
     }
 }

@@ -49,7 +49,6 @@ namespace UnityEngine
         internal Object m_Asset;
         internal Object[] m_All = new Object[0];
         public Object asset { get { return m_Asset; } }
-        public Object[] allAssets { get { return m_All; } }
     }
 
     public class AssetBundleCreateRequest : AsyncOperation
@@ -157,13 +156,9 @@ namespace UnityEngine
             });
             return req;
         }
-
-        public static AssetBundle[] GetAllLoadedAssetBundles() { return loadedBundles.Where(b => !IsNull(b)).ToArray(); }
         public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (var b in loadedBundles.ToArray()) b.Unload(unloadAllObjects); }
 
         public bool isStreamedSceneAssetBundle { get { return false; } }
-
-        public string[] GetAllAssetNames() { return AssetStore.AssetNames(folder).ToArray(); }
         public string[] GetAllScenePaths() { return new string[0]; }
         public bool Contains(string assetName) { return AssetStore.FindInFolder(folder, assetName) != null; }
 
@@ -193,18 +188,6 @@ namespace UnityEngine
         public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
         public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).OfType<T>().ToArray(); }
         public Object[] LoadAllAssets(Type type) { return AssetStore.LoadAll(new List<string> { folder }, "", type).ToArray(); }
-        public AssetBundleRequest LoadAllAssetsAsync(Type type)
-        {
-            var req = new AssetBundleRequest();
-            EngineLoop.AddPendingOperation(() =>
-            {
-                req.m_All = LoadAllAssets(type);
-                req.m_Asset = req.m_All.FirstOrDefault();
-                req.Complete();
-                return true;
-            });
-            return req;
-        }
 
         public void Unload(bool unloadAllLoadedObjects)
         {

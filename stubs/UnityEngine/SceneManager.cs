@@ -32,7 +32,6 @@ namespace UnityEngine.SceneManagement
         public bool isLoaded { get { return data != null && data.isLoaded; } }
         public bool IsValid() { return data != null; }
         public int handle { get { return data == null ? 0 : data.handle; } }
-        public int rootCount { get { return data == null ? 0 : data.roots.Count(g => !g.m_Destroyed); } }
 
         public GameObject[] GetRootGameObjects()
         {
@@ -139,7 +138,6 @@ namespace UnityEngine.SceneManagement
         // ---- queries ------------------------------------------------------------------------
 
         public static int sceneCount { get { ActiveSceneData.ToString(); return loaded.Count; } }
-        public static int sceneCountInBuildSettings { get { return registered.Count; } }
 
         public static Scene GetActiveScene() { return new Scene(ActiveSceneData); }
 
@@ -287,14 +285,6 @@ namespace UnityEngine.SceneManagement
                 return true;
             });
             return op;
-        }
-
-        [Obsolete] public static bool UnloadScene(string sceneName)
-        {
-            var s = GetSceneByName(sceneName).data;
-            if (s == null) return false;
-            Unload(s);
-            return true;
         }
     }
 }

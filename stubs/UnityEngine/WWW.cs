@@ -83,7 +83,6 @@ namespace UnityEngine
         public bool isDone { get { return task.IsCompleted && Time.frameCount > startFrame; } }
         public override bool keepWaiting { get { return !isDone; } }
         public float progress { get { return isDone ? 1f : 0f; } }
-        public float uploadProgress { get { return isDone ? 1f : 0f; } }
 
         private Result Done { get { return isDone ? task.Result : null; } }
         public string error { get { var r = Done; return r == null ? null : r.error; } }
@@ -104,17 +103,8 @@ namespace UnityEngine
                 return m_Texture;
             }
         }
-        public Texture2D textureNonReadable { get { return texture; } }
-        public AudioClip GetAudioClip() { return new AudioClip { name = url }; }
         public AssetBundle assetBundle { get { return error == null && url.StartsWith("file://") ? AssetBundle.LoadFromFile(new Uri(url).LocalPath) : null; } }
-
-        public void LoadImageIntoTexture(Texture2D tex) { if (tex != null) tex.LoadImage(bytes); }
         public void Dispose() { }
-
-        public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
-        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
     }
 
 }

@@ -89,12 +89,6 @@ namespace Zenject
             return Self;
         }
 
-        public TSelf AsTransient()
-        {
-            Info.Scope = ScopeKind.Transient;
-            return Self;
-        }
-
         /// <summary>Created when the context starts, before IInitializable.Initialize runs.</summary>
         public TSelf NonLazy()
         {

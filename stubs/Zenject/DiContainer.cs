@@ -101,8 +101,6 @@ namespace Zenject
             _parent = parent;
         }
 
-        public DiContainer ParentContainer { get { return _parent; } }
-
         // ---- Binding ----
 
         BindInfo NewBinding(IEnumerable<Type> contracts)
