@@ -150,14 +150,7 @@ public class ChaptersTests : IDisposable
 	[Fact]
 	public void AnObjectIsChangedAgainInEditModeAndStaysChanged()
 	{
-		string folder = HostRun.StartOnMap();
-		// The save of a run that renovated the wine fridge (quest 1, its second version).
-		ServiceLocator.UserState.InitialSequenceSeen = true;
-		QuestsManager.Instance.MarkQuestCompleted("ch_01_q_01", false);
-		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge"].Visibility = MapObjectStates.NotVisible;
-		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].Visibility = MapObjectStates.Visible;
-		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].CurrentSelection = 1;
-		HostRun.Stop();
+		string folder = HostRun.RenovatedFridgeSave();
 
 		HostRun.StartOnMap(folder);
 		HostRun.Run("click EditModeButton", "seconds 2");

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using AldeTix.Core.Service.State;
 using AldeTix.Host;
+using AldeTix.Map.Progress;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -33,6 +35,36 @@ internal static class HostRun
 		Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == SRScenes.MapScene.name, 1200));
 		EngineLoop.RunFor(1f);
 		return data;
+	}
+
+	/// <summary>
+	/// From a save at the level (the max level as the game stores it), the HUD's play button and
+	/// the briefing's; returns once the level's board takes input and has settled.
+	/// </summary>
+	public static GameContext PlayLevel(int level)
+	{
+		StartOnMap();
+		GameData.MaxLevel = level;
+		Run("click PlayButton", "seconds 2", "click Panel/PlayButton");
+		var game = Contexts.sharedInstance.game;
+		Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == SRScenes.Ingame.name
+			&& game.hasGameBoard && game.isInputEnabled, 1200));
+		EngineLoop.RunFor(3f);
+		Assert.Equal(level, GameData.CurrentLevel);
+		return game;
+	}
+
+	/// <summary>The save of a run that renovated the wine fridge (quest 1, its second version); returns its folder.</summary>
+	public static string RenovatedFridgeSave()
+	{
+		string folder = StartOnMap();
+		ServiceLocator.UserState.InitialSequenceSeen = true;
+		QuestsManager.Instance.MarkQuestCompleted("ch_01_q_01", false);
+		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge"].Visibility = MapObjectStates.NotVisible;
+		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].Visibility = MapObjectStates.Visible;
+		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].CurrentSelection = 1;
+		Stop();
+		return folder;
 	}
 
 	/// <summary>Host commands, one a line, as standard input gives them.</summary>

@@ -126,13 +126,7 @@ public class InputTests : IDisposable
 	[Fact]
 	public void AHoldOnARenovatedObjectOpensItsSelectionMenu()
 	{
-		string folder = HostRun.StartOnMap();
-		// The save of a run that renovated the wine fridge (quest 1, its second version).
-		ServiceLocator.UserState.InitialSequenceSeen = true;
-		QuestsManager.Instance.MarkQuestCompleted("ch_01_q_01", false);
-		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge"].Visibility = MapObjectStates.NotVisible;
-		ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].Visibility = MapObjectStates.Visible;
-		HostRun.Stop();
+		string folder = HostRun.RenovatedFridgeSave();
 		HostRun.StartOnMap(folder);
 		HostRun.Run("seconds 3");
 		// The selection menu slides up into view (y 30), and away below the screen (y -400).

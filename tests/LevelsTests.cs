@@ -19,17 +19,6 @@ public class LevelsTests : IDisposable
 		HostRun.Stop();
 	}
 
-	/// <summary>From a save at the level, the HUD's play button and the briefing's play button.</summary>
-	private static GameContext PlayFromMap(int maxLevel)
-	{
-		HostRun.StartOnMap();
-		GameData.MaxLevel = maxLevel;
-		HostRun.Run("click PlayButton", "seconds 2", "click Panel/PlayButton", "seconds 8");
-		Assert.Equal(SRScenes.Ingame.name, SceneManager.GetActiveScene().name);
-		Assert.Equal(maxLevel, GameData.CurrentLevel);
-		return Contexts.sharedInstance.game;
-	}
-
 	/// <summary>A tap at the screen point of a board cell, as the host's command gives it.</summary>
 	private static void Tap(IntVector2 cell)
 	{
@@ -50,7 +39,7 @@ public class LevelsTests : IDisposable
 	[Fact]
 	public void FromASavePastLevelFiveTheMapPlaysLevelSix()
 	{
-		var game = PlayFromMap(6);
+		var game = HostRun.PlayLevel(6);
 		AssertBoardOf(game, "Levels/6");
 	}
 
@@ -77,7 +66,7 @@ public class LevelsTests : IDisposable
 	public void PastTheLastLevelWithAFileTheSafetyLevelPlays()
 	{
 		var level = Enumerable.Range(1, GameData.MaxLevelAvailable).First(n => Resources.Load<LevelSetupSO>("Levels/" + n) == null);
-		AssertBoardOf(PlayFromMap(level), "Levels/SafetyLevel");
+		AssertBoardOf(HostRun.PlayLevel(level), "Levels/SafetyLevel");
 	}
 
 	[Fact]
@@ -104,7 +93,7 @@ public class LevelsTests : IDisposable
 	[InlineData(4, 9)]
 	public void PowerupTutorialLevelsMakeTheirPowerupAndGoOn(int level, int groupSize)
 	{
-		var game = PlayFromMap(level);
+		var game = HostRun.PlayLevel(level);
 		Assert.True(game.isInIngameTutorial);
 		Assert.True(TutorialManager.Instance.GetTutorialSequencePopup().gameObject.activeInHierarchy);
 		var unlocked = game.GetGroup(GameMatcher.StandardToken).GetEntities().Where(t => t.isInteractive).ToArray();

@@ -17,20 +17,6 @@ public class MechanicsTests : IDisposable
         HostRun.Stop();
     }
 
-    /// <summary>A save at the level, then the HUD's play button and the briefing's.</summary>
-    private static GameContext StartAt(int level)
-    {
-        HostRun.StartOnMap();
-        GameData.MaxLevel = level;
-        GameData.CurrentLevel = level;
-        HostRun.Run("click PlayButton", "seconds 2", "click Panel/PlayButton");
-        var game = Contexts.sharedInstance.game;
-        Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == SRScenes.Ingame.name
-            && game.hasGameBoard && game.isInputEnabled, 1200));
-        EngineLoop.RunFor(3f);
-        return game;
-    }
-
     /// <summary>A tap on the cell's token, then time for the board to settle.</summary>
     private static void Play(IntVector2 cell, float seconds = 2f)
     {
@@ -82,7 +68,7 @@ public class MechanicsTests : IDisposable
         };
         foreach (var c in cases)
         {
-            var game = StartAt(c.Level);
+            var game = HostRun.PlayLevel(c.Level);
             PlayTutorial(game, t => t.hasBoxToken || t.isBerryBasket || t.hasGasStove || t.hasPlatter);
             foreach (var tap in c.Taps)
             {
@@ -100,7 +86,7 @@ public class MechanicsTests : IDisposable
         // Coloured mugs (41) and coloured crates (71) take a hit only from a collapse of their
         // colour: the red pair beside a red and a blue one breaks the red one only, and the goal
         // of its colour counts it. Mugs also come with the refill where a level allows it (192).
-        var game = StartAt(41);
+        var game = HostRun.PlayLevel(41);
         PlayTutorial(game, t => t.isMug);
         Func<int, int> mugs = colour => Tokens(game, t => t.isMug && t.tokenColor.Value == colour).Count();
         Play(new IntVector2(2, 3));
@@ -108,7 +94,7 @@ public class MechanicsTests : IDisposable
         Assert.Equal((7, 8), (mugs((int)TokenColorId.Red), mugs((int)TokenColorId.Blue)));
         HostRun.Stop();
 
-        game = StartAt(71);
+        game = HostRun.PlayLevel(71);
         PlayTutorial(game, t => t.hasBoxToken);
         Play(new IntVector2(0, 5));
         var goals = game.GetGroup(GameMatcher.Goal).GetEntities().Select(g => g.goal).ToList();
@@ -119,7 +105,7 @@ public class MechanicsTests : IDisposable
 
         // Level 192: its refills spawn mugs as its settings say: one colourless mug (limit 1),
         // then blue ones (the only colour weighted).
-        game = StartAt(192);
+        game = HostRun.PlayLevel(192);
         Assert.Empty(Tokens(game, t => t.isMug));
         Play(new IntVector2(0, 0));
         Assert.Equal(new[] { (int)TokenColorId.None, (int)TokenColorId.Blue }, Tokens(game, t => t.isMug).Select(t => t.tokenColor.Value).OrderBy(c => c));
@@ -130,7 +116,7 @@ public class MechanicsTests : IDisposable
     {
         // Level 9: a hit cracks the oil jar (marmalade jar), which leaves spreading jelly in its cell
         // and counts toward the jar goal.
-        var game = StartAt(9);
+        var game = HostRun.PlayLevel(9);
         PlayTutorial(game, t => t.isMarmaladeJar);
         Play(new IntVector2(2, 8), 3f);
         Assert.Equal(2, Goal(game, Target.MARMALADE_JAR).Amount);
@@ -138,7 +124,7 @@ public class MechanicsTests : IDisposable
         HostRun.Stop();
 
         // Level 61: jelly next to a collapse breaks and counts.
-        game = StartAt(61);
+        game = HostRun.PlayLevel(61);
         PlayTutorial(game, t => t.hasSpreadingJelly);
         var jellies = game.GetGroup(GameMatcher.SpreadingJelly).count;
         Play(new IntVector2(0, 2));
@@ -151,7 +137,7 @@ public class MechanicsTests : IDisposable
     {
         // Level 81: the vertical slicer above the coconut column (small pinatas) breaks the three
         // coconuts below it, each counted.
-        var game = StartAt(81);
+        var game = HostRun.PlayLevel(81);
         PlayTutorial(game, t => t.isPinataSmall);
         Play(new IntVector2(4, 5), 3f);
         Assert.Equal(3, Goal(game, Target.PINATA).Amount);
@@ -159,7 +145,7 @@ public class MechanicsTests : IDisposable
         HostRun.Stop();
 
         // Level 181: the bomb between the two bottom big cakes takes a life off each.
-        game = StartAt(181);
+        game = HostRun.PlayLevel(181);
         // (Its lock runs before the board's views exist; see the README.)
         PlayTutorial(game, t => t.hasPinataBig, false);
         Play(new IntVector2(4, 0), 3f);
@@ -171,7 +157,7 @@ public class MechanicsTests : IDisposable
     public void BubblesAndMuffinTossesBreakFromCollapses()
     {
         // Level 15: a collapse on bubble cells pops their bubbles, each counted.
-        var game = StartAt(15);
+        var game = HostRun.PlayLevel(15);
         var bubbles = game.GetGroup(GameMatcher.Grass).count;
         PlayTutorial(game, t => game.GetEntitiesWithPosition(t.position.Pos).Any(e => e.hasGrass));
         Assert.Equal(15, bubbles);
@@ -181,7 +167,7 @@ public class MechanicsTests : IDisposable
         HostRun.Stop();
 
         // Level 141: a collapse beside a muffin toss (can toss) takes its muffins, each counted.
-        game = StartAt(141);
+        game = HostRun.PlayLevel(141);
         PlayTutorial(game, t => t.hasCanToss);
         Play(new IntVector2(1, 5));
         Assert.True(Goal(game, Target.CAN_TOSS).Amount > 0);
@@ -194,7 +180,7 @@ public class MechanicsTests : IDisposable
         // Level 101: step 1 unlocks only columns 1-2 of rows 4-6; the red group there paints the
         // flowers (paintable breakers) of column 0 red. Step 2 unlocks columns 2-3; the blue group
         // paints column 4's flowers blue. A red collapse beside a red flower then breaks it.
-        var game = StartAt(101);
+        var game = HostRun.PlayLevel(101);
         Func<IntVector2, GameEntity> at = p => game.GetTokenAt(p);
         Assert.True(at(new IntVector2(1, 4)).isInteractive);
         Play(new IntVector2(1, 4));
@@ -214,7 +200,7 @@ public class MechanicsTests : IDisposable
     {
         // Level 121: only the highlighted red block is playable; its collapse breaks the cages
         // (fences) around it, each counted, and unlocks the board.
-        var game = StartAt(121);
+        var game = HostRun.PlayLevel(121);
         Assert.True(game.GetTokenAt(new IntVector2(4, 4)).isInteractive);
         Assert.False(game.GetTokenAt(new IntVector2(0, 0)).isInteractive);
         var cages = game.GetGroup(GameMatcher.Fence).count;
@@ -229,21 +215,21 @@ public class MechanicsTests : IDisposable
     {
         // Level 182: the pair under an ingredient goes, the ingredient falls to the bottom row and is
         // collected (more spawn from the top while the goal is open).
-        var game = StartAt(182);
+        var game = HostRun.PlayLevel(182);
         Play(new IntVector2(2, 0), 3f);
         Assert.Equal(1, Goal(game, Target.INGREDIENT).Amount);
         Assert.Single(Tokens(game, t => t.isIngredientColor && t.position.Pos == new IntVector2(6, 1)));
         HostRun.Stop();
 
         // Level 183: the 2x2 big ingredient drops onto the bottom row and is collected whole.
-        game = StartAt(183);
+        game = HostRun.PlayLevel(183);
         Play(new IntVector2(3, 0), 3f);
         Assert.Equal(1, Goal(game, Target.BIG_INGREDIENT).Amount);
         Assert.Empty(game.GetGroup(GameMatcher.BigIngredient).GetEntities());
         HostRun.Stop();
 
         // Level 187: key 1 reaches the bottom, is collected, and opens both locks 1.
-        game = StartAt(187);
+        game = HostRun.PlayLevel(187);
         Assert.Equal(2, game.GetGroup(GameMatcher.Keylock).count);
         Play(new IntVector2(4, 0), 3f);
         Assert.Equal(1, Goal(game, Target.KEY).Amount);
@@ -254,7 +240,7 @@ public class MechanicsTests : IDisposable
     public void CandlesArmourGiftBoxesAndBottlesTakeTheirHits()
     {
         // Level 184: a red collapse beside a red candle lights it, and the lit candle counts.
-        var game = StartAt(184);
+        var game = HostRun.PlayLevel(184);
         Play(new IntVector2(1, 2));
         Assert.Equal(1, Goal(game, Target.CANDLE).Amount);
         Assert.Equal(1, Tokens(game, t => t.hasCandle && t.candle.Lit).Count());
@@ -262,7 +248,7 @@ public class MechanicsTests : IDisposable
 
         // Level 185: armoured tokens go only as part of their colour's group (power-ups and
         // neighbours leave them); the red armoured pair and the red pair below count as red.
-        game = StartAt(185);
+        game = HostRun.PlayLevel(185);
         Play(new IntVector2(0, 3));
         Assert.Equal(4, Goal(game, Target.STANDARD).Amount);
         Assert.Equal(7, Tokens(game, t => t.isArmoredToken).Count());
@@ -270,7 +256,7 @@ public class MechanicsTests : IDisposable
 
         // Level 186: the one-life gift box opens on a hit and leaves the piece it held; the big
         // gift box (2x2) opens on a hit beside it; each is counted.
-        game = StartAt(186);
+        game = HostRun.PlayLevel(186);
         Play(new IntVector2(2, 3), 3f);
         Assert.Equal(1, Goal(game, Target.GIFT_BOX).Amount);
         Assert.Empty(game.GetGroup(GameMatcher.GiftBoxToken).GetEntities());
@@ -280,7 +266,7 @@ public class MechanicsTests : IDisposable
 
         // Level 188: the 2x2 coloured bottles lose their red bottle to a red collapse, then their
         // blue one to a blue collapse; each bottle counts.
-        game = StartAt(188);
+        game = HostRun.PlayLevel(188);
         var bottles = game.GetGroup(GameMatcher.ColorBottles).GetEntities().Single();
         Play(new IntVector2(2, 5));
         Assert.Equal(1, Goal(game, Target.COLOR_BOTTLES).Amount);
@@ -294,7 +280,7 @@ public class MechanicsTests : IDisposable
     {
         // Level 189: column 4 is cut at row 4; the piece on portal entrance A (4, 5) drops through
         // to exit A (4, 3) when the red pair below the exit goes.
-        var game = StartAt(189);
+        var game = HostRun.PlayLevel(189);
         Assert.Single(game.GetGroup(GameMatcher.PortalEnter).GetEntities());
         var onEntrance = game.GetTokenAt(new IntVector2(4, 5)).id.Id;
         Play(new IntVector2(3, 2), 3f);
@@ -303,7 +289,7 @@ public class MechanicsTests : IDisposable
 
         // Level 190: the bomb beside the cross section breaks it, and the two red pieces it
         // covered appear in their cells.
-        game = StartAt(190);
+        game = HostRun.PlayLevel(190);
         Assert.Equal(2, game.GetGroup(GameMatcher.CrossSectionAffected).count);
         Play(new IntVector2(3, 4), 3f);
         Assert.Empty(game.GetGroup(GameMatcher.CrossSection).GetEntities());
@@ -311,7 +297,7 @@ public class MechanicsTests : IDisposable
         HostRun.Stop();
 
         // Level 191: after a move the wildcard takes its next colour and the switchy rockets turn.
-        game = StartAt(191);
+        game = HostRun.PlayLevel(191);
         var wildcard = Tokens(game, t => t.isWildcard).Single();
         var rockets = game.GetGroup(GameMatcher.SwitchyRocket).GetEntities().OrderBy(r => r.position.Pos.x).ToArray();
         Assert.Equal(new[] { OnGridOriantation.Horizontal, OnGridOriantation.Vertical }, rockets.Select(r => r.lineKiller.Oriantation));

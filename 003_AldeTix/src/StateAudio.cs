@@ -3,6 +3,5 @@
 /// as Convert.ToInt32 writes a toggle's bool.
 /// </summary>
 public enum StateAudio {
-    Off = 0,
     On = 1
 }
