@@ -78,15 +78,6 @@ namespace DG.Tweening
             TweenManager.Kill(t);
         }
 
-        /// <summary>Jumps to the end, calls OnComplete and kills the tween.</summary>
-        public static void Complete(this Tween t)
-        {
-            if (t == null || !t.active || t.nested)
-                return;
-            TweenManager.Complete(t);
-            TweenManager.Kill(t);
-        }
-
         public static bool IsPlaying(this Tween t)
         {
             return t.active && t.playing;

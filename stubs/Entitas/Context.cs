@@ -26,37 +26,20 @@ namespace Entitas
 
     public interface IContexts
     {
-        IContext[] allContexts { get; }
     }
 
     public interface IContext
     {
         event ContextEntityChanged OnEntityCreated;
-        event ContextEntityChanged OnEntityWillBeDestroyed;
-        event ContextEntityChanged OnEntityDestroyed;
-        event ContextGroupChanged OnGroupCreated;
 
-        int totalComponents { get; }
-        Stack<IComponent>[] componentPools { get; }
         ContextInfo contextInfo { get; }
         int count { get; }
-        int reusableEntitiesCount { get; }
-        int retainedEntitiesCount { get; }
 
-        void DestroyAllEntities();
-        void AddEntityIndex(IEntityIndex entityIndex);
-        IEntityIndex GetEntityIndex(string name);
-        void ResetCreationIndex();
-        void ClearComponentPool(int index);
-        void ClearComponentPools();
         void Reset();
     }
 
     public interface IContext<TEntity> : IContext where TEntity : class, IEntity
     {
-        TEntity CreateEntity();
-        bool HasEntity(TEntity entity);
-        TEntity[] GetEntities();
         IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher);
     }
 
@@ -134,12 +117,8 @@ namespace Entitas
             _cachedDestroyEntity = OnDestroyEntityHandler;
         }
 
-        public int totalComponents { get { return _totalComponents; } }
-        public Stack<IComponent>[] componentPools { get { return _componentPools; } }
         public ContextInfo contextInfo { get { return _contextInfo; } }
         public int count { get { return _entities.Count; } }
-        public int reusableEntitiesCount { get { return _reusableEntities.Count; } }
-        public int retainedEntitiesCount { get { return _retainedEntities.Count; } }
 
         public TEntity CreateEntity()
         {
@@ -184,11 +163,6 @@ namespace Entitas
                 throw new EntitasException("'" + this + "' detected retained entities although all entities got destroyed!",
                     "Did you release all entities? Try calling systems.DeactivateReactiveSystems() before calling context.DestroyAllEntities() to avoid memory leaks.");
             }
-        }
-
-        public bool HasEntity(TEntity entity)
-        {
-            return _entities.Contains(entity);
         }
 
         public TEntity[] GetEntities()
@@ -267,14 +241,6 @@ namespace Entitas
             if (pool != null)
             {
                 pool.Clear();
-            }
-        }
-
-        public void ClearComponentPools()
-        {
-            for (int i = 0; i < _componentPools.Length; i++)
-            {
-                ClearComponentPool(i);
             }
         }
 

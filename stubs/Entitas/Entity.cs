@@ -66,24 +66,6 @@ namespace Entitas
         }
     }
 
-    /// <summary>Counts retains without remembering the owners.</summary>
-    public sealed class UnsafeAERC : IAERC
-    {
-        int _retainCount;
-
-        public int retainCount { get { return _retainCount; } }
-
-        public void Retain(object owner)
-        {
-            _retainCount += 1;
-        }
-
-        public void Release(object owner)
-        {
-            _retainCount -= 1;
-        }
-    }
-
     public interface IEntity
     {
         event EntityComponentChanged OnComponentAdded;
@@ -92,30 +74,17 @@ namespace Entitas
         event EntityEvent OnEntityReleased;
         event EntityEvent OnDestroyEntity;
 
-        int totalComponents { get; }
         int creationIndex { get; }
         bool isEnabled { get; }
-        Stack<IComponent>[] componentPools { get; }
-        ContextInfo contextInfo { get; }
         IAERC aerc { get; }
         int retainCount { get; }
 
         void Initialize(int creationIndex, int totalComponents, Stack<IComponent>[] componentPools, ContextInfo contextInfo, IAERC aerc);
         void Reactivate(int creationIndex);
 
-        void AddComponent(int index, IComponent component);
-        void RemoveComponent(int index);
-        void ReplaceComponent(int index, IComponent component);
         IComponent GetComponent(int index);
-        IComponent[] GetComponents();
-        int[] GetComponentIndices();
-        bool HasComponent(int index);
         bool HasComponents(int[] indices);
         bool HasAnyComponent(int[] indices);
-        void RemoveAllComponents();
-        Stack<IComponent> GetComponentPool(int index);
-        IComponent CreateComponent(int index, Type type);
-        T CreateComponent<T>(int index) where T : new();
 
         void Retain(object owner);
         void Release(object owner);
@@ -144,11 +113,8 @@ namespace Entitas
         int[] _componentIndicesCache;
         string _toStringCache;
 
-        public int totalComponents { get { return _totalComponents; } }
         public int creationIndex { get { return _creationIndex; } }
         public bool isEnabled { get { return _isEnabled; } }
-        public Stack<IComponent>[] componentPools { get { return _componentPools; } }
-        public ContextInfo contextInfo { get { return _contextInfo; } }
         public IAERC aerc { get { return _aerc; } }
         public int retainCount { get { return _aerc.retainCount; } }
 
@@ -290,23 +256,6 @@ namespace Entitas
             return _components[index];
         }
 
-        public IComponent[] GetComponents()
-        {
-            if (_componentsCache == null)
-            {
-                var list = new List<IComponent>();
-                for (int i = 0; i < _components.Length; i++)
-                {
-                    if (_components[i] != null)
-                    {
-                        list.Add(_components[i]);
-                    }
-                }
-                _componentsCache = list.ToArray();
-            }
-            return _componentsCache;
-        }
-
         public int[] GetComponentIndices()
         {
             if (_componentIndicesCache == null)
@@ -374,12 +323,6 @@ namespace Entitas
                 _componentPools[index] = pool;
             }
             return pool;
-        }
-
-        public IComponent CreateComponent(int index, Type type)
-        {
-            var pool = GetComponentPool(index);
-            return pool.Count > 0 ? pool.Pop() : (IComponent)Activator.CreateInstance(type);
         }
 
         public T CreateComponent<T>(int index) where T : new()

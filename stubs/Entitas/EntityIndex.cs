@@ -10,8 +10,6 @@ namespace Entitas
     public interface IEntityIndex
     {
         string name { get; }
-        void Activate();
-        void Deactivate();
     }
 
     public abstract class AbstractEntityIndex<TEntity, TKey> : IEntityIndex where TEntity : class, IEntity
@@ -33,13 +31,6 @@ namespace Entitas
         {
             _group.OnEntityAdded += OnEntityAdded;
             _group.OnEntityRemoved += OnEntityRemoved;
-        }
-
-        public virtual void Deactivate()
-        {
-            _group.OnEntityAdded -= OnEntityAdded;
-            _group.OnEntityRemoved -= OnEntityRemoved;
-            Clear();
         }
 
         /// <summary>Indexes the entities already in the group, keyed by the component of the group's index.</summary>

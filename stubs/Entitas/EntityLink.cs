@@ -10,7 +10,6 @@ namespace Entitas.Unity
         IContext _context;
 
         public IEntity entity { get { return _entity; } }
-        public IContext context { get { return _context; } }
 
         public void Link(IEntity entity, IContext context)
         {

@@ -57,10 +57,8 @@ namespace Entitas
     {
         event GroupChanged<TEntity> OnEntityAdded;
         event GroupChanged<TEntity> OnEntityRemoved;
-        event GroupUpdated<TEntity> OnEntityUpdated;
 
         IMatcher<TEntity> matcher { get; }
-        bool ContainsEntity(TEntity entity);
         TEntity[] GetEntities();
         List<TEntity> GetEntities(List<TEntity> buffer);
         TEntity GetSingleEntity();
@@ -162,11 +160,6 @@ namespace Entitas
         {
             _entitiesCache = null;
             _singleEntityCache = null;
-        }
-
-        public bool ContainsEntity(TEntity entity)
-        {
-            return _entities.Contains(entity);
         }
 
         public TEntity[] GetEntities()

@@ -16,9 +16,6 @@ namespace Entitas
 
     public interface ICompoundMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity
     {
-        int[] allOfIndices { get; }
-        int[] anyOfIndices { get; }
-        int[] noneOfIndices { get; }
     }
 
     public interface INoneOfMatcher<TEntity> : ICompoundMatcher<TEntity> where TEntity : class, IEntity
@@ -52,10 +49,6 @@ namespace Entitas
         Matcher()
         {
         }
-
-        public int[] allOfIndices { get { return _allOfIndices; } }
-        public int[] anyOfIndices { get { return _anyOfIndices; } }
-        public int[] noneOfIndices { get { return _noneOfIndices; } }
 
         public int[] indices
         {

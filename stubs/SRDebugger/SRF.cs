@@ -25,10 +25,6 @@ namespace SRF
             return json == null ? null : gs.data.JSON.Parse<object>(json);
         }
 
-        public static string Serialize(object value)
-        {
-            return gs.data.JSON.Stringify(value);
-        }
     }
 }
 

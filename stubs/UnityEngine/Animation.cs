@@ -39,16 +39,10 @@ namespace UnityEngine
         internal float m_Length;
 
         public int fullPathHash { get { return m_Hash; } }
-        public float normalizedTime { get { return m_NormalizedTime; } }
-        public float length { get { return m_Length; } }
-        public float speed { get { return 1f; } }
-        public bool loop { get { return false; } }
     }
 
     public struct AnimatorClipInfo
     {
-        public AnimationClip clip { get; set; }
-        public float weight { get; set; }
     }
 
     /// <summary>
@@ -109,17 +103,14 @@ namespace UnityEngine
         private readonly Dictionary<int, object> m_Values = new Dictionary<int, object>();
         private readonly Dictionary<int, int> m_LayerState = new Dictionary<int, int>();
         private readonly Dictionary<int, float> m_LayerStateStart = new Dictionary<int, float>();
-        private readonly Dictionary<int, float> m_LayerWeights = new Dictionary<int, float>();
 
         public RuntimeAnimatorController runtimeAnimatorController
         {
             get { return m_Controller; }
             set { m_Controller = value; }
         }
-        public float speed { get { return m_Speed; } set { m_Speed = value; } }
         public AnimatorUpdateMode updateMode { get; set; }
         public Avatar avatar { get; set; }
-        public bool isInitialized { get { return m_Controller != null; } }
 
         public static int StringToHash(string name)
         {
@@ -233,14 +224,8 @@ namespace UnityEngine
         public void SetBool(string name, bool value) { Set(name, AnimatorControllerParameterType.Bool, value); }
         public void SetBool(int id, bool value) { Set(id, AnimatorControllerParameterType.Bool, value); }
         public void SetInteger(string name, int value) { Set(name, AnimatorControllerParameterType.Int, value); }
-        public void SetInteger(int id, int value) { Set(id, AnimatorControllerParameterType.Int, value); }
         public int GetInteger(string name) { return Get<int>(StringToHash(name)); }
-        public int GetInteger(int id) { return Get<int>(id); }
         public void SetFloat(string name, float value) { Set(name, AnimatorControllerParameterType.Float, value); }
-        public void SetFloat(int id, float value) { Set(id, AnimatorControllerParameterType.Float, value); }
-        public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
-        public float GetFloat(string name) { return Get<float>(StringToHash(name)); }
-        public float GetFloat(int id) { return Get<float>(id); }
 
         public void Play(string stateName) { Play(StringToHash(stateName), -1, 0f); }
         public void Play(string stateName, int layer) { Play(StringToHash(stateName), layer, 0f); }
@@ -273,10 +258,7 @@ namespace UnityEngine
     public sealed class AnimationClip : Motion
     {
         [SerializeField] private float m_Length = 1f;
-        [SerializeField] private float m_FrameRate = 60f;
         public float length { get { return m_Length; } }
-        public float frameRate { get { return m_FrameRate; } set { m_FrameRate = value; } }
-        public bool legacy { get; set; }
     }
 
     public sealed class AnimationState
@@ -284,11 +266,9 @@ namespace UnityEngine
         internal AnimationClip m_Clip;
         internal float m_Start;
         public string name { get; set; }
-        public AnimationClip clip { get { return m_Clip; } }
         public float length { get { return m_Clip != null ? m_Clip.length : 0f; } }
         public float speed { get; set; }
         public float time { get; set; }
-        public float normalizedTime { get; set; }
         public float weight { get; set; }
         public bool enabled { get; set; }
     }
@@ -302,8 +282,6 @@ namespace UnityEngine
         private AnimationState playing;
         private float playingUntil;
 
-        public AnimationClip clip { get { return m_Clip; } set { m_Clip = value; } }
-
         private AnimationState State(string n)
         {
             AnimationState s;
@@ -314,11 +292,6 @@ namespace UnityEngine
             states[n] = s;
             return s;
         }
-
-        public AnimationState this[string name] { get { return State(name); } }
-
-        public bool isPlaying { get { return playing != null && Time.time < playingUntil; } }
-        public bool IsPlaying(string name) { return isPlaying && playing.name == name; }
 
         public bool Play() { return m_Clip != null && Play(m_Clip.name); }
         public bool Play(PlayMode mode) { return Play(); }
@@ -332,10 +305,6 @@ namespace UnityEngine
             playingUntil = Time.time + s.length / Math.Max(0.0001f, s.speed == 0f ? 1f : Math.Abs(s.speed));
             return true;
         }
-        public void Blend(string animation) { }
-        public void Blend(string animation, float targetWeight) { }
-        public void Stop() { playing = null; }
-        public void Stop(string name) { if (playing != null && playing.name == name) playing = null; }
 
         public IEnumerator GetEnumerator()
         {

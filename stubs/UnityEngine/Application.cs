@@ -41,7 +41,6 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
         public static event Action quitting;
-        public static event Action<bool> focusChanged;
 
         /// <summary>Folder for saved data (PlayerPrefs.json lives here). Host-settable.</summary>
         public static string persistentDataPath
@@ -104,7 +103,6 @@ namespace UnityEngine
             PlayerPrefs.Save();
             EngineLoop.Quit();
         }
-        public static void Quit(int exitCode) { Quit(); }
 
         public static void OpenURL(string url)
         {
@@ -167,11 +165,6 @@ namespace UnityEngine
         public bool logEnabled { get; set; }
         public LogType filterLogType { get; set; }
         internal UnityLogger() { logEnabled = true; filterLogType = LogType.Log; }
-        public void Log(object message) { Debug.Log(message); }
-        public void Log(string tag, object message) { Debug.Log(tag + ": " + message); }
-        public void LogWarning(string tag, object message) { Debug.LogWarning(tag + ": " + message); }
-        public void LogError(string tag, object message) { Debug.LogError(tag + ": " + message); }
-        public void LogException(Exception e) { Debug.LogException(e); }
     }
 
     /// <summary>Writes to the console (Debug.Writer, host-settable; null silences) and raises Application.logMessageReceived.</summary>
@@ -183,7 +176,6 @@ namespace UnityEngine
         public static TextWriter Writer = Console.Out;
 
         public static UnityLogger unityLogger { get { return s_Logger; } }
-        public static UnityLogger logger { get { return s_Logger; } }
         public static bool isDebugBuild { get; set; }
 
         private static void Write(LogType type, string message, string stack)
@@ -209,17 +201,14 @@ namespace UnityEngine
         private static string Str(object message) { return message == null ? "Null" : message.ToString(); }
 
         public static void Log(object message) { Write(LogType.Log, Str(message), null); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogFormat(Object context, string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Write(LogType.Warning, Str(message), null); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
-        public static void LogWarningFormat(Object context, string format, params object[] args) { LogWarning(string.Format(format, args)); }
         public static void LogError(object message) { Write(LogType.Error, Str(message), null); }
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
-        public static void LogErrorFormat(Object context, string format, params object[] args) { LogError(string.Format(format, args)); }
         public static void LogException(Exception exception) { LogException(exception, null); }
         public static void LogException(Exception exception, Object context)
         {
@@ -228,12 +217,7 @@ namespace UnityEngine
                 .Select(l => l.TrimEnd('\r')).Where(l => !l.TrimStart().StartsWith("at System.Reflection.")));
             Write(LogType.Exception, text, exception.StackTrace);
         }
-        public static void LogAssertion(object message) { Write(LogType.Assert, Str(message), null); }
 
-        public static void Assert(bool condition) { if (!condition) LogAssertion("Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) LogAssertion(message); }
-        public static void Assert(bool condition, string message) { if (!condition) LogAssertion(message); }
-        public static void Assert(bool condition, object message, Object context) { if (!condition) LogAssertion(message); }
     }
 
     public static class SleepTimeout
@@ -324,17 +308,11 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Values[key] = value; }
-        public static void SetFloat(string key, float value) { Values[key] = value; }
         public static void SetString(string key, string value) { Values[key] = value ?? ""; }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue)
         {
             object v; return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
-        }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            object v; return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
         }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue)

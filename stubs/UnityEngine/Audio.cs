@@ -13,9 +13,6 @@ namespace UnityEngine
         [SerializeField] private int m_Frequency = 44100;
         [SerializeField] private int m_Channels = 2;
         public float length { get { return m_Length; } }
-        public int frequency { get { return m_Frequency; } }
-        public int channels { get { return m_Channels; } }
-        public int samples { get { return (int)(m_Length * m_Frequency); } }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             return new AudioClip { name = name, m_Length = frequency > 0 ? (float)lengthSamples / frequency : 0f, m_Frequency = frequency, m_Channels = channels };
@@ -27,7 +24,6 @@ namespace UnityEngine
     public sealed class AudioSource : Behaviour
     {
         [SerializeField] private AudioClip m_Clip;
-        [SerializeField] private float m_Volume = 1f;
         [SerializeField] private float m_Pitch = 1f;
         [SerializeField] private bool m_Loop;
         [SerializeField] private bool m_Mute;
@@ -36,15 +32,10 @@ namespace UnityEngine
         private bool m_Paused;
 
         public AudioClip clip { get { return m_Clip; } set { m_Clip = value; } }
-        public float volume { get { return m_Volume; } set { m_Volume = Mathf.Clamp01(value); } }
         public bool loop { get { return m_Loop; } set { m_Loop = value; } }
         public bool mute { get { return m_Mute; } set { m_Mute = value; } }
         public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
-        public int priority { get; set; }
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
-
-        /// <summary>The clips given to PlayOneShot, in order (nothing is heard).</summary>
-        public readonly List<AudioClip> OneShots = new List<AudioClip>();
 
         public bool isPlaying
         {
@@ -63,8 +54,6 @@ namespace UnityEngine
 
         public void Play() { m_StartedAt = Time.unscaledTime; m_Paused = false; }
         public void Play(ulong delay) { Play(); }
-        public void PlayOneShot(AudioClip c) { OneShots.Add(c); }
-        public void PlayOneShot(AudioClip c, float volumeScale) { OneShots.Add(c); }
         public void Stop() { m_StartedAt = -1f; m_Paused = false; }
         public void Pause() { m_Paused = true; }
 
@@ -74,7 +63,6 @@ namespace UnityEngine
     public sealed class AudioListener : Behaviour
     {
         public static float volume { get; set; }
-        public static bool pause { get; set; }
         static AudioListener() { volume = 1f; }
     }
 
@@ -97,12 +85,6 @@ namespace UnityEngine
         public MinMaxGradient(Color min, Color max) : this() { m_Mode = ParticleSystemGradientMode.TwoColors; m_ColorMin = min; m_ColorMax = max; }
         public MinMaxGradient(Gradient min, Gradient max) : this() { m_Mode = ParticleSystemGradientMode.TwoGradients; m_GradientMin = min; m_GradientMax = max; }
 
-        public ParticleSystemGradientMode mode { get { return m_Mode; } set { m_Mode = value; } }
-        public Color color { get { return m_ColorMax; } set { m_ColorMax = value; } }
-        public Gradient gradient { get { return m_GradientMax; } set { m_GradientMax = value; } }
-        public Color Evaluate(float time) { return m_GradientMax != null && m_Mode != ParticleSystemGradientMode.Color ? m_GradientMax.Evaluate(time) : m_ColorMax; }
-
-        public static implicit operator MinMaxGradient(Color color) { return new MinMaxGradient(color); }
         public static implicit operator MinMaxGradient(Gradient gradient) { return new MinMaxGradient(gradient); }
     }
 
@@ -119,11 +101,7 @@ namespace UnityEngine
         public MinMaxCurve(float min, float max) : this() { m_Mode = ParticleSystemCurveMode.TwoConstants; m_ConstantMin = min; m_ConstantMax = max; m_Multiplier = 1f; }
         public MinMaxCurve(float multiplier, AnimationCurve curve) : this() { m_Mode = ParticleSystemCurveMode.Curve; m_Curve = curve; m_Multiplier = multiplier; }
 
-        public ParticleSystemCurveMode mode { get { return m_Mode; } set { m_Mode = value; } }
-        public float constant { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
         public float constantMax { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
-        public AnimationCurve curve { get { return m_Curve; } set { m_Curve = value; } }
-        public float Evaluate(float time) { return m_Mode == ParticleSystemCurveMode.Curve && m_Curve != null ? m_Curve.Evaluate(time) * m_Multiplier : m_ConstantMax; }
 
         public static implicit operator MinMaxCurve(float constant) { return new MinMaxCurve(constant); }
     }
@@ -138,7 +116,6 @@ namespace UnityEngine
         [SerializeField] internal MinMaxGradient m_StartColor = new MinMaxGradient(Color.white);
         [SerializeField] internal MinMaxCurve m_StartLifetime = new MinMaxCurve(5f);
         [SerializeField] internal float m_SimulationSpeed = 1f;
-        [SerializeField] internal int m_MaxParticles = 1000;
         [SerializeField] internal bool m_EmissionEnabled = true;
         [SerializeField] internal bool m_ColorOverLifetimeEnabled;
         [SerializeField] internal MinMaxGradient m_ColorOverLifetime = new MinMaxGradient(Color.white);
@@ -158,10 +135,7 @@ namespace UnityEngine
         public float time { get { return m_StartedAt < 0f ? 0f : (Time.time - m_StartedAt) % Math.Max(0.0001f, m_Duration); } set { m_StartedAt = Time.time - value; } }
 
         [Obsolete] public float duration { get { return m_Duration; } }
-        [Obsolete] public bool loop { get { return m_Loop; } set { m_Loop = value; } }
         [Obsolete] public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
-        [Obsolete] public Color startColor { get { return m_StartColor.color; } set { m_StartColor = value; } }
-        [Obsolete] public float startLifetime { get { return m_StartLifetime.constant; } set { m_StartLifetime = value; } }
 
         public MainModule main { get { return new MainModule(this); } }
         public ColorOverLifetimeModule colorOverLifetime { get { return new ColorOverLifetimeModule(this); } }
@@ -179,21 +153,13 @@ namespace UnityEngine
         public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) { foreach (var p in WithChildren(withChildren)) { p.m_StartedAt = -1f; p.m_Paused = false; p.m_Emitted = 0; } }
         public void Pause() { Pause(true); }
         public void Pause(bool withChildren) { foreach (var p in WithChildren(withChildren)) p.m_Paused = true; }
-        public void Clear() { Clear(true); }
-        public void Clear(bool withChildren) { foreach (var p in WithChildren(withChildren)) p.m_Emitted = 0; }
-        public void Emit(int count) { if (m_StartedAt < 0f) m_StartedAt = Time.time; m_Emitted = Math.Min(m_MaxParticles, m_Emitted + count); }
-        public bool IsAlive() { return IsAlive(true); }
         public bool IsAlive(bool withChildren) { foreach (var p in WithChildren(withChildren)) if (p.isPlaying) return true; return false; }
-        public void Simulate(float t) { Simulate(t, true, true); }
-        public void Simulate(float t, bool withChildren) { Simulate(t, withChildren, true); }
-        public void Simulate(float t, bool withChildren, bool restart) { if (restart) Play(withChildren); }
 
         public struct MainModule
         {
             private readonly ParticleSystem ps;
             internal MainModule(ParticleSystem ps) { this.ps = ps; }
             public float duration { get { return ps.m_Duration; } set { ps.m_Duration = value; } }
-            public bool loop { get { return ps.m_Loop; } set { ps.m_Loop = value; } }
             public bool playOnAwake { get { return ps.m_PlayOnAwake; } set { ps.m_PlayOnAwake = value; } }
             public MinMaxGradient startColor { get { return ps.m_StartColor; } set { ps.m_StartColor = value; } }
             public MinMaxCurve startLifetime { get { return ps.m_StartLifetime; } set { ps.m_StartLifetime = value; } }

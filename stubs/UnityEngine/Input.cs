@@ -13,7 +13,6 @@ namespace UnityEngine
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 deltaPosition { get; set; }
-        public float deltaTime { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -101,19 +100,12 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return s_MouseFrame[button] && !s_MousePrev[button]; }
         public static bool GetMouseButtonUp(int button) { return !s_MouseFrame[button] && s_MousePrev[button]; }
 
-        public static bool GetKey(KeyCode key) { return s_KeysFrame.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return s_KeysFrame.Contains(key) && !s_KeysPrev.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return !s_KeysFrame.Contains(key) && s_KeysPrev.Contains(key); }
-        public static bool GetKey(string name) { KeyCode k; return TryKey(name, out k) && GetKey(k); }
-        public static bool GetKeyDown(string name) { KeyCode k; return TryKey(name, out k) && GetKeyDown(k); }
-        public static bool GetKeyUp(string name) { KeyCode k; return TryKey(name, out k) && GetKeyUp(k); }
-        private static bool TryKey(string name, out KeyCode k) { return Enum.TryParse(name, true, out k); }
 
         public static bool anyKey { get { return s_KeysFrame.Count > 0 || s_MouseFrame.Any(b => b); } }
 
         public static int touchCount { get { return s_Touches.Length; } }
-        public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
         public static Touch GetTouch(int index) { return s_Touches[index]; }
-        public static bool GetButton(string buttonName) { return false; }
     }
 }

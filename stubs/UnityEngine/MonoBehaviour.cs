@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): MonoBehaviour (coroutines, Invoke/InvokeRepeating),
-// yield instructions (WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, WaitForFixedUpdate,
-// WaitUntil, WaitWhile, CustomYieldInstruction), Coroutine, AsyncOperation, StateMachineBehaviour.
+// yield instructions (WaitForSeconds, WaitForEndOfFrame, WaitUntil, WaitWhile, CustomYieldInstruction),
+// Coroutine, AsyncOperation, StateMachineBehaviour.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -69,10 +69,6 @@ namespace UnityEngine
             if (routine == null) return;
             foreach (var co in m_Coroutines.Where(c => c.root == routine).ToArray()) StopCoroutine(co);
         }
-        public void StopCoroutine(string methodName)
-        {
-            foreach (var co in m_Coroutines.Where(c => c.methodName == methodName).ToArray()) StopCoroutine(co);
-        }
         public void StopAllCoroutines()
         {
             foreach (var co in m_Coroutines.ToArray()) co.Stop();
@@ -107,7 +103,6 @@ namespace UnityEngine
             public float repeat;
         }
 
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class YieldInstruction { }
@@ -195,7 +190,6 @@ namespace UnityEngine
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     /// <summary>A yield instruction that waits while keepWaiting is true (checked once a frame).</summary>
     public abstract class CustomYieldInstruction : IEnumerator
@@ -204,14 +198,6 @@ namespace UnityEngine
         public object Current { get { return null; } }
         public bool MoveNext() { return keepWaiting; }
         public virtual void Reset() { }
-    }
-
-    public sealed class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        private readonly float until;
-        public WaitForSecondsRealtime(float time) { waitTime = time; until = Time.realtimeSinceStartup + time; }
-        public float waitTime { get; set; }
-        public override bool keepWaiting { get { return Time.realtimeSinceStartup < until; } }
     }
 
     public sealed class WaitUntil : CustomYieldInstruction
@@ -233,7 +219,6 @@ namespace UnityEngine
     {
         private bool m_IsDone;
         private Action<AsyncOperation> m_Completed;
-        internal Func<bool> canComplete;
 
         public bool isDone { get { return m_IsDone; } }
         public float progress { get; internal set; }

@@ -96,7 +96,6 @@ namespace UnityEngine
     public class CircleCollider2D : Collider2D
     {
         [SerializeField] private float m_Radius = 0.5f;
-        public float radius { get { return m_Radius; } set { m_Radius = value; } }
         protected override Vector2 LocalSize { get { return new Vector2(m_Radius * 2f, m_Radius * 2f); } }
         public override bool OverlapPoint(Vector2 point)
         {
@@ -109,8 +108,6 @@ namespace UnityEngine
     public class PolygonCollider2D : Collider2D
     {
         [SerializeField] private Vector2[] m_Points = new Vector2[0];
-        public Vector2[] points { get { return m_Points; } set { m_Points = value ?? new Vector2[0]; } }
-        public Vector2[] GetPath(int index) { return m_Points; }
         protected override Vector2 LocalSize
         {
             get
@@ -138,11 +135,9 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        public Vector3 velocity { get; set; }
         public float mass { get; set; }
         public float drag { get; set; }
         public bool useGravity { get; set; }
-        public RigidbodyConstraints constraints { get; set; }
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
         public Rigidbody() { mass = 1f; useGravity = true; }
@@ -150,12 +145,10 @@ namespace UnityEngine
 
     public class Rigidbody2D : Component
     {
-        public Vector2 velocity { get; set; }
         public float mass { get; set; }
         public float gravityScale { get; set; }
         public float drag { get; set; }
         public bool simulated { get; set; }
-        public RigidbodyConstraints2D constraints { get; set; }
         public Vector2 position { get { return transform.position; } set { transform.position = new Vector3(value.x, value.y, transform.position.z); } }
         public float rotation { get { return transform.eulerAngles.z; } set { transform.eulerAngles = new Vector3(0f, 0f, value); } }
         public Rigidbody2D() { mass = 1f; gravityScale = 1f; simulated = true; }
@@ -163,20 +156,17 @@ namespace UnityEngine
 
     public class Joint : Component
     {
-        public Vector3 anchor { get; set; }
     }
 
     public class SpringJoint : Joint
     {
         public float spring { get; set; }
-        public float maxDistance { get; set; }
     }
 
     public struct RaycastHit
     {
         public Collider collider { get; set; }
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
@@ -187,9 +177,6 @@ namespace UnityEngine
         public Vector2 point { get; set; }
         public Vector2 normal { get; set; }
         public float distance { get; set; }
-        public float fraction { get; set; }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 
     /// <summary>3D queries: rays against the enabled colliders' world bounds.</summary>
@@ -213,10 +200,6 @@ namespace UnityEngine
             }
             return hits.OrderBy(h => h.distance).ToArray();
         }
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            return RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
-        }
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
         {
@@ -224,21 +207,9 @@ namespace UnityEngine
             hitInfo = all.Length > 0 ? all[0] : default(RaycastHit);
             return all.Length > 0;
         }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction q)
-        {
-            return Raycast(ray, out hitInfo, maxDistance, layerMask);
-        }
-        public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            RaycastHit h; return Raycast(ray, out h, maxDistance, layerMask);
-        }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
         {
             return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-        }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            RaycastHit h; return Raycast(new Ray(origin, direction), out h, maxDistance, layerMask);
         }
     }
 
@@ -287,10 +258,6 @@ namespace UnityEngine
             return hits.OrderBy(h => h.distance).ThenBy(h => h.collider.transform.position.z).ToArray();
         }
 
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
-        {
-            return Raycast(origin, direction, float.PositiveInfinity);
-        }
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask = DefaultRaycastLayers,
             float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity)
         {
@@ -298,11 +265,6 @@ namespace UnityEngine
             return all.Length > 0 ? all[0] : default(RaycastHit2D);
         }
 
-        public static Collider2D OverlapPoint(Vector2 point, int layerMask = DefaultRaycastLayers,
-            float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity)
-        {
-            return OverlapPointAll(point, layerMask, minDepth, maxDepth).FirstOrDefault();
-        }
         public static Collider2D[] OverlapPointAll(Vector2 point, int layerMask = DefaultRaycastLayers,
             float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity)
         {

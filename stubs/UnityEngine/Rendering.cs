@@ -16,8 +16,6 @@ namespace UnityEngine
         [SerializeField] private float m_FieldOfView = 60f;
         [SerializeField] private float m_NearClipPlane = 0.3f;
         [SerializeField] private Rect m_Rect = new Rect(0f, 0f, 1f, 1f);
-        [SerializeField] private Color m_BackgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
-        [SerializeField] private float m_Depth;
 
         /// <summary>The first enabled camera tagged "MainCamera".</summary>
         public static Camera main
@@ -28,11 +26,9 @@ namespace UnityEngine
                     .FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera"));
             }
         }
-        public static Camera current { get { return main; } }
 
         public bool orthographic { get { return m_Orthographic; } set { m_Orthographic = value; } }
         public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
-        public Rect rect { get { return m_Rect; } set { m_Rect = value; } }
         public Rect pixelRect
         {
             get { return new Rect(m_Rect.x * Screen.width, m_Rect.y * Screen.height, m_Rect.width * Screen.width, m_Rect.height * Screen.height); }
@@ -40,8 +36,6 @@ namespace UnityEngine
         public int pixelWidth { get { return (int)pixelRect.width; } }
         public int pixelHeight { get { return (int)pixelRect.height; } }
         public float aspect { get { return pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } set { } }
-        public Color backgroundColor { get { return m_BackgroundColor; } set { m_BackgroundColor = value; } }
-        public float depth { get { return m_Depth; } set { m_Depth = value; } }
 
         private float HalfHeight(float distance)
         {
@@ -117,7 +111,6 @@ namespace UnityEngine
             set { if (m_Materials.Length == 0) m_Materials = new[] { value }; else m_Materials[0] = value; }
         }
         public Material sharedMaterial { get { return material; } set { material = value; } }
-        public Material[] materials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = value ?? new Material[0]; } }
 
         private MaterialPropertyBlock m_Block;
         public void SetPropertyBlock(MaterialPropertyBlock properties) { m_Block = properties; }
@@ -169,14 +162,10 @@ namespace UnityEngine
     public sealed class TrailRenderer : Renderer
     {
         public float time { get; set; }
-        public Color startColor { get; set; }
-        public void Clear() { }
     }
 
     public sealed class Light : Behaviour
     {
-        public Color color { get; set; }
-        public float range { get; set; }
     }
 
     public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
@@ -186,20 +175,12 @@ namespace UnityEngine
     {
         public Font() { }
         public Font(string name) { this.name = name; }
-        public Material material { get; set; }
-        public int fontSize { get { return 16; } }
     }
 
     public sealed class TextMesh : Component
     {
         [SerializeField] private string m_Text = "";
-        [SerializeField] private Color m_Color = Color.white;
         public string text { get { return m_Text; } set { m_Text = value; } }
-        public Color color { get { return m_Color; } set { m_Color = value; } }
-        public Font font { get; set; }
-        public int fontSize { get; set; }
-        public FontStyle fontStyle { get; set; }
-        public TextAnchor anchor { get; set; }
     }
 
     public class Shader : Object
@@ -208,31 +189,19 @@ namespace UnityEngine
         public static Shader Find(string name) { return new Shader { name = name }; }
         public bool isSupported { get { return true; } }
         internal static string IDToName(int id) { return ids.FirstOrDefault(kv => kv.Value == id).Key ?? ("#" + id); }
-        public static void EnableKeyword(string keyword) { }
-        public static void DisableKeyword(string keyword) { }
     }
 
     /// <summary>Keeps named properties (colours, floats, vectors, textures).</summary>
     public class MaterialPropertyBlock
     {
         internal readonly Dictionary<string, object> values = new Dictionary<string, object>();
-        public void Clear() { values.Clear(); }
         internal void CopyFrom(MaterialPropertyBlock o) { values.Clear(); foreach (var kv in o.values) values[kv.Key] = kv.Value; }
 
         public void SetColor(string name, Color value) { values[name] = value; }
-        public void SetColor(int id, Color value) { values[Shader.IDToName(id)] = value; }
         public void SetFloat(string name, float value) { values[name] = value; }
-        public void SetFloat(int id, float value) { values[Shader.IDToName(id)] = value; }
-        public void SetInt(string name, int value) { values[name] = (float)value; }
-        public void SetVector(string name, Vector4 value) { values[name] = value; }
-        public void SetVector(int id, Vector4 value) { values[Shader.IDToName(id)] = value; }
         public void SetTexture(string name, Texture value) { values[name] = value; }
-        public void SetTexture(int id, Texture value) { values[Shader.IDToName(id)] = value; }
         public Color GetColor(string name) { object v; return values.TryGetValue(name, out v) && v is Color ? (Color)v : default(Color); }
-        public Color GetColor(int id) { return GetColor(Shader.IDToName(id)); }
         public float GetFloat(string name) { object v; return values.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
-        public float GetFloat(int id) { return GetFloat(Shader.IDToName(id)); }
-        public Vector4 GetVector(string name) { object v; return values.TryGetValue(name, out v) && v is Vector4 ? (Vector4)v : default(Vector4); }
         public Texture GetTexture(string name) { object v; return values.TryGetValue(name, out v) ? v as Texture : null; }
     }
 
@@ -251,25 +220,12 @@ namespace UnityEngine
         public Material() : this((Shader)null) { }
 
         public Shader shader { get; set; }
-        public Color color { get { return props.values.ContainsKey("_Color") ? GetColor("_Color") : Color.white; } set { SetColor("_Color", value); } }
 
         public bool HasProperty(string name) { return props.values.ContainsKey(name); }
-        public bool HasProperty(int id) { return HasProperty(Shader.IDToName(id)); }
         public void SetColor(string name, Color value) { props.SetColor(name, value); }
-        public void SetColor(int id, Color value) { props.SetColor(id, value); }
-        public Color GetColor(string name) { return props.GetColor(name); }
-        public Color GetColor(int id) { return props.GetColor(id); }
         public void SetFloat(string name, float value) { props.SetFloat(name, value); }
-        public void SetFloat(int id, float value) { props.SetFloat(id, value); }
         public float GetFloat(string name) { return props.GetFloat(name); }
-        public float GetFloat(int id) { return props.GetFloat(id); }
-        public void SetInt(string name, int value) { props.SetFloat(name, value); }
-        public int GetInt(string name) { return (int)props.GetFloat(name); }
-        public void SetVector(string name, Vector4 value) { props.SetVector(name, value); }
-        public void SetVector(int id, Vector4 value) { props.SetVector(id, value); }
-        public Vector4 GetVector(string name) { return props.GetVector(name); }
         public void SetTexture(string name, Texture value) { props.SetTexture(name, value); }
-        public void SetTexture(int id, Texture value) { props.SetTexture(id, value); }
         public Texture GetTexture(string name) { return props.GetTexture(name); }
         public void EnableKeyword(string keyword) { keywords.Add(keyword); }
         public void DisableKeyword(string keyword) { keywords.Remove(keyword); }
@@ -301,15 +257,9 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat format, bool mipChain, bool linear) : this(width, height, format, mipChain) { }
 
         public TextureFormat format { get; private set; }
-        public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
 
         /// <summary>Keeps the bytes; the size stays as it was (images are not decoded).</summary>
         public bool LoadImage(byte[] data) { encoded = data; return data != null && data.Length > 0; }
-        public bool LoadImage(byte[] data, bool markNonReadable) { return LoadImage(data); }
-        public byte[] EncodeToJPG() { return encoded ?? new byte[0]; }
-        public byte[] EncodeToJPG(int quality) { return EncodeToJPG(); }
     }
 
     public sealed class RenderTexture : Texture
@@ -318,7 +268,6 @@ namespace UnityEngine
         public int depth { get; set; }
         public static RenderTexture active { get; set; }
         public bool Create() { return true; }
-        public void Release() { }
     }
 
     /// <summary>A sprite: its texture, rect, pivot and size (in world units through pixelsPerUnit).</summary>
@@ -348,11 +297,7 @@ namespace UnityEngine
             return s;
         }
 
-        public Texture2D texture { get { return m_Texture; } }
         public Rect rect { get { return m_Rect; } }
-        public Vector2 pivot { get { return new Vector2(m_Pivot.x * m_Rect.width, m_Pivot.y * m_Rect.height); } }
-        public float pixelsPerUnit { get { return m_PixelsPerUnit; } }
-        public Vector4 border { get { return Vector4.zero; } }
         public Bounds bounds
         {
             get
@@ -371,7 +316,6 @@ namespace UnityEngine
         public int id { get; private set; }
         public string name { get { return IDToName(id); } }
         public int value { get { return id; } }
-        public static SortingLayer[] layers { get { return LayerNames.Select((n, i) => new SortingLayer { id = i }).ToArray(); } }
         public static int NameToID(string name)
         {
             var i = LayerNames.IndexOf(name);
@@ -386,13 +330,6 @@ namespace UnityEngine
     public sealed class Canvas : Behaviour
     {
         [SerializeField] private int m_SortingOrder;
-        [SerializeField] private bool m_OverrideSorting;
-        [SerializeField] private string m_SortingLayerName = "Default";
-        [SerializeField] private float m_ScaleFactor = 1f;
-        public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
-        public bool overrideSorting { get { return m_OverrideSorting; } set { m_OverrideSorting = value; } }
-        public string sortingLayerName { get { return m_SortingLayerName; } set { m_SortingLayerName = value; } }
-        public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = value; } }
     }
 
     /// <summary>Alpha and interaction switches for a UI subtree.</summary>
@@ -410,11 +347,8 @@ namespace UnityEngine
     public sealed class CanvasRenderer : Component
     {
         [SerializeField] private Color m_Color = Color.white;
-        [SerializeField] private float m_Alpha = 1f;
         public void SetColor(Color color) { m_Color = color; }
         public Color GetColor() { return m_Color; }
-        public void SetTexture(Texture texture) { }
-        public void Clear() { }
     }
 
     public static class RectTransformUtility
@@ -459,7 +393,6 @@ namespace UnityEngine
     {
         public static void Blit(Texture source, RenderTexture dest) { }
         public static void Blit(Texture source, RenderTexture dest, Material mat) { }
-        public static void Blit(Texture source, RenderTexture dest, Material mat, int pass) { }
         public enum Tier { Tier1 = 0, Tier2 = 1, Tier3 = 2 }
         public static Tier activeTier { get; set; }
         static Graphics() { activeTier = Tier.Tier3; }
@@ -479,12 +412,8 @@ namespace UnityEngine
 
         public int left { get { return m_Left; } set { m_Left = value; } }
         public int right { get { return m_Right; } set { m_Right = value; } }
-        public int top { get { return m_Top; } set { m_Top = value; } }
-        public int bottom { get { return m_Bottom; } set { m_Bottom = value; } }
         public int horizontal { get { return m_Left + m_Right; } }
         public int vertical { get { return m_Top + m_Bottom; } }
-        public Rect Add(Rect rect) { return new Rect(rect.x - m_Left, rect.y - m_Top, rect.width + horizontal, rect.height + vertical); }
-        public Rect Remove(Rect rect) { return new Rect(rect.x + m_Left, rect.y + m_Top, rect.width - horizontal, rect.height - vertical); }
     }
 
     public class GUIStyle
@@ -511,12 +440,10 @@ namespace UnityEngine
         public static Color color { get; set; }
         public static Color backgroundColor { get; set; }
         public static Color contentColor { get; set; }
-        public static int depth { get; set; }
         static GUI() { enabled = true; color = Color.white; backgroundColor = Color.white; contentColor = Color.white; }
         public static void Label(Rect position, string text) { }
         public static void Label(Rect position, string text, GUIStyle style) { }
         public static bool Button(Rect position, string text) { return false; }
         public static bool Button(Rect position, string text, GUIStyle style) { return false; }
-        public static void Box(Rect position, string text) { }
     }
 }

@@ -59,23 +59,10 @@ namespace UnityEngine
 
     public static class Resources
     {
-        /// <summary>Host API: the Resources folders searched in order (default: every
-        /// 00*_*/Resources folder found from the working directory or the program's folder upwards).</summary>
-        public static List<string> SearchRoots { get { return AssetStore.ResourceRoots; } }
 
-        public static Object Load(string path) { return AssetStore.Load(path, typeof(Object)); }
         public static Object Load(string path, Type systemTypeInstance) { return AssetStore.Load(path, systemTypeInstance); }
         public static T Load<T>(string path) where T : Object { return AssetStore.Load(path, typeof(T)) as T; }
 
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            return AssetStore.LoadAll(AssetStore.ResourceRoots, path, systemTypeInstance).ToArray();
-        }
-        public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).OfType<T>().ToArray(); }
-
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type)
         {
             var req = new ResourceRequest();
@@ -111,10 +98,6 @@ namespace UnityEngine
 
         private AssetBundle(string folder, string name) { this.folder = folder; this.name = name; }
 
-        /// <summary>Host API: folders holding bundles as sub-folders (default: every 00*_*/AssetBundles
-        /// folder found next to the Resources roots).</summary>
-        public static List<string> SearchRoots { get { return AssetStore.BundleRoots; } }
-
         /// <summary>A bundle at path P is the folder P (or P without its extension, or a folder named
         /// like P's file name under a bundle root); its assets are the JSON/text files inside.</summary>
         public static AssetBundle LoadFromFile(string path)
@@ -141,8 +124,6 @@ namespace UnityEngine
             loadedBundles.Add(bundle);
             return bundle;
         }
-        public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path); }
-        public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) { return LoadFromFile(path); }
 
         public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return LoadFromFileAsync(path, 0); }
         public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc)
@@ -160,18 +141,13 @@ namespace UnityEngine
 
         public bool isStreamedSceneAssetBundle { get { return false; } }
         public string[] GetAllScenePaths() { return new string[0]; }
-        public bool Contains(string assetName) { return AssetStore.FindInFolder(folder, assetName) != null; }
 
-        public Object LoadAsset(string assetName) { return LoadAsset(assetName, typeof(Object)); }
-        public T LoadAsset<T>(string assetName) where T : Object { return LoadAsset(assetName, typeof(T)) as T; }
         public Object LoadAsset(string assetName, Type type)
         {
             var file = AssetStore.FindInFolder(folder, assetName);
             return AssetStore.LoadFile(file, assetName, type);
         }
 
-        public AssetBundleRequest LoadAssetAsync(string assetName) { return LoadAssetAsync(assetName, typeof(Object)); }
-        public AssetBundleRequest LoadAssetAsync<T>(string assetName) { return LoadAssetAsync(assetName, typeof(T)); }
         public AssetBundleRequest LoadAssetAsync(string assetName, Type type)
         {
             var req = new AssetBundleRequest();
@@ -184,10 +160,6 @@ namespace UnityEngine
             });
             return req;
         }
-
-        public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
-        public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).OfType<T>().ToArray(); }
-        public Object[] LoadAllAssets(Type type) { return AssetStore.LoadAll(new List<string> { folder }, "", type).ToArray(); }
 
         public void Unload(bool unloadAllLoadedObjects)
         {
@@ -287,15 +259,6 @@ namespace UnityEngine
                 .Where(f => Extensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
                 .OrderBy(f => f, StringComparer.Ordinal)
                 .FirstOrDefault(f => Path.GetFileNameWithoutExtension(f).ToLowerInvariant() == wanted);
-        }
-
-        internal static IEnumerable<string> AssetNames(string folder)
-        {
-            if (folder == null || !Directory.Exists(folder)) return new string[0];
-            return Directory.EnumerateFiles(folder, "*", SearchOption.AllDirectories)
-                .Where(f => Extensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
-                .Select(f => f.Substring(folder.Length).TrimStart('/', '\\').Replace('\\', '/').ToLowerInvariant())
-                .OrderBy(f => f, StringComparer.Ordinal);
         }
 
         internal static Object Load(string path, Type type)

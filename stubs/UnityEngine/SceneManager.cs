@@ -28,19 +28,14 @@ namespace UnityEngine.SceneManagement
 
         public string name { get { return data == null ? null : data.name; } }
         public string path { get { return data == null ? null : data.path; } }
-        public int buildIndex { get { return data == null ? -1 : data.buildIndex; } }
         public bool isLoaded { get { return data != null && data.isLoaded; } }
-        public bool IsValid() { return data != null; }
         public int handle { get { return data == null ? 0 : data.handle; } }
 
         public GameObject[] GetRootGameObjects()
         {
             return data == null ? new GameObject[0] : data.roots.Where(g => !g.m_Destroyed).ToArray();
         }
-        public void GetRootGameObjects(List<GameObject> roots) { roots.Clear(); roots.AddRange(GetRootGameObjects()); }
 
-        public static bool operator ==(Scene a, Scene b) { return a.data == b.data; }
-        public static bool operator !=(Scene a, Scene b) { return a.data != b.data; }
         public override bool Equals(object o) { return o is Scene && ((Scene)o).data == data; }
         public override int GetHashCode() { return handle; }
     }
@@ -158,10 +153,6 @@ namespace UnityEngine.SceneManagement
             var d = loaded.FirstOrDefault(s => s.name == name || s.path == name);
             return new Scene(d);
         }
-        public static Scene GetSceneByBuildIndex(int buildIndex)
-        {
-            return new Scene(loaded.FirstOrDefault(s => s.buildIndex == buildIndex));
-        }
 
         // ---- loading ------------------------------------------------------------------------
 
@@ -194,9 +185,7 @@ namespace UnityEngine.SceneManagement
         }
 
         public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(sceneBuildIndex, LoadSceneMode.Single); }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return LoadAsync(Find(sceneName), mode); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { return LoadAsync(Find(sceneBuildIndex), mode); }
 
         private static AsyncOperation LoadAsync(Registration r, LoadSceneMode mode)
         {
@@ -261,8 +250,6 @@ namespace UnityEngine.SceneManagement
         }
 
         public static AsyncOperation UnloadSceneAsync(string sceneName) { return UnloadAsync(GetSceneByName(sceneName).data); }
-        public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) { return UnloadAsync(GetSceneByBuildIndex(sceneBuildIndex).data); }
-        public static AsyncOperation UnloadSceneAsync(Scene scene) { return UnloadAsync(scene.data); }
 
         private static AsyncOperation UnloadAsync(SceneData s)
         {

@@ -89,7 +89,6 @@ namespace UnityEngine
         public byte[] bytes { get { var r = Done; return r == null || r.error != null ? new byte[0] : r.bytes; } }
         public int bytesDownloaded { get { return bytes.Length; } }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
-        public Dictionary<string, string> responseHeaders { get { var r = Done; return r == null ? new Dictionary<string, string>() : r.headers; } }
 
         public Texture2D texture
         {
@@ -103,7 +102,6 @@ namespace UnityEngine
                 return m_Texture;
             }
         }
-        public AssetBundle assetBundle { get { return error == null && url.StartsWith("file://") ? AssetBundle.LoadFromFile(new Uri(url).LocalPath) : null; } }
         public void Dispose() { }
     }
 

@@ -37,12 +37,6 @@ namespace Zenject
             return Self;
         }
 
-        public TSelf To(IEnumerable<Type> concreteTypes)
-        {
-            Info.ToTypes = concreteTypes.ToList();
-            return Self;
-        }
-
         /// <summary>Looks the concrete type up in the container again (sharing its binding and scope).</summary>
         public TSelf FromResolve()
         {
@@ -55,11 +49,6 @@ namespace Zenject
             Info.Source = SourceKind.Method;
             Info.Method = method;
             return Self;
-        }
-
-        public TSelf FromNewComponentOn(GameObject gameObject)
-        {
-            return FromNewComponentOn(context => gameObject);
         }
 
         public TSelf FromNewComponentOn(Func<InjectContext, GameObject> gameObjectGetter)
@@ -79,13 +68,6 @@ namespace Zenject
         public TSelf AsSingle()
         {
             Info.Scope = ScopeKind.Single;
-            return Self;
-        }
-
-        /// <summary>One instance for this binding.</summary>
-        public TSelf AsCached()
-        {
-            Info.Scope = ScopeKind.Cached;
             return Self;
         }
 
@@ -124,11 +106,6 @@ namespace Zenject
     {
         internal ConcreteIdBinderNonGeneric(BindInfo info) : base(info)
         {
-        }
-
-        public ConcreteIdBinderNonGeneric To<TConcrete>()
-        {
-            return To(typeof(TConcrete));
         }
 
         public ConcreteIdBinderNonGeneric FromInstance(object instance)

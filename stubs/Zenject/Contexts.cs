@@ -12,13 +12,6 @@ namespace Zenject
         [SerializeField]
         List<ScriptableObjectInstaller> _scriptableObjectInstallers = new List<ScriptableObjectInstaller>();
 
-        /// <summary>The installer assets, installed in this order.</summary>
-        public IEnumerable<ScriptableObjectInstaller> ScriptableObjectInstallers
-        {
-            get { return _scriptableObjectInstallers; }
-            set { _scriptableObjectInstallers = value.ToList(); }
-        }
-
         public abstract DiContainer Container { get; }
 
         /// <summary>Injects each installer (its Container) and lets it bind, in list order.</summary>

@@ -131,11 +131,6 @@ namespace Zenject
             return Bind<TContract>().FromInstance(instance);
         }
 
-        public ConcreteIdBinderNonGeneric BindInterfacesTo<T>()
-        {
-            return BindInterfacesTo(typeof(T));
-        }
-
         public ConcreteIdBinderNonGeneric BindInterfacesTo(Type type)
         {
             return Bind(type.GetInterfaces()).To(type);
