@@ -235,15 +235,6 @@ namespace Entitas
             _creationIndex = _startCreationIndex;
         }
 
-        public void ClearComponentPool(int index)
-        {
-            var pool = _componentPools[index];
-            if (pool != null)
-            {
-                pool.Clear();
-            }
-        }
-
         public void Reset()
         {
             DestroyAllEntities();

@@ -75,7 +75,6 @@ namespace Entitas
 
         protected abstract void AddEntity(TKey key, TEntity entity);
         protected abstract void RemoveEntity(TKey key, TEntity entity);
-        protected abstract void Clear();
 
         public override string ToString()
         {
@@ -126,18 +125,6 @@ namespace Entitas
                 ReleaseIfRetained(entity);
             }
         }
-
-        protected override void Clear()
-        {
-            foreach (var entities in _index.Values)
-            {
-                foreach (var entity in entities)
-                {
-                    ReleaseIfRetained(entity);
-                }
-            }
-            _index.Clear();
-        }
     }
 
     public class PrimaryEntityIndex<TEntity, TKey> : AbstractEntityIndex<TEntity, TKey> where TEntity : class, IEntity
@@ -183,15 +170,6 @@ namespace Entitas
                 _index.Remove(key);
                 ReleaseIfRetained(entity);
             }
-        }
-
-        protected override void Clear()
-        {
-            foreach (var entity in _index.Values)
-            {
-                ReleaseIfRetained(entity);
-            }
-            _index.Clear();
         }
     }
 }

@@ -24,7 +24,6 @@ namespace SRF
         {
             return json == null ? null : gs.data.JSON.Parse<object>(json);
         }
-
     }
 }
 

@@ -1,4 +1,4 @@
-// Stand-in for TextMesh Pro (TMPro): TMP_Text and its UI and world-space forms keep their text,
+// Stand-in for TextMesh Pro (TMPro): TMP_Text and its UI form keep their text,
 // font and colour; nothing is drawn. textInfo counts the characters that would be shown (rich text
 // tags left out).
 using System.Text.RegularExpressions;
@@ -46,10 +46,6 @@ namespace TMPro
     }
 
     public class TextMeshProUGUI : TMP_Text
-    {
-    }
-
-    public class TextMeshPro : TMP_Text
     {
     }
 

@@ -58,6 +58,5 @@ namespace UnityEngine.EventSystems
             }
             return handlers.Count > 0;
         }
-
     }
 }

@@ -4,7 +4,7 @@
 // animation events its controller lists for it, each after its time, enters the state behaviours
 // it lists for it and sets the objects its clip switches on or off, each at its time; the default state's clip switches the objects its
 // controller lists whenever the animator starts running), AnimatorStateInfo,
-// RuntimeAnimatorController, Animation, AnimationClip. Nothing moves.
+// RuntimeAnimatorController, AnimationClip. Nothing moves.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,9 +13,7 @@ using System.Linq;
 namespace UnityEngine
 {
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
-    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
     public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
     [Serializable]
     public class AnimatorControllerParameter
@@ -39,10 +37,6 @@ namespace UnityEngine
         internal float m_Length;
 
         public int fullPathHash { get { return m_Hash; } }
-    }
-
-    public struct AnimatorClipInfo
-    {
     }
 
     /// <summary>
@@ -259,57 +253,5 @@ namespace UnityEngine
     {
         [SerializeField] private float m_Length = 1f;
         public float length { get { return m_Length; } }
-    }
-
-    public sealed class AnimationState
-    {
-        internal AnimationClip m_Clip;
-        internal float m_Start;
-        public string name { get; set; }
-        public float length { get { return m_Clip != null ? m_Clip.length : 0f; } }
-        public float speed { get; set; }
-        public float time { get; set; }
-        public float weight { get; set; }
-        public bool enabled { get; set; }
-    }
-
-    /// <summary>Legacy animation: clips by name; a played clip counts as playing for its length.</summary>
-    public sealed class Animation : Behaviour, IEnumerable
-    {
-        [SerializeField] private AnimationClip m_Clip;
-        [SerializeField] private AnimationClip[] m_Animations = new AnimationClip[0];
-        private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
-        private AnimationState playing;
-        private float playingUntil;
-
-        private AnimationState State(string n)
-        {
-            AnimationState s;
-            if (states.TryGetValue(n, out s)) return s;
-            var c = m_Animations.FirstOrDefault(a => a != null && a.name == n) ?? (m_Clip != null && m_Clip.name == n ? m_Clip : null);
-            if (c == null) return null;
-            s = new AnimationState { name = n, m_Clip = c, speed = 1f, weight = 1f };
-            states[n] = s;
-            return s;
-        }
-
-        public bool Play() { return m_Clip != null && Play(m_Clip.name); }
-        public bool Play(PlayMode mode) { return Play(); }
-        public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
-        public bool Play(string animation, PlayMode mode)
-        {
-            var s = State(animation);
-            if (s == null) return false;
-            playing = s;
-            s.m_Start = Time.time;
-            playingUntil = Time.time + s.length / Math.Max(0.0001f, s.speed == 0f ? 1f : Math.Abs(s.speed));
-            return true;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            foreach (var c in m_Animations) if (c != null) State(c.name);
-            return states.Values.ToList().GetEnumerator();
-        }
     }
 }

@@ -217,7 +217,6 @@ namespace UnityEngine
                 .Select(l => l.TrimEnd('\r')).Where(l => !l.TrimStart().StartsWith("at System.Reflection.")));
             Write(LogType.Exception, text, exception.StackTrace);
         }
-
     }
 
     public static class SleepTimeout

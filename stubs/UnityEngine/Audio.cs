@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): AudioSource (a played clip counts as playing for its
 // length, or until stopped when looping), AudioClip (silent; one second unless its JSON says
-// m_Length), AudioListener, and ParticleSystem with the modules the game sets. Nothing is heard
-// or drawn.
+// m_Length), and ParticleSystem with the modules the game sets. Nothing is heard or drawn.
 using System;
 using System.Collections.Generic;
 
@@ -18,8 +17,6 @@ namespace UnityEngine
             return new AudioClip { name = name, m_Length = frequency > 0 ? (float)lengthSamples / frequency : 0f, m_Frequency = frequency, m_Channels = channels };
         }
     }
-
-    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
 
     public sealed class AudioSource : Behaviour
     {
@@ -60,14 +57,7 @@ namespace UnityEngine
         private void Awake() { if (m_PlayOnAwake && m_Clip != null) Play(); }
     }
 
-    public sealed class AudioListener : Behaviour
-    {
-        public static float volume { get; set; }
-        static AudioListener() { volume = 1f; }
-    }
-
     public enum ParticleSystemStopBehavior { StopEmittingAndClear = 0, StopEmitting = 1 }
-    public enum ParticleSystemSimulationSpace { Local = 0, World = 1, Custom = 2 }
     public enum ParticleSystemGradientMode { Color = 0, Gradient = 1, TwoColors = 2, TwoGradients = 3, RandomColor = 4 }
     public enum ParticleSystemCurveMode { Constant = 0, Curve = 1, TwoCurves = 2, TwoConstants = 3 }
 
@@ -116,7 +106,6 @@ namespace UnityEngine
         [SerializeField] internal MinMaxGradient m_StartColor = new MinMaxGradient(Color.white);
         [SerializeField] internal MinMaxCurve m_StartLifetime = new MinMaxCurve(5f);
         [SerializeField] internal float m_SimulationSpeed = 1f;
-        [SerializeField] internal bool m_EmissionEnabled = true;
         [SerializeField] internal bool m_ColorOverLifetimeEnabled;
         [SerializeField] internal MinMaxGradient m_ColorOverLifetime = new MinMaxGradient(Color.white);
         private float m_StartedAt = -1f;
@@ -166,13 +155,6 @@ namespace UnityEngine
             public float simulationSpeed { get { return ps.m_SimulationSpeed; } set { ps.m_SimulationSpeed = value; } }
         }
 
-        public struct EmissionModule
-        {
-            private readonly ParticleSystem ps;
-            internal EmissionModule(ParticleSystem ps) { this.ps = ps; }
-            public bool enabled { get { return ps.m_EmissionEnabled; } set { ps.m_EmissionEnabled = value; } }
-        }
-
         public struct ColorOverLifetimeModule
         {
             private readonly ParticleSystem ps;
@@ -180,7 +162,5 @@ namespace UnityEngine
             public bool enabled { get { return ps.m_ColorOverLifetimeEnabled; } set { ps.m_ColorOverLifetimeEnabled = value; } }
             public MinMaxGradient color { get { return ps.m_ColorOverLifetime; } set { ps.m_ColorOverLifetime = value; } }
         }
-
     }
-
 }

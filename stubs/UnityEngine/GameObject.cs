@@ -132,7 +132,6 @@ namespace UnityEngine
             return null;
         }
         public T[] GetComponents<T>() { return m_Components.Where(c => !c.m_Destroyed).OfType<T>().ToArray(); }
-        public Component[] GetComponents(Type type) { return m_Components.Where(c => !c.m_Destroyed && type.IsInstanceOfType(c)).ToArray(); }
 
         internal IEnumerable<GameObject> SelfAndDescendants(bool includeInactive)
         {
@@ -151,15 +150,6 @@ namespace UnityEngine
                 if (c != null) return c;
             }
             return default(T);
-        }
-        public Component GetComponentInChildren(Type type, bool includeInactive)
-        {
-            foreach (var g in SelfAndDescendants(includeInactive))
-            {
-                var c = g.GetComponent(type);
-                if (c != null) return c;
-            }
-            return null;
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
@@ -193,10 +183,6 @@ namespace UnityEngine
             if (!any && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
-        public void BroadcastMessage(string methodName, object parameter)
-        {
-            foreach (var g in SelfAndDescendants(false)) g.SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
-        }
 
         // ---- find ---------------------------------------------------------------------------
 
@@ -218,7 +204,6 @@ namespace UnityEngine
             }
             return EngineObjects.LiveObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
-
     }
 
     /// <summary>The engine's registry of live objects and pending destroys.</summary>

@@ -103,8 +103,6 @@ namespace UnityEngine
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
-        public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
-        public static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)); }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -118,13 +116,6 @@ namespace UnityEngine
         public override bool Equals(object o) { return o is Vector3 && Equals((Vector3)o); }
         public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
         public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
-    }
-
-    [Serializable]
-    public struct Vector4
-    {
-        public float x, y, z, w;
-        public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
     }
 
     [Serializable]
@@ -490,8 +481,6 @@ namespace UnityEngine
         }
     }
 
-    public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
-
     /// <summary>Curve through keyframes, evaluated with Hermite interpolation between keys.</summary>
     [Serializable]
     public class AnimationCurve
@@ -528,7 +517,6 @@ namespace UnityEngine
             }
             return last.value;
         }
-
     }
 
     [Serializable]
@@ -547,8 +535,6 @@ namespace UnityEngine
         public GradientAlphaKey(float alpha, float time) { this.alpha = alpha; this.time = time; }
     }
 
-    public enum GradientMode { Blend = 0, Fixed = 1 }
-
     /// <summary>Colour gradient over [0, 1] with colour and alpha keys blended linearly.</summary>
     [Serializable]
     public class Gradient
@@ -556,30 +542,10 @@ namespace UnityEngine
         [SerializeField] private GradientColorKey[] m_ColorKeys =
             { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
         [SerializeField] private GradientAlphaKey[] m_AlphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
-        public GradientMode mode;
 
         public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
         {
             m_ColorKeys = colorKeys; m_AlphaKeys = alphaKeys;
-        }
-
-        private T Blend<K, T>(K[] keys, Func<K, float> timeOf, float time, Func<K, K, float, T> lerp, T fallback)
-        {
-            if (keys == null || keys.Length == 0) return fallback;
-            var sorted = new List<K>(keys);
-            sorted.Sort((a, b) => timeOf(a).CompareTo(timeOf(b)));
-            if (time <= timeOf(sorted[0])) return lerp(sorted[0], sorted[0], 0f);
-            for (int i = 0; i < sorted.Count - 1; i++)
-            {
-                var t0 = timeOf(sorted[i]); var t1 = timeOf(sorted[i + 1]);
-                if (time <= t1)
-                {
-                    if (mode == GradientMode.Fixed) return lerp(sorted[i + 1], sorted[i + 1], 0f);
-                    return lerp(sorted[i], sorted[i + 1], t1 > t0 ? (time - t0) / (t1 - t0) : 1f);
-                }
-            }
-            var l = sorted[sorted.Count - 1];
-            return lerp(l, l, 0f);
         }
     }
 }

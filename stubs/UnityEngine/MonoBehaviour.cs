@@ -102,7 +102,6 @@ namespace UnityEngine
             public float due;
             public float repeat;
         }
-
     }
 
     public class YieldInstruction { }

@@ -7,15 +7,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum QueryTriggerInteraction { UseGlobal = 0, Ignore = 1, Collide = 2 }
-    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
-    public enum ForceMode2D { Force = 0, Impulse = 1 }
-    public enum RigidbodyType2D { Dynamic = 0, Kinematic = 1, Static = 2 }
-    [Flags]
-    public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
-    [Flags]
-    public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezePosition = 3, FreezeAll = 7 }
-
     public class Collider : Component
     {
         [SerializeField] private bool m_Enabled = true;
@@ -91,46 +82,6 @@ namespace UnityEngine
         [SerializeField] private Vector2 m_Size = Vector2.one;
         public Vector2 size { get { return m_Size; } set { m_Size = value; } }
         protected override Vector2 LocalSize { get { return m_Size; } }
-    }
-
-    public class CircleCollider2D : Collider2D
-    {
-        [SerializeField] private float m_Radius = 0.5f;
-        protected override Vector2 LocalSize { get { return new Vector2(m_Radius * 2f, m_Radius * 2f); } }
-        public override bool OverlapPoint(Vector2 point)
-        {
-            var b = bounds;
-            var r = Math.Max(b.extents.x, b.extents.y);
-            return ((Vector2)b.center - point).sqrMagnitude <= r * r;
-        }
-    }
-
-    public class PolygonCollider2D : Collider2D
-    {
-        [SerializeField] private Vector2[] m_Points = new Vector2[0];
-        protected override Vector2 LocalSize
-        {
-            get
-            {
-                if (m_Points.Length == 0) return Vector2.zero;
-                var mn = m_Points.Aggregate(Vector2.Min); var mx = m_Points.Aggregate(Vector2.Max);
-                return mx - mn;
-            }
-        }
-        public override bool OverlapPoint(Vector2 point)
-        {
-            if (m_Points.Length < 3) return false;
-            var t = transform;
-            var poly = m_Points.Select(p => (Vector2)t.TransformPoint(p + offset)).ToArray();
-            var inside = false;
-            for (int i = 0, j = poly.Length - 1; i < poly.Length; j = i++)
-            {
-                if ((poly[i].y > point.y) != (poly[j].y > point.y) &&
-                    point.x < (poly[j].x - poly[i].x) * (point.y - poly[i].y) / (poly[j].y - poly[i].y) + poly[i].x)
-                    inside = !inside;
-            }
-            return inside;
-        }
     }
 
     public class Rigidbody : Component

@@ -7,8 +7,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-
     public sealed class Camera : Behaviour
     {
         [SerializeField] private bool m_Orthographic = true;
@@ -131,9 +129,6 @@ namespace UnityEngine
         }
     }
 
-    public enum SpriteDrawMode { Simple = 0, Sliced = 1, Tiled = 2 }
-    public enum SpriteMaskInteraction { None = 0, VisibleInsideMask = 1, VisibleOutsideMask = 2 }
-
     public sealed class SpriteRenderer : Renderer
     {
         [SerializeField] private Sprite m_Sprite;
@@ -171,12 +166,6 @@ namespace UnityEngine
     public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
     public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
 
-    public sealed class Font : Object
-    {
-        public Font() { }
-        public Font(string name) { this.name = name; }
-    }
-
     public sealed class TextMesh : Component
     {
         [SerializeField] private string m_Text = "";
@@ -185,10 +174,8 @@ namespace UnityEngine
 
     public class Shader : Object
     {
-        private static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
         public static Shader Find(string name) { return new Shader { name = name }; }
         public bool isSupported { get { return true; } }
-        internal static string IDToName(int id) { return ids.FirstOrDefault(kv => kv.Value == id).Key ?? ("#" + id); }
     }
 
     /// <summary>Keeps named properties (colours, floats, vectors, textures).</summary>
@@ -200,7 +187,6 @@ namespace UnityEngine
         public void SetColor(string name, Color value) { values[name] = value; }
         public void SetFloat(string name, float value) { values[name] = value; }
         public void SetTexture(string name, Texture value) { values[name] = value; }
-        public Color GetColor(string name) { object v; return values.TryGetValue(name, out v) && v is Color ? (Color)v : default(Color); }
         public float GetFloat(string name) { object v; return values.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
         public Texture GetTexture(string name) { object v; return values.TryGetValue(name, out v) ? v as Texture : null; }
     }
@@ -232,8 +218,6 @@ namespace UnityEngine
         public bool IsKeywordEnabled(string keyword) { return keywords.Contains(keyword); }
     }
 
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1, Mirror = 2, MirrorOnce = 3 }
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, BGRA32 = 14 }
 
     public class Texture : Object
@@ -324,8 +308,6 @@ namespace UnityEngine
         }
         public static string IDToName(int id) { return id >= 0 && id < LayerNames.Count ? LayerNames[id] : ""; }
     }
-
-    public enum RenderMode { ScreenSpaceOverlay = 0, ScreenSpaceCamera = 1, WorldSpace = 2 }
 
     public sealed class Canvas : Behaviour
     {

@@ -59,7 +59,6 @@ namespace UnityEngine
 
     public static class Resources
     {
-
         public static Object Load(string path, Type systemTypeInstance) { return AssetStore.Load(path, systemTypeInstance); }
         public static T Load<T>(string path) where T : Object { return AssetStore.Load(path, typeof(T)) as T; }
 
@@ -267,27 +266,6 @@ namespace UnityEngine
             if (type == null) type = typeof(Object);
             var file = FindFile(ResourceRoots, path);
             return LoadFile(file, path, type);
-        }
-
-        internal static IEnumerable<Object> LoadAll(List<string> roots, string folderPath, Type type)
-        {
-            var result = new List<Object>();
-            var seen = new HashSet<string>();
-            foreach (var root in roots)
-            {
-                var dir = Path.Combine(root, Normalize(folderPath ?? ""));
-                if (!Directory.Exists(dir)) continue;
-                foreach (var f in Directory.EnumerateFiles(dir, "*", SearchOption.AllDirectories).OrderBy(x => x, StringComparer.Ordinal))
-                {
-                    if (!Extensions.Contains(Path.GetExtension(f).ToLowerInvariant())) continue;
-                    var rel = f.Substring(root.Length).TrimStart('/', '\\').Replace('\\', '/');
-                    rel = rel.Substring(0, rel.Length - Path.GetExtension(rel).Length);
-                    if (!seen.Add(rel)) continue;
-                    var o = LoadFile(f, rel, type);
-                    if (o != null && type.IsInstanceOfType(o)) result.Add(o);
-                }
-            }
-            return result;
         }
 
         private static bool IsArt(Type type)

@@ -104,5 +104,4 @@ namespace UnityEngine
         }
         public void Dispose() { }
     }
-
 }
