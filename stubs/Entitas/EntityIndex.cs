@@ -10,8 +10,6 @@ namespace Entitas
     public interface IEntityIndex
     {
         string name { get; }
-        void Activate();
-        void Deactivate();
     }
 
     public abstract class AbstractEntityIndex<TEntity, TKey> : IEntityIndex where TEntity : class, IEntity
@@ -33,13 +31,6 @@ namespace Entitas
         {
             _group.OnEntityAdded += OnEntityAdded;
             _group.OnEntityRemoved += OnEntityRemoved;
-        }
-
-        public virtual void Deactivate()
-        {
-            _group.OnEntityAdded -= OnEntityAdded;
-            _group.OnEntityRemoved -= OnEntityRemoved;
-            Clear();
         }
 
         /// <summary>Indexes the entities already in the group, keyed by the component of the group's index.</summary>
@@ -84,7 +75,6 @@ namespace Entitas
 
         protected abstract void AddEntity(TKey key, TEntity entity);
         protected abstract void RemoveEntity(TKey key, TEntity entity);
-        protected abstract void Clear();
 
         public override string ToString()
         {
@@ -135,18 +125,6 @@ namespace Entitas
                 ReleaseIfRetained(entity);
             }
         }
-
-        protected override void Clear()
-        {
-            foreach (var entities in _index.Values)
-            {
-                foreach (var entity in entities)
-                {
-                    ReleaseIfRetained(entity);
-                }
-            }
-            _index.Clear();
-        }
     }
 
     public class PrimaryEntityIndex<TEntity, TKey> : AbstractEntityIndex<TEntity, TKey> where TEntity : class, IEntity
@@ -192,15 +170,6 @@ namespace Entitas
                 _index.Remove(key);
                 ReleaseIfRetained(entity);
             }
-        }
-
-        protected override void Clear()
-        {
-            foreach (var entity in _index.Values)
-            {
-                ReleaseIfRetained(entity);
-            }
-            _index.Clear();
         }
     }
 }

@@ -8,7 +8,6 @@ namespace SRF
     public abstract class SRMonoBehaviour : UnityEngine.MonoBehaviour
     {
         public UnityEngine.GameObject CachedGameObject { get { return gameObject; } }
-        public UnityEngine.Transform CachedTransform { get { return transform; } }
     }
 
     /// <summary>Marks a field that must be set in the inspector.</summary>
@@ -24,11 +23,6 @@ namespace SRF
         public static object Deserialize(string json)
         {
             return json == null ? null : gs.data.JSON.Parse<object>(json);
-        }
-
-        public static string Serialize(object value)
-        {
-            return gs.data.JSON.Stringify(value);
         }
     }
 }

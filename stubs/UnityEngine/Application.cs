@@ -41,7 +41,6 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
         public static event Action quitting;
-        public static event Action<bool> focusChanged;
 
         /// <summary>Folder for saved data (PlayerPrefs.json lives here). Host-settable.</summary>
         public static string persistentDataPath
@@ -64,7 +63,6 @@ namespace UnityEngine
         public static string identifier { get; set; }
         public static string productName { get; set; }
         public static string companyName { get; set; }
-        public static string unityVersion { get { return "2018.4.0f1"; } }
         public static RuntimePlatform platform { get; set; }
         public static SystemLanguage systemLanguage { get; set; }
         public static NetworkReachability internetReachability { get; set; }
@@ -74,10 +72,6 @@ namespace UnityEngine
         public static bool isEditor { get; set; }
         public static bool isPlaying { get { return true; } }
         public static bool isFocused { get; set; }
-        public static bool isMobilePlatform
-        {
-            get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; }
-        }
 
         /// <summary>The URLs the game asked to open (logged, nothing opens).</summary>
         public static readonly List<string> OpenedUrls = new List<string>();
@@ -109,7 +103,6 @@ namespace UnityEngine
             PlayerPrefs.Save();
             EngineLoop.Quit();
         }
-        public static void Quit(int exitCode) { Quit(); }
 
         public static void OpenURL(string url)
         {
@@ -164,13 +157,6 @@ namespace UnityEngine
             }
             return lines.ToString();
         }
-
-        internal static void RaiseFocus(bool focus)
-        {
-            isFocused = focus;
-            var f = focusChanged;
-            if (f != null) f(focus);
-        }
     }
 
     /// <summary>The logger behind Debug (Debug.unityLogger).</summary>
@@ -179,11 +165,6 @@ namespace UnityEngine
         public bool logEnabled { get; set; }
         public LogType filterLogType { get; set; }
         internal UnityLogger() { logEnabled = true; filterLogType = LogType.Log; }
-        public void Log(object message) { Debug.Log(message); }
-        public void Log(string tag, object message) { Debug.Log(tag + ": " + message); }
-        public void LogWarning(string tag, object message) { Debug.LogWarning(tag + ": " + message); }
-        public void LogError(string tag, object message) { Debug.LogError(tag + ": " + message); }
-        public void LogException(Exception e) { Debug.LogException(e); }
     }
 
     /// <summary>Writes to the console (Debug.Writer, host-settable; null silences) and raises Application.logMessageReceived.</summary>
@@ -195,9 +176,7 @@ namespace UnityEngine
         public static TextWriter Writer = Console.Out;
 
         public static UnityLogger unityLogger { get { return s_Logger; } }
-        public static UnityLogger logger { get { return s_Logger; } }
         public static bool isDebugBuild { get; set; }
-        public static bool developerConsoleVisible { get; set; }
 
         private static void Write(LogType type, string message, string stack)
         {
@@ -222,17 +201,14 @@ namespace UnityEngine
         private static string Str(object message) { return message == null ? "Null" : message.ToString(); }
 
         public static void Log(object message) { Write(LogType.Log, Str(message), null); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogFormat(Object context, string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Write(LogType.Warning, Str(message), null); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
-        public static void LogWarningFormat(Object context, string format, params object[] args) { LogWarning(string.Format(format, args)); }
         public static void LogError(object message) { Write(LogType.Error, Str(message), null); }
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
-        public static void LogErrorFormat(Object context, string format, params object[] args) { LogError(string.Format(format, args)); }
         public static void LogException(Exception exception) { LogException(exception, null); }
         public static void LogException(Exception exception, Object context)
         {
@@ -241,30 +217,11 @@ namespace UnityEngine
                 .Select(l => l.TrimEnd('\r')).Where(l => !l.TrimStart().StartsWith("at System.Reflection.")));
             Write(LogType.Exception, text, exception.StackTrace);
         }
-        public static void LogAssertion(object message) { Write(LogType.Assert, Str(message), null); }
-
-        public static void Assert(bool condition) { if (!condition) LogAssertion("Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) LogAssertion(message); }
-        public static void Assert(bool condition, string message) { if (!condition) LogAssertion(message); }
-        public static void Assert(bool condition, object message, Object context) { if (!condition) LogAssertion(message); }
-        public static void AssertFormat(bool condition, string format, params object[] args)
-        {
-            if (!condition) LogAssertion(string.Format(format, args));
-        }
-
-        public static void Break() { }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
     }
 
     public static class SleepTimeout
     {
         public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
     }
 
     public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
@@ -278,12 +235,9 @@ namespace UnityEngine
         public static bool fullScreen { get; set; }
         public static int sleepTimeout { get; set; }
         public static ScreenOrientation orientation { get; set; }
-        public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
 
         static Screen() { width = 1080; height = 1920; dpi = 420f; fullScreen = true; orientation = ScreenOrientation.Portrait; }
     }
-
 
     /// <summary>Device answers, host-settable.</summary>
     public static class SystemInfo
@@ -319,12 +273,7 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static int vSyncCount { get; set; }
-        public static int antiAliasing { get; set; }
-        private static int s_Level = 2;
         public static string[] names { get { return new[] { "Low", "Medium", "High" }; } }
-        public static int GetQualityLevel() { return s_Level; }
-        public static void SetQualityLevel(int index) { s_Level = index; }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = index; }
     }
 
     /// <summary>Key/value settings kept in &lt;Application.persistentDataPath&gt;/PlayerPrefs.json (written by Save and at Quit).</summary>
@@ -358,17 +307,11 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Values[key] = value; }
-        public static void SetFloat(string key, float value) { Values[key] = value; }
         public static void SetString(string key, string value) { Values[key] = value ?? ""; }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue)
         {
             object v; return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
-        }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            object v; return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
         }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue)
@@ -376,7 +319,6 @@ namespace UnityEngine
             object v; return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
         }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); }
         public static void DeleteAll() { Values.Clear(); }
 
         public static void Save()

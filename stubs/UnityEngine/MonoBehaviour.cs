@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): MonoBehaviour (coroutines, Invoke/InvokeRepeating),
-// yield instructions (WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, WaitForFixedUpdate,
-// WaitUntil, WaitWhile, CustomYieldInstruction), Coroutine, AsyncOperation, StateMachineBehaviour.
+// yield instructions (WaitForSeconds, WaitForEndOfFrame, WaitUntil, WaitWhile, CustomYieldInstruction),
+// Coroutine, AsyncOperation, StateMachineBehaviour.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,8 +13,6 @@ namespace UnityEngine
         internal bool m_Started;
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
         internal readonly List<InvokeEntry> m_Invokes = new List<InvokeEntry>();
-
-        public bool useGUILayout { get; set; }
 
         internal override void OnBecameRunning() { EngineLoop.Track(this); }
 
@@ -71,10 +69,6 @@ namespace UnityEngine
             if (routine == null) return;
             foreach (var co in m_Coroutines.Where(c => c.root == routine).ToArray()) StopCoroutine(co);
         }
-        public void StopCoroutine(string methodName)
-        {
-            foreach (var co in m_Coroutines.Where(c => c.methodName == methodName).ToArray()) StopCoroutine(co);
-        }
         public void StopAllCoroutines()
         {
             foreach (var co in m_Coroutines.ToArray()) co.Stop();
@@ -89,10 +83,6 @@ namespace UnityEngine
             m_Invokes.Add(new InvokeEntry { method = methodName, due = Time.time + time, repeat = repeatRate });
             EngineLoop.Track(this);
         }
-        public void CancelInvoke() { m_Invokes.Clear(); }
-        public void CancelInvoke(string methodName) { m_Invokes.RemoveAll(i => i.method == methodName); }
-        public bool IsInvoking() { return m_Invokes.Count > 0; }
-        public bool IsInvoking(string methodName) { return m_Invokes.Any(i => i.method == methodName); }
 
         internal void RunInvokes()
         {
@@ -112,8 +102,6 @@ namespace UnityEngine
             public float due;
             public float repeat;
         }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class YieldInstruction { }
@@ -138,8 +126,6 @@ namespace UnityEngine
         }
 
         internal void Stop() { done = true; stack.Clear(); }
-
-        internal bool WaitsForEndOfFrame { get { return waitFor is WaitForEndOfFrame; } }
 
         /// <summary>True when what the coroutine waits on is over.</summary>
         internal bool Ready(bool endOfFrame)
@@ -203,7 +189,6 @@ namespace UnityEngine
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     /// <summary>A yield instruction that waits while keepWaiting is true (checked once a frame).</summary>
     public abstract class CustomYieldInstruction : IEnumerator
@@ -212,14 +197,6 @@ namespace UnityEngine
         public object Current { get { return null; } }
         public bool MoveNext() { return keepWaiting; }
         public virtual void Reset() { }
-    }
-
-    public sealed class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        private readonly float until;
-        public WaitForSecondsRealtime(float time) { waitTime = time; until = Time.realtimeSinceStartup + time; }
-        public float waitTime { get; set; }
-        public override bool keepWaiting { get { return Time.realtimeSinceStartup < until; } }
     }
 
     public sealed class WaitUntil : CustomYieldInstruction
@@ -241,7 +218,6 @@ namespace UnityEngine
     {
         private bool m_IsDone;
         private Action<AsyncOperation> m_Completed;
-        internal Func<bool> canComplete;
 
         public bool isDone { get { return m_IsDone; } }
         public float progress { get; internal set; }
@@ -274,11 +250,6 @@ namespace UnityEngine
     public abstract class StateMachineBehaviour : ScriptableObject
     {
         public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
         public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateMove(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateIK(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateMachineEnter(Animator animator, int stateMachinePathHash) { }
-        public virtual void OnStateMachineExit(Animator animator, int stateMachinePathHash) { }
     }
 }

@@ -49,7 +49,6 @@ namespace UnityEngine
         internal Object m_Asset;
         internal Object[] m_All = new Object[0];
         public Object asset { get { return m_Asset; } }
-        public Object[] allAssets { get { return m_All; } }
     }
 
     public class AssetBundleCreateRequest : AsyncOperation
@@ -60,23 +59,9 @@ namespace UnityEngine
 
     public static class Resources
     {
-        /// <summary>Host API: the Resources folders searched in order (default: every
-        /// 00*_*/Resources folder found from the working directory or the program's folder upwards).</summary>
-        public static List<string> SearchRoots { get { return AssetStore.ResourceRoots; } }
-
-        public static Object Load(string path) { return AssetStore.Load(path, typeof(Object)); }
         public static Object Load(string path, Type systemTypeInstance) { return AssetStore.Load(path, systemTypeInstance); }
         public static T Load<T>(string path) where T : Object { return AssetStore.Load(path, typeof(T)) as T; }
 
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            return AssetStore.LoadAll(AssetStore.ResourceRoots, path, systemTypeInstance).ToArray();
-        }
-        public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).OfType<T>().ToArray(); }
-
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type)
         {
             var req = new ResourceRequest();
@@ -112,10 +97,6 @@ namespace UnityEngine
 
         private AssetBundle(string folder, string name) { this.folder = folder; this.name = name; }
 
-        /// <summary>Host API: folders holding bundles as sub-folders (default: every 00*_*/AssetBundles
-        /// folder found next to the Resources roots).</summary>
-        public static List<string> SearchRoots { get { return AssetStore.BundleRoots; } }
-
         /// <summary>A bundle at path P is the folder P (or P without its extension, or a folder named
         /// like P's file name under a bundle root); its assets are the JSON/text files inside.</summary>
         public static AssetBundle LoadFromFile(string path)
@@ -142,8 +123,6 @@ namespace UnityEngine
             loadedBundles.Add(bundle);
             return bundle;
         }
-        public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path); }
-        public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) { return LoadFromFile(path); }
 
         public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return LoadFromFileAsync(path, 0); }
         public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc)
@@ -157,26 +136,17 @@ namespace UnityEngine
             });
             return req;
         }
-
-        public static AssetBundle[] GetAllLoadedAssetBundles() { return loadedBundles.Where(b => !IsNull(b)).ToArray(); }
         public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (var b in loadedBundles.ToArray()) b.Unload(unloadAllObjects); }
 
         public bool isStreamedSceneAssetBundle { get { return false; } }
-
-        public string[] GetAllAssetNames() { return AssetStore.AssetNames(folder).ToArray(); }
         public string[] GetAllScenePaths() { return new string[0]; }
-        public bool Contains(string assetName) { return AssetStore.FindInFolder(folder, assetName) != null; }
 
-        public Object LoadAsset(string assetName) { return LoadAsset(assetName, typeof(Object)); }
-        public T LoadAsset<T>(string assetName) where T : Object { return LoadAsset(assetName, typeof(T)) as T; }
         public Object LoadAsset(string assetName, Type type)
         {
             var file = AssetStore.FindInFolder(folder, assetName);
             return AssetStore.LoadFile(file, assetName, type);
         }
 
-        public AssetBundleRequest LoadAssetAsync(string assetName) { return LoadAssetAsync(assetName, typeof(Object)); }
-        public AssetBundleRequest LoadAssetAsync<T>(string assetName) { return LoadAssetAsync(assetName, typeof(T)); }
         public AssetBundleRequest LoadAssetAsync(string assetName, Type type)
         {
             var req = new AssetBundleRequest();
@@ -184,22 +154,6 @@ namespace UnityEngine
             {
                 req.m_Asset = IsNull(this) ? null : LoadAsset(assetName, type);
                 req.m_All = req.m_Asset == null ? new Object[0] : new[] { req.m_Asset };
-                req.Complete();
-                return true;
-            });
-            return req;
-        }
-
-        public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
-        public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).OfType<T>().ToArray(); }
-        public Object[] LoadAllAssets(Type type) { return AssetStore.LoadAll(new List<string> { folder }, "", type).ToArray(); }
-        public AssetBundleRequest LoadAllAssetsAsync(Type type)
-        {
-            var req = new AssetBundleRequest();
-            EngineLoop.AddPendingOperation(() =>
-            {
-                req.m_All = LoadAllAssets(type);
-                req.m_Asset = req.m_All.FirstOrDefault();
                 req.Complete();
                 return true;
             });
@@ -306,42 +260,12 @@ namespace UnityEngine
                 .FirstOrDefault(f => Path.GetFileNameWithoutExtension(f).ToLowerInvariant() == wanted);
         }
 
-        internal static IEnumerable<string> AssetNames(string folder)
-        {
-            if (folder == null || !Directory.Exists(folder)) return new string[0];
-            return Directory.EnumerateFiles(folder, "*", SearchOption.AllDirectories)
-                .Where(f => Extensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
-                .Select(f => f.Substring(folder.Length).TrimStart('/', '\\').Replace('\\', '/').ToLowerInvariant())
-                .OrderBy(f => f, StringComparer.Ordinal);
-        }
-
         internal static Object Load(string path, Type type)
         {
             if (path == null) return null;
             if (type == null) type = typeof(Object);
             var file = FindFile(ResourceRoots, path);
             return LoadFile(file, path, type);
-        }
-
-        internal static IEnumerable<Object> LoadAll(List<string> roots, string folderPath, Type type)
-        {
-            var result = new List<Object>();
-            var seen = new HashSet<string>();
-            foreach (var root in roots)
-            {
-                var dir = Path.Combine(root, Normalize(folderPath ?? ""));
-                if (!Directory.Exists(dir)) continue;
-                foreach (var f in Directory.EnumerateFiles(dir, "*", SearchOption.AllDirectories).OrderBy(x => x, StringComparer.Ordinal))
-                {
-                    if (!Extensions.Contains(Path.GetExtension(f).ToLowerInvariant())) continue;
-                    var rel = f.Substring(root.Length).TrimStart('/', '\\').Replace('\\', '/');
-                    rel = rel.Substring(0, rel.Length - Path.GetExtension(rel).Length);
-                    if (!seen.Add(rel)) continue;
-                    var o = LoadFile(f, rel, type);
-                    if (o != null && type.IsInstanceOfType(o)) result.Add(o);
-                }
-            }
-            return result;
         }
 
         private static bool IsArt(Type type)

@@ -101,8 +101,6 @@ namespace Zenject
             _parent = parent;
         }
 
-        public DiContainer ParentContainer { get { return _parent; } }
-
         // ---- Binding ----
 
         BindInfo NewBinding(IEnumerable<Type> contracts)
@@ -131,11 +129,6 @@ namespace Zenject
         public ConcreteIdBinderGeneric<TContract> BindInstance<TContract>(TContract instance)
         {
             return Bind<TContract>().FromInstance(instance);
-        }
-
-        public ConcreteIdBinderNonGeneric BindInterfacesTo<T>()
-        {
-            return BindInterfacesTo(typeof(T));
         }
 
         public ConcreteIdBinderNonGeneric BindInterfacesTo(Type type)
