@@ -273,7 +273,6 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static int vSyncCount { get; set; }
-        public static string[] names { get { return new[] { "Low", "Medium", "High" }; } }
     }
 
     /// <summary>Key/value settings kept in &lt;Application.persistentDataPath&gt;/PlayerPrefs.json (written by Save and at Quit).</summary>

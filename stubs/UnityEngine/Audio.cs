@@ -9,13 +9,7 @@ namespace UnityEngine
     public sealed class AudioClip : Object
     {
         [SerializeField] private float m_Length = 1f;
-        [SerializeField] private int m_Frequency = 44100;
-        [SerializeField] private int m_Channels = 2;
         public float length { get { return m_Length; } }
-        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
-        {
-            return new AudioClip { name = name, m_Length = frequency > 0 ? (float)lengthSamples / frequency : 0f, m_Frequency = frequency, m_Channels = channels };
-        }
     }
 
     public sealed class AudioSource : Behaviour
@@ -50,9 +44,7 @@ namespace UnityEngine
         }
 
         public void Play() { m_StartedAt = Time.unscaledTime; m_Paused = false; }
-        public void Play(ulong delay) { Play(); }
         public void Stop() { m_StartedAt = -1f; m_Paused = false; }
-        public void Pause() { m_Paused = true; }
 
         private void Awake() { if (m_PlayOnAwake && m_Clip != null) Play(); }
     }
@@ -140,7 +132,6 @@ namespace UnityEngine
         public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { Stop(withChildren, ParticleSystemStopBehavior.StopEmitting); }
         public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) { foreach (var p in WithChildren(withChildren)) { p.m_StartedAt = -1f; p.m_Paused = false; p.m_Emitted = 0; } }
-        public void Pause() { Pause(true); }
         public void Pause(bool withChildren) { foreach (var p in WithChildren(withChildren)) p.m_Paused = true; }
         public bool IsAlive(bool withChildren) { foreach (var p in WithChildren(withChildren)) if (p.isPlaying) return true; return false; }
 

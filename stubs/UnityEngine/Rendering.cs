@@ -250,8 +250,6 @@ namespace UnityEngine
     {
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
         public int depth { get; set; }
-        public static RenderTexture active { get; set; }
-        public bool Create() { return true; }
     }
 
     /// <summary>A sprite: its texture, rect, pivot and size (in world units through pixelsPerUnit).</summary>
@@ -269,10 +267,6 @@ namespace UnityEngine
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
         {
             return new Sprite { m_Texture = texture, m_Rect = rect, m_Pivot = pivot, m_PixelsPerUnit = pixelsPerUnit, name = texture != null ? texture.name : "" };
-        }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude)
-        {
-            return Create(texture, rect, pivot, pixelsPerUnit);
         }
         internal static Sprite Placeholder(string name)
         {
@@ -423,9 +417,6 @@ namespace UnityEngine
         public static Color backgroundColor { get; set; }
         public static Color contentColor { get; set; }
         static GUI() { enabled = true; color = Color.white; backgroundColor = Color.white; contentColor = Color.white; }
-        public static void Label(Rect position, string text) { }
         public static void Label(Rect position, string text, GUIStyle style) { }
-        public static bool Button(Rect position, string text) { return false; }
-        public static bool Button(Rect position, string text, GUIStyle style) { return false; }
     }
 }
