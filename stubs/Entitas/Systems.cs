@@ -263,8 +263,6 @@ public class Feature : Entitas.Systems
         _name = name;
     }
 
-    public string name { get { return _name; } }
-
     public override string ToString()
     {
         return _name;

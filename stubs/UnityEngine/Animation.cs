@@ -87,8 +87,6 @@ namespace UnityEngine
         internal string DefaultState { get { return m_DefaultState; } }
     }
 
-    public class Avatar : Object { }
-
     public class Animator : Behaviour
     {
         [SerializeField] private RuntimeAnimatorController m_Controller;
@@ -104,7 +102,6 @@ namespace UnityEngine
             set { m_Controller = value; }
         }
         public AnimatorUpdateMode updateMode { get; set; }
-        public Avatar avatar { get; set; }
 
         public static int StringToHash(string name)
         {

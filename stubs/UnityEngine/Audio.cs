@@ -37,11 +37,6 @@ namespace UnityEngine
                 return Time.unscaledTime - m_StartedAt < m_Clip.length / Math.Max(0.01f, Math.Abs(m_Pitch));
             }
         }
-        public float time
-        {
-            get { return m_StartedAt < 0f || m_Clip == null ? 0f : Math.Min(Time.unscaledTime - m_StartedAt, m_Clip.length); }
-            set { m_StartedAt = Time.unscaledTime - value; }
-        }
 
         public void Play() { m_StartedAt = Time.unscaledTime; m_Paused = false; }
         public void Stop() { m_StartedAt = -1f; m_Paused = false; }
@@ -94,11 +89,9 @@ namespace UnityEngine
     {
         [SerializeField] internal float m_Duration = 1f;
         [SerializeField] internal bool m_Loop = true;
-        [SerializeField] internal bool m_PlayOnAwake = true;
         [SerializeField] internal MinMaxGradient m_StartColor = new MinMaxGradient(Color.white);
         [SerializeField] internal MinMaxCurve m_StartLifetime = new MinMaxCurve(5f);
         [SerializeField] internal float m_SimulationSpeed = 1f;
-        [SerializeField] internal bool m_ColorOverLifetimeEnabled;
         [SerializeField] internal MinMaxGradient m_ColorOverLifetime = new MinMaxGradient(Color.white);
         private float m_StartedAt = -1f;
         private bool m_Paused;
@@ -113,10 +106,6 @@ namespace UnityEngine
             }
         }
         public int particleCount { get { return isPlaying ? m_Emitted : 0; } }
-        public float time { get { return m_StartedAt < 0f ? 0f : (Time.time - m_StartedAt) % Math.Max(0.0001f, m_Duration); } set { m_StartedAt = Time.time - value; } }
-
-        [Obsolete] public float duration { get { return m_Duration; } }
-        [Obsolete] public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
 
         public MainModule main { get { return new MainModule(this); } }
         public ColorOverLifetimeModule colorOverLifetime { get { return new ColorOverLifetimeModule(this); } }
@@ -140,7 +129,6 @@ namespace UnityEngine
             private readonly ParticleSystem ps;
             internal MainModule(ParticleSystem ps) { this.ps = ps; }
             public float duration { get { return ps.m_Duration; } set { ps.m_Duration = value; } }
-            public bool playOnAwake { get { return ps.m_PlayOnAwake; } set { ps.m_PlayOnAwake = value; } }
             public MinMaxGradient startColor { get { return ps.m_StartColor; } set { ps.m_StartColor = value; } }
             public MinMaxCurve startLifetime { get { return ps.m_StartLifetime; } set { ps.m_StartLifetime = value; } }
             public float simulationSpeed { get { return ps.m_SimulationSpeed; } set { ps.m_SimulationSpeed = value; } }
@@ -150,7 +138,6 @@ namespace UnityEngine
         {
             private readonly ParticleSystem ps;
             internal ColorOverLifetimeModule(ParticleSystem ps) { this.ps = ps; }
-            public bool enabled { get { return ps.m_ColorOverLifetimeEnabled; } set { ps.m_ColorOverLifetimeEnabled = value; } }
             public MinMaxGradient color { get { return ps.m_ColorOverLifetime; } set { ps.m_ColorOverLifetime = value; } }
         }
     }

@@ -78,8 +78,6 @@ namespace UnityEngine
 
         internal void SetActiveSilently(bool value) { m_ActiveSelf = value; }
 
-        [Obsolete] public bool active { get { return activeSelf; } set { SetActive(value); } }
-
         // ---- components ---------------------------------------------------------------------
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }

@@ -36,8 +36,6 @@ namespace UnityEngine
     {
         [SerializeField] private Vector3 m_Center = Vector3.zero;
         [SerializeField] private Vector3 m_Size = Vector3.one;
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-        public Vector3 size { get { return m_Size; } set { m_Size = value; } }
         public override Bounds bounds
         {
             get
@@ -87,10 +85,7 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public float mass { get; set; }
-        public float drag { get; set; }
         public bool useGravity { get; set; }
-        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
         public Rigidbody() { mass = 1f; useGravity = true; }
     }
 
@@ -98,10 +93,7 @@ namespace UnityEngine
     {
         public float mass { get; set; }
         public float gravityScale { get; set; }
-        public float drag { get; set; }
         public bool simulated { get; set; }
-        public Vector2 position { get { return transform.position; } set { transform.position = new Vector3(value.x, value.y, transform.position.z); } }
-        public float rotation { get { return transform.eulerAngles.z; } set { transform.eulerAngles = new Vector3(0f, 0f, value); } }
         public Rigidbody2D() { mass = 1f; gravityScale = 1f; simulated = true; }
     }
 
@@ -111,7 +103,6 @@ namespace UnityEngine
 
     public class SpringJoint : Joint
     {
-        public float spring { get; set; }
     }
 
     public struct RaycastHit

@@ -92,7 +92,6 @@ namespace UnityEngine
         [SerializeField] private int m_SortingLayerID;
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-        public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
         public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
         public string sortingLayerName
         {
@@ -137,7 +136,6 @@ namespace UnityEngine
 
         public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
         public Color color { get { return m_Color; } set { m_Color = value; } }
-        public Vector2 size { get { return m_Size; } set { m_Size = value; } }
 
         public override Bounds bounds
         {
@@ -156,7 +154,6 @@ namespace UnityEngine
 
     public sealed class TrailRenderer : Renderer
     {
-        public float time { get; set; }
     }
 
     public sealed class Light : Behaviour
@@ -291,16 +288,12 @@ namespace UnityEngine
     public struct SortingLayer
     {
         public static readonly List<string> LayerNames = new List<string> { "Default" };
-        public int id { get; private set; }
-        public string name { get { return IDToName(id); } }
-        public int value { get { return id; } }
         public static int NameToID(string name)
         {
             var i = LayerNames.IndexOf(name);
             if (i < 0 && name != null) { LayerNames.Add(name); i = LayerNames.Count - 1; }
             return Math.Max(0, i);
         }
-        public static string IDToName(int id) { return id >= 0 && id < LayerNames.Count ? LayerNames[id] : ""; }
     }
 
     public sealed class Canvas : Behaviour
@@ -386,8 +379,6 @@ namespace UnityEngine
         public RectOffset() { }
         public RectOffset(int left, int right, int top, int bottom) { m_Left = left; m_Right = right; m_Top = top; m_Bottom = bottom; }
 
-        public int left { get { return m_Left; } set { m_Left = value; } }
-        public int right { get { return m_Right; } set { m_Right = value; } }
         public int horizontal { get { return m_Left + m_Right; } }
         public int vertical { get { return m_Top + m_Bottom; } }
     }
@@ -406,7 +397,6 @@ namespace UnityEngine
     public class GUIStyleState
     {
         public Color textColor { get; set; }
-        public Texture2D background { get; set; }
     }
 
     /// <summary>Immediate-mode GUI: keeps its settings, draws nothing.</summary>

@@ -34,7 +34,6 @@ namespace UnityEngine
                 return m_Text;
             }
         }
-        public byte[] bytes { get { return m_Bytes; } }
         public override string ToString() { return text; }
     }
 

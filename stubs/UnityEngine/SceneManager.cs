@@ -27,7 +27,6 @@ namespace UnityEngine.SceneManagement
         internal Scene(SceneData data) { this.data = data; }
 
         public string name { get { return data == null ? null : data.name; } }
-        public string path { get { return data == null ? null : data.path; } }
         public bool isLoaded { get { return data != null && data.isLoaded; } }
         public int handle { get { return data == null ? 0 : data.handle; } }
 

@@ -88,7 +88,6 @@ namespace UnityEngine
         public string error { get { var r = Done; return r == null ? null : r.error; } }
         public byte[] bytes { get { var r = Done; return r == null || r.error != null ? new byte[0] : r.bytes; } }
         public int bytesDownloaded { get { return bytes.Length; } }
-        public string text { get { return Encoding.UTF8.GetString(bytes); } }
 
         public Texture2D texture
         {
