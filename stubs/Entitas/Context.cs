@@ -33,7 +33,6 @@ namespace Entitas
         event ContextEntityChanged OnEntityCreated;
 
         ContextInfo contextInfo { get; }
-        int count { get; }
 
         void Reset();
     }
@@ -71,10 +70,6 @@ namespace Entitas
         readonly EntityComponentReplaced _cachedComponentReplaced;
         readonly EntityEvent _cachedEntityReleased;
         readonly EntityEvent _cachedDestroyEntity;
-
-        public Context(int totalComponents) : this(totalComponents, 0, null, null, null)
-        {
-        }
 
         public Context(int totalComponents, int startCreationIndex, ContextInfo contextInfo, Func<IEntity, IAERC> aercFactory)
             : this(totalComponents, startCreationIndex, contextInfo, aercFactory, null)

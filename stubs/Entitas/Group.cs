@@ -241,11 +241,6 @@ namespace Entitas
         readonly GroupEvent[] _groupEvents;
         readonly GroupChanged<TEntity> _addEntityCache;
 
-        public Collector(IGroup<TEntity> group, GroupEvent groupEvent)
-            : this(new[] { group }, new[] { groupEvent })
-        {
-        }
-
         public Collector(IGroup<TEntity>[] groups, GroupEvent[] groupEvents)
         {
             if (groups.Length != groupEvents.Length)

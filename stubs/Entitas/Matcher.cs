@@ -24,7 +24,6 @@ namespace Entitas
 
     public interface IAnyOfMatcher<TEntity> : INoneOfMatcher<TEntity> where TEntity : class, IEntity
     {
-        INoneOfMatcher<TEntity> NoneOf(params int[] indices);
         INoneOfMatcher<TEntity> NoneOf(params IMatcher<TEntity>[] matchers);
     }
 

@@ -35,12 +35,6 @@ namespace SRF.Helpers
         private readonly object target;
         private readonly MethodInfo method;
 
-        public MethodReference(object target, MethodInfo method)
-        {
-            this.target = target;
-            this.method = method;
-        }
-
         public object Invoke(object[] parameters)
         {
             return method.Invoke(target, parameters);

@@ -6,7 +6,6 @@ namespace TypeSafe
 {
     public interface IResource
     {
-        string Name { get; }
         void Unload();
     }
 

@@ -59,8 +59,6 @@ namespace UnityEngine
 
         public MinMaxGradient(Color color) : this() { m_Mode = ParticleSystemGradientMode.Color; m_ColorMax = color; m_ColorMin = color; }
         public MinMaxGradient(Gradient gradient) : this() { m_Mode = ParticleSystemGradientMode.Gradient; m_GradientMax = gradient; }
-        public MinMaxGradient(Color min, Color max) : this() { m_Mode = ParticleSystemGradientMode.TwoColors; m_ColorMin = min; m_ColorMax = max; }
-        public MinMaxGradient(Gradient min, Gradient max) : this() { m_Mode = ParticleSystemGradientMode.TwoGradients; m_GradientMin = min; m_GradientMax = max; }
 
         public static implicit operator MinMaxGradient(Gradient gradient) { return new MinMaxGradient(gradient); }
     }
@@ -75,8 +73,6 @@ namespace UnityEngine
         [SerializeField] private float m_Multiplier;
 
         public MinMaxCurve(float constant) : this() { m_Mode = ParticleSystemCurveMode.Constant; m_ConstantMin = m_ConstantMax = constant; m_Multiplier = 1f; }
-        public MinMaxCurve(float min, float max) : this() { m_Mode = ParticleSystemCurveMode.TwoConstants; m_ConstantMin = min; m_ConstantMax = max; m_Multiplier = 1f; }
-        public MinMaxCurve(float multiplier, AnimationCurve curve) : this() { m_Mode = ParticleSystemCurveMode.Curve; m_Curve = curve; m_Multiplier = multiplier; }
 
         public float constantMax { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
 
@@ -121,7 +117,6 @@ namespace UnityEngine
         public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { Stop(withChildren, ParticleSystemStopBehavior.StopEmitting); }
         public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) { foreach (var p in WithChildren(withChildren)) { p.m_StartedAt = -1f; p.m_Paused = false; p.m_Emitted = 0; } }
-        public void Pause(bool withChildren) { foreach (var p in WithChildren(withChildren)) p.m_Paused = true; }
         public bool IsAlive(bool withChildren) { foreach (var p in WithChildren(withChildren)) if (p.isPlaying) return true; return false; }
 
         public struct MainModule

@@ -194,12 +194,6 @@ namespace UnityEngine
         private readonly HashSet<string> keywords = new HashSet<string>();
 
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : "Material"; }
-        public Material(Material source)
-        {
-            if (source == null) return;
-            shader = source.shader; name = source.name; props.CopyFrom(source.props);
-            foreach (var k in source.keywords) keywords.Add(k);
-        }
         public Material() : this((Shader)null) { }
 
         public Shader shader { get; set; }
@@ -235,7 +229,6 @@ namespace UnityEngine
             this.width = width; this.height = height; this.format = format;
             pixels = new Color[Math.Max(0, width * height)];
         }
-        public Texture2D(int width, int height, TextureFormat format, bool mipChain, bool linear) : this(width, height, format, mipChain) { }
 
         public TextureFormat format { get; private set; }
 
@@ -245,7 +238,6 @@ namespace UnityEngine
 
     public sealed class RenderTexture : Texture
     {
-        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
         public int depth { get; set; }
     }
 
@@ -377,7 +369,6 @@ namespace UnityEngine
         [SerializeField] private int m_Bottom;
 
         public RectOffset() { }
-        public RectOffset(int left, int right, int top, int bottom) { m_Left = left; m_Right = right; m_Top = top; m_Bottom = bottom; }
 
         public int horizontal { get { return m_Left + m_Right; } }
         public int vertical { get { return m_Top + m_Bottom; } }
@@ -386,7 +377,6 @@ namespace UnityEngine
     public class GUIStyle
     {
         public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { if (other != null) { fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; } }
         public int fontSize { get; set; }
         public FontStyle fontStyle { get; set; }
         public TextAnchor alignment { get; set; }

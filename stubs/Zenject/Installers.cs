@@ -37,11 +37,6 @@ namespace Zenject
     {
     }
 
-    public interface IFactory<TValue> : IFactory
-    {
-        TValue Create();
-    }
-
     public interface IFactory<TParam1, TValue> : IFactory
     {
         TValue Create(TParam1 param);
@@ -49,7 +44,6 @@ namespace Zenject
 
     public interface IFactory<TParam1, TParam2, TValue> : IFactory
     {
-        TValue Create(TParam1 param1, TParam2 param2);
     }
 
     /// <summary>A factory that builds TValue through the container, handing the parameters to it.</summary>
