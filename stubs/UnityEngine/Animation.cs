@@ -87,8 +87,6 @@ namespace UnityEngine
         internal string DefaultState { get { return m_DefaultState; } }
     }
 
-    public class Avatar : Object { }
-
     public class Animator : Behaviour
     {
         [SerializeField] private RuntimeAnimatorController m_Controller;
@@ -104,7 +102,6 @@ namespace UnityEngine
             set { m_Controller = value; }
         }
         public AnimatorUpdateMode updateMode { get; set; }
-        public Avatar avatar { get; set; }
 
         public static int StringToHash(string name)
         {
@@ -222,10 +219,7 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { Set(name, AnimatorControllerParameterType.Float, value); }
 
         public void Play(string stateName) { Play(StringToHash(stateName), -1, 0f); }
-        public void Play(string stateName, int layer) { Play(StringToHash(stateName), layer, 0f); }
         public void Play(string stateName, int layer, float normalizedTime) { Play(StringToHash(stateName), layer, normalizedTime); }
-        public void Play(int stateNameHash) { Play(stateNameHash, -1, 0f); }
-        public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, 0f); }
         public void Play(int stateNameHash, int layer, float normalizedTime)
         {
             var l = Math.Max(0, layer);

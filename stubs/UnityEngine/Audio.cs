@@ -9,13 +9,7 @@ namespace UnityEngine
     public sealed class AudioClip : Object
     {
         [SerializeField] private float m_Length = 1f;
-        [SerializeField] private int m_Frequency = 44100;
-        [SerializeField] private int m_Channels = 2;
         public float length { get { return m_Length; } }
-        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
-        {
-            return new AudioClip { name = name, m_Length = frequency > 0 ? (float)lengthSamples / frequency : 0f, m_Frequency = frequency, m_Channels = channels };
-        }
     }
 
     public sealed class AudioSource : Behaviour
@@ -43,16 +37,9 @@ namespace UnityEngine
                 return Time.unscaledTime - m_StartedAt < m_Clip.length / Math.Max(0.01f, Math.Abs(m_Pitch));
             }
         }
-        public float time
-        {
-            get { return m_StartedAt < 0f || m_Clip == null ? 0f : Math.Min(Time.unscaledTime - m_StartedAt, m_Clip.length); }
-            set { m_StartedAt = Time.unscaledTime - value; }
-        }
 
         public void Play() { m_StartedAt = Time.unscaledTime; m_Paused = false; }
-        public void Play(ulong delay) { Play(); }
         public void Stop() { m_StartedAt = -1f; m_Paused = false; }
-        public void Pause() { m_Paused = true; }
 
         private void Awake() { if (m_PlayOnAwake && m_Clip != null) Play(); }
     }
@@ -72,8 +59,6 @@ namespace UnityEngine
 
         public MinMaxGradient(Color color) : this() { m_Mode = ParticleSystemGradientMode.Color; m_ColorMax = color; m_ColorMin = color; }
         public MinMaxGradient(Gradient gradient) : this() { m_Mode = ParticleSystemGradientMode.Gradient; m_GradientMax = gradient; }
-        public MinMaxGradient(Color min, Color max) : this() { m_Mode = ParticleSystemGradientMode.TwoColors; m_ColorMin = min; m_ColorMax = max; }
-        public MinMaxGradient(Gradient min, Gradient max) : this() { m_Mode = ParticleSystemGradientMode.TwoGradients; m_GradientMin = min; m_GradientMax = max; }
 
         public static implicit operator MinMaxGradient(Gradient gradient) { return new MinMaxGradient(gradient); }
     }
@@ -88,8 +73,6 @@ namespace UnityEngine
         [SerializeField] private float m_Multiplier;
 
         public MinMaxCurve(float constant) : this() { m_Mode = ParticleSystemCurveMode.Constant; m_ConstantMin = m_ConstantMax = constant; m_Multiplier = 1f; }
-        public MinMaxCurve(float min, float max) : this() { m_Mode = ParticleSystemCurveMode.TwoConstants; m_ConstantMin = min; m_ConstantMax = max; m_Multiplier = 1f; }
-        public MinMaxCurve(float multiplier, AnimationCurve curve) : this() { m_Mode = ParticleSystemCurveMode.Curve; m_Curve = curve; m_Multiplier = multiplier; }
 
         public float constantMax { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
 
@@ -102,11 +85,9 @@ namespace UnityEngine
     {
         [SerializeField] internal float m_Duration = 1f;
         [SerializeField] internal bool m_Loop = true;
-        [SerializeField] internal bool m_PlayOnAwake = true;
         [SerializeField] internal MinMaxGradient m_StartColor = new MinMaxGradient(Color.white);
         [SerializeField] internal MinMaxCurve m_StartLifetime = new MinMaxCurve(5f);
         [SerializeField] internal float m_SimulationSpeed = 1f;
-        [SerializeField] internal bool m_ColorOverLifetimeEnabled;
         [SerializeField] internal MinMaxGradient m_ColorOverLifetime = new MinMaxGradient(Color.white);
         private float m_StartedAt = -1f;
         private bool m_Paused;
@@ -121,10 +102,6 @@ namespace UnityEngine
             }
         }
         public int particleCount { get { return isPlaying ? m_Emitted : 0; } }
-        public float time { get { return m_StartedAt < 0f ? 0f : (Time.time - m_StartedAt) % Math.Max(0.0001f, m_Duration); } set { m_StartedAt = Time.time - value; } }
-
-        [Obsolete] public float duration { get { return m_Duration; } }
-        [Obsolete] public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
 
         public MainModule main { get { return new MainModule(this); } }
         public ColorOverLifetimeModule colorOverLifetime { get { return new ColorOverLifetimeModule(this); } }
@@ -140,8 +117,6 @@ namespace UnityEngine
         public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { Stop(withChildren, ParticleSystemStopBehavior.StopEmitting); }
         public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) { foreach (var p in WithChildren(withChildren)) { p.m_StartedAt = -1f; p.m_Paused = false; p.m_Emitted = 0; } }
-        public void Pause() { Pause(true); }
-        public void Pause(bool withChildren) { foreach (var p in WithChildren(withChildren)) p.m_Paused = true; }
         public bool IsAlive(bool withChildren) { foreach (var p in WithChildren(withChildren)) if (p.isPlaying) return true; return false; }
 
         public struct MainModule
@@ -149,7 +124,6 @@ namespace UnityEngine
             private readonly ParticleSystem ps;
             internal MainModule(ParticleSystem ps) { this.ps = ps; }
             public float duration { get { return ps.m_Duration; } set { ps.m_Duration = value; } }
-            public bool playOnAwake { get { return ps.m_PlayOnAwake; } set { ps.m_PlayOnAwake = value; } }
             public MinMaxGradient startColor { get { return ps.m_StartColor; } set { ps.m_StartColor = value; } }
             public MinMaxCurve startLifetime { get { return ps.m_StartLifetime; } set { ps.m_StartLifetime = value; } }
             public float simulationSpeed { get { return ps.m_SimulationSpeed; } set { ps.m_SimulationSpeed = value; } }
@@ -159,7 +133,6 @@ namespace UnityEngine
         {
             private readonly ParticleSystem ps;
             internal ColorOverLifetimeModule(ParticleSystem ps) { this.ps = ps; }
-            public bool enabled { get { return ps.m_ColorOverLifetimeEnabled; } set { ps.m_ColorOverLifetimeEnabled = value; } }
             public MinMaxGradient color { get { return ps.m_ColorOverLifetime; } set { ps.m_ColorOverLifetime = value; } }
         }
     }

@@ -92,7 +92,6 @@ namespace UnityEngine
         [SerializeField] private int m_SortingLayerID;
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-        public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
         public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
         public string sortingLayerName
         {
@@ -137,7 +136,6 @@ namespace UnityEngine
 
         public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
         public Color color { get { return m_Color; } set { m_Color = value; } }
-        public Vector2 size { get { return m_Size; } set { m_Size = value; } }
 
         public override Bounds bounds
         {
@@ -156,7 +154,6 @@ namespace UnityEngine
 
     public sealed class TrailRenderer : Renderer
     {
-        public float time { get; set; }
     }
 
     public sealed class Light : Behaviour
@@ -197,12 +194,6 @@ namespace UnityEngine
         private readonly HashSet<string> keywords = new HashSet<string>();
 
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : "Material"; }
-        public Material(Material source)
-        {
-            if (source == null) return;
-            shader = source.shader; name = source.name; props.CopyFrom(source.props);
-            foreach (var k in source.keywords) keywords.Add(k);
-        }
         public Material() : this((Shader)null) { }
 
         public Shader shader { get; set; }
@@ -238,7 +229,6 @@ namespace UnityEngine
             this.width = width; this.height = height; this.format = format;
             pixels = new Color[Math.Max(0, width * height)];
         }
-        public Texture2D(int width, int height, TextureFormat format, bool mipChain, bool linear) : this(width, height, format, mipChain) { }
 
         public TextureFormat format { get; private set; }
 
@@ -248,10 +238,7 @@ namespace UnityEngine
 
     public sealed class RenderTexture : Texture
     {
-        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
         public int depth { get; set; }
-        public static RenderTexture active { get; set; }
-        public bool Create() { return true; }
     }
 
     /// <summary>A sprite: its texture, rect, pivot and size (in world units through pixelsPerUnit).</summary>
@@ -269,10 +256,6 @@ namespace UnityEngine
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
         {
             return new Sprite { m_Texture = texture, m_Rect = rect, m_Pivot = pivot, m_PixelsPerUnit = pixelsPerUnit, name = texture != null ? texture.name : "" };
-        }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude)
-        {
-            return Create(texture, rect, pivot, pixelsPerUnit);
         }
         internal static Sprite Placeholder(string name)
         {
@@ -297,16 +280,12 @@ namespace UnityEngine
     public struct SortingLayer
     {
         public static readonly List<string> LayerNames = new List<string> { "Default" };
-        public int id { get; private set; }
-        public string name { get { return IDToName(id); } }
-        public int value { get { return id; } }
         public static int NameToID(string name)
         {
             var i = LayerNames.IndexOf(name);
             if (i < 0 && name != null) { LayerNames.Add(name); i = LayerNames.Count - 1; }
             return Math.Max(0, i);
         }
-        public static string IDToName(int id) { return id >= 0 && id < LayerNames.Count ? LayerNames[id] : ""; }
     }
 
     public sealed class Canvas : Behaviour
@@ -390,10 +369,7 @@ namespace UnityEngine
         [SerializeField] private int m_Bottom;
 
         public RectOffset() { }
-        public RectOffset(int left, int right, int top, int bottom) { m_Left = left; m_Right = right; m_Top = top; m_Bottom = bottom; }
 
-        public int left { get { return m_Left; } set { m_Left = value; } }
-        public int right { get { return m_Right; } set { m_Right = value; } }
         public int horizontal { get { return m_Left + m_Right; } }
         public int vertical { get { return m_Top + m_Bottom; } }
     }
@@ -401,7 +377,6 @@ namespace UnityEngine
     public class GUIStyle
     {
         public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { if (other != null) { fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; } }
         public int fontSize { get; set; }
         public FontStyle fontStyle { get; set; }
         public TextAnchor alignment { get; set; }
@@ -412,7 +387,6 @@ namespace UnityEngine
     public class GUIStyleState
     {
         public Color textColor { get; set; }
-        public Texture2D background { get; set; }
     }
 
     /// <summary>Immediate-mode GUI: keeps its settings, draws nothing.</summary>
@@ -423,9 +397,6 @@ namespace UnityEngine
         public static Color backgroundColor { get; set; }
         public static Color contentColor { get; set; }
         static GUI() { enabled = true; color = Color.white; backgroundColor = Color.white; contentColor = Color.white; }
-        public static void Label(Rect position, string text) { }
         public static void Label(Rect position, string text, GUIStyle style) { }
-        public static bool Button(Rect position, string text) { return false; }
-        public static bool Button(Rect position, string text, GUIStyle style) { return false; }
     }
 }

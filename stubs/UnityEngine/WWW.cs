@@ -26,7 +26,6 @@ namespace UnityEngine
         }
 
         public WWW(string url) : this(url, null, null) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
@@ -88,7 +87,6 @@ namespace UnityEngine
         public string error { get { var r = Done; return r == null ? null : r.error; } }
         public byte[] bytes { get { var r = Done; return r == null || r.error != null ? new byte[0] : r.bytes; } }
         public int bytesDownloaded { get { return bytes.Length; } }
-        public string text { get { return Encoding.UTF8.GetString(bytes); } }
 
         public Texture2D texture
         {
