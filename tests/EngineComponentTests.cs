@@ -120,7 +120,7 @@ public class EngineComponentTests
 	[Fact]
 	public void TheMusicAndSoundTogglesSaveToPlayerPrefsAndShowTheSavedStateAfterARestart()
 	{
-		string data = EngineStart.NewFolder();
+		string data = HostRun.NewFolder();
 		EngineStart.Run(data);
 		bool? musicMuted = null;
 		AudioToggleBehaviour.MuteMusic = muted => musicMuted = muted;

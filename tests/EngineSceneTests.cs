@@ -25,7 +25,7 @@ internal static class EngineStart
 		Contexts.sharedInstance.Reset();
 		ServiceRegistry.Clear();
 		ModelRegistry.Clear();
-		Application.persistentDataPath = data ?? NewFolder();
+		Application.persistentDataPath = data ?? HostRun.NewFolder();
 		FreshProcess.ResetGameStatics();
 		foreach (var scene in SRScenes.All)
 		{
@@ -71,12 +71,6 @@ internal static class EngineStart
 		throw new MissingFieldException(target.GetType().Name, field);
 	}
 
-	public static string NewFolder()
-	{
-		string folder = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(folder);
-		return folder;
-	}
 }
 
 public class EngineSceneTests

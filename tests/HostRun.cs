@@ -82,8 +82,11 @@ internal static class HostRun
 		Part003PuzzleFixture.TearDownLevel();
 	}
 
+	/// <summary>A new, empty data folder.</summary>
 	public static string NewFolder()
 	{
-		return Path.Combine(Path.GetTempPath(), "hostrun-" + Guid.NewGuid().ToString("N"));
+		string folder = Path.Combine(Path.GetTempPath(), "aldetix-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		return folder;
 	}
 }

@@ -112,7 +112,7 @@ public class Part002RulesTests
 	[Fact]
 	public void FirstPurchaseTimeIsKeptWhileTheBackendGetsTheLatestAndTheInstallDateIsSetOnce()
 	{
-		string data = Part002Start.NewFolder();
+		string data = HostRun.NewFolder();
 		var c = Part002Start.Run(data);
 		var user = c.Resolve<IUserStateService>();
 		long installed = user.Sessions.InstallDate;

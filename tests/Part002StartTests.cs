@@ -32,19 +32,13 @@ internal static class Part002Start
 		// As the host starts the game.
 		Application.identifier = identifier;
 		Application.platform = RuntimePlatform.Android;
-		Application.persistentDataPath = data ?? NewFolder();
+		Application.persistentDataPath = data ?? HostRun.NewFolder();
 		var container = ProjectContext.Instance.Container;
 		// The context's Start runs the IInitializables: BootstrapInstaller boots its bootables.
 		EngineLoop.RunFrames(1);
 		return container;
 	}
 
-	public static string NewFolder()
-	{
-		string folder = Path.Combine(Path.GetTempPath(), "part002-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(folder);
-		return folder;
-	}
 }
 
 public class Part002StartTests
@@ -103,7 +97,7 @@ public class Part002StartTests
 	[Fact]
 	public void UserStateIsSavedInThePlayerStateAndReadBackAfterARestart()
 	{
-		string data = Part002Start.NewFolder();
+		string data = HostRun.NewFolder();
 		var user = Part002Start.Run(data).Resolve<IUserStateService>();
 		Assert.Equal(1L, user.Sessions.SessionCount);
 		user.HasConnectedFacebook = true;
@@ -119,7 +113,7 @@ public class Part002StartTests
 	[Fact]
 	public void SoundTogglesAreAppliedAndKeptAcrossARestart()
 	{
-		string data = Part002Start.NewFolder();
+		string data = HostRun.NewFolder();
 		var c = Part002Start.Run(data);
 		Assert.True(c.Resolve<ISoundService>().MusicOn);
 		c.Resolve<VelvoVik.Core.Service.Sound.ISoundSettings>().musicOn = false;

@@ -35,7 +35,7 @@ internal static class Part003Meta
 		ServiceRegistry.Clear();
 		ModelRegistry.Clear();
 		FreshProcess.ResetGameStatics();
-		Application.persistentDataPath = data ?? NewFolder();
+		Application.persistentDataPath = data ?? HostRun.NewFolder();
 		var container = ProjectContext.Instance.Container;
 
 		var app = new GameObject("App");
@@ -91,12 +91,6 @@ internal static class Part003Meta
 		}
 	}
 
-	public static string NewFolder()
-	{
-		string folder = Path.Combine(Path.GetTempPath(), "part003meta-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(folder);
-		return folder;
-	}
 }
 
 public class Part003MetaTests : IDisposable
@@ -157,7 +151,7 @@ public class Part003MetaTests : IDisposable
 	[Fact]
 	public void ResettingTheAccountQuitsAndTheNextStartIsAFreshGame()
 	{
-		string folder = Part003Meta.NewFolder();
+		string folder = HostRun.NewFolder();
 		Part003Meta.Start(folder);
 		Part003Meta.Map();
 		GameData.Stars = 5;
@@ -211,7 +205,7 @@ public class Part003MetaTests : IDisposable
 	[Fact]
 	public void QuestStatusesStarsAndCoinsAreReadBackAfterARestart()
 	{
-		string folder = Part003Meta.NewFolder();
+		string folder = HostRun.NewFolder();
 		Part003Meta.Start(folder);
 		Part003Meta.Map();
 		// The starting coins of the config are granted once, on the first look at the balance.
