@@ -86,6 +86,8 @@ namespace AldeTix.Host
 
             BuyDialog(b, layer, typeof(BuyBoosterDialog));
             SettingsPanel(b, layer.transform.Find("HUD/SettingsHud").gameObject);
+            // The event's EocAreYouSureDialog folds this same group when the player resumes.
+            SceneBuilder.Set(layer.transform.Find("EocAreYouSureDialog").GetComponent<EocAreYouSureDialog>(), "groupExpander", layer.transform.Find("HUD/SettingsHud").GetComponent<IngameSettingsGroupExpander>());
             PauseDialog(b, layer);
         }
 
@@ -110,14 +112,17 @@ namespace AldeTix.Host
 
         /// <summary>
         /// The level's settings panel: ButtonSettings unfolds music, sound and exit (exit opens
-        /// PauseDialog); a tap on SettingsButtonBg folds it.
+        /// PauseDialog); a tap anywhere folds it (on SettingsButtonBg, behind the panel, which covers
+        /// the screen as the scene's background does).
         /// </summary>
         private static void SettingsPanel(SceneBuilder b, GameObject hud)
         {
             var settings = hud.AddComponent<SettingsMediator>();
             var expander = hud.AddComponent<IngameSettingsGroupExpander>();
             b.Child(hud, "ButtonSettings", typeof(Image), typeof(Button), typeof(UIButton));
-            b.Child(hud, "SettingsButtonBg", typeof(RectTransform), typeof(TapGesture));
+            var background = b.Child(hud, "SettingsButtonBg", typeof(RectTransform), typeof(TapGesture)).GetComponent<RectTransform>();
+            background.sizeDelta = new Vector2(Screen.width, Screen.height);
+            background.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
             SceneBuilder.Set(expander, "panel", b.Child(hud, "Panel", typeof(Image)).GetComponent<Image>());
             foreach (var name in new[] { "Music", "Sound", "Exit" })
             {

@@ -10,7 +10,6 @@ using AldeTix.UI.Leaderboards;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using VelvoVik.Core.Utilities.UnityEvent;
 
 namespace AldeTix.Host
 {
@@ -50,8 +49,9 @@ namespace AldeTix.Host
         /// A level of the event: EocIngamePregameDialog (AcceptButton plays the next event level,
         /// CloseButton returns to the map, LeaderboardsButton opens EocIngameLeaderboardDialog),
         /// EocNoMovesDialog when the moves run out (AcceptButton buys moves, CloseButton declines),
-        /// then EocAreYouSureDialog (QuitButton loses the level, ResumeButton goes back), and the
-        /// milestone reward popup the in-game leaderboard opens.
+        /// then EocAreYouSureDialog (QuitButton loses the level, ResumeButton goes back and folds the
+        /// level's settings panel, given it in Scenes.Boosters), and the milestone reward popup the
+        /// in-game leaderboard opens.
         /// </summary>
         static partial void IngameEoc(SceneBuilder b, GameObject ui, GameObject layer)
         {
@@ -79,7 +79,6 @@ namespace AldeTix.Host
                 SceneBuilder.Set(areYouSure, button, EocButton(b, sure, char.ToUpperInvariant(button[0]) + button.Substring(1)));
             }
             SceneBuilder.Set(areYouSure, "currentWinStreak", EocText(b, sure, "CurrentWinStreak"));
-            SceneBuilder.Set(areYouSure, "groupExpander", EocSettingsGroup(b, layer));
             SceneBuilder.Set(areYouSure, "eocWinStreakSelector", EocWinStreak(b, sure));
 
             EocMilestonePopup(b, layer);
@@ -160,9 +159,10 @@ namespace AldeTix.Host
 
         private static void EocGoalTitle(SceneBuilder b, GameObject dialog, object component)
         {
-            var title = b.Child(dialog, "GoalTitle", typeof(TextMeshProUGUI), typeof(ServiceLocatorLocalizer)).GetComponent<ServiceLocatorLocalizer>();
-            SceneBuilder.Set(title, "textToLocalize", new StringEvent());
-            SceneBuilder.Set(component, "goalTitle", title);
+            // The prefab wires the localizer's text to its TextMeshProUGUI's setter.
+            var title = Object.Instantiate(Resources.Load<GameObject>("Eoc/EocGoalTitle"), dialog.transform, false);
+            title.name = "GoalTitle";
+            SceneBuilder.Set(component, "goalTitle", title.GetComponent<ServiceLocatorLocalizer>());
             SceneBuilder.Set(component, "goalLocalizationKey", "Goal");
             SceneBuilder.Set(component, "goalsLocalizationKey", "Goal");
         }
@@ -204,22 +204,6 @@ namespace AldeTix.Host
                 SceneBuilder.Set(view, booster.ToString().ToLowerInvariant() + "Info", info);
             }
             return view;
-        }
-
-        /// <summary>
-        /// The level's settings group (its panel and the music, sound and exit buttons) that the
-        /// are-you-sure dialog folds when the player resumes.
-        /// </summary>
-        private static IngameSettingsGroupExpander EocSettingsGroup(SceneBuilder b, GameObject layer)
-        {
-            var group = b.Child(layer.transform.Find("HUD/SettingsHud").gameObject, "SettingsGroup", typeof(RectTransform), typeof(IngameSettingsGroupExpander));
-            var expander = group.GetComponent<IngameSettingsGroupExpander>();
-            SceneBuilder.Set(expander, "panel", b.Child(group, "Panel", typeof(Image)).GetComponent<Image>());
-            foreach (var button in new[] { "sound", "music", "exit" })
-            {
-                SceneBuilder.Set(expander, button + "ButtonView", b.Child(group, char.ToUpperInvariant(button[0]) + button.Substring(1) + "Button", typeof(Image), typeof(CanvasGroup), typeof(IngameSettingsButtonView)).GetComponent<IngameSettingsButtonView>());
-            }
-            return expander;
         }
     }
 }

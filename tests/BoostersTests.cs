@@ -187,6 +187,15 @@ public class BoostersTests : IDisposable
 		Assert.False(IsOpen<PauseDialog>());
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Contexts.sharedInstance.gameState.isLoseGame);
+
+		// The first tap on the board folds the settings panel; the same tap again plays.
+		var game = Contexts.sharedInstance.game;
+		var moves = game.gameBoardEntity.turnLimit.Value;
+		var cell = Part003PuzzleFixture.BiggestGroup(game, c => true)[0].position.Pos;
+		HostRun.Run(Tap(cell.x, cell.y), "seconds 2");
+		Assert.Equal(moves, game.gameBoardEntity.turnLimit.Value);
+		HostRun.Run(Tap(cell.x, cell.y), "seconds 3");
+		Assert.Equal(moves - 1, game.gameBoardEntity.turnLimit.Value);
 	}
 
 	[Fact]

@@ -98,7 +98,7 @@ public class EocTests : IDisposable
 	public void OnceTheEventHasEndedTheRewardDialogPaysTheRanksRewardOnce()
 	{
 		var data = StartPastTheLimit();
-		// What a won event level adds (below the first milestone); it is posted to the board.
+		// A score below the first milestone (one won event level adds 50); it is posted to the board.
 		ServiceLocator.UserState.AddEocScore(30);
 
 		// The next start, after the event's end date.
@@ -133,7 +133,7 @@ public class EocTests : IDisposable
 	public void AMilestoneReachedIsPaidFromTheLeaderboard()
 	{
 		StartPastTheLimit();
-		// The score two won event levels add: the first milestone (50) is reached.
+		// The score one won event level adds: the first milestone (50) is reached.
 		ServiceLocator.UserState.AddEocScore(50);
 		var bombs = PowerupHelper.GetPowerupCount(PowerupType.Bomb);
 
@@ -164,6 +164,7 @@ public class EocTests : IDisposable
 			"tap 540 314.5", "seconds 3", "tap 889 314.5", "seconds 5");
 		Assert.Equal(0, Contexts.sharedInstance.game.gameBoardEntity.turnLimit.Value);
 		Assert.True(IsOpen<EocNoMovesDialog>());
+		Assert.Equal("Goal", UIManager.Instance.GetDialog<EocNoMovesDialog>().GetGO().transform.Find("GoalTitle").GetComponent<TMPro.TextMeshProUGUI>().text);
 
 		HostRun.Run("click EocNoMovesDialog/CloseButton", "seconds 3");
 		Assert.True(IsOpen<EocAreYouSureDialog>());
