@@ -85,10 +85,12 @@ public class LevelsTests : IDisposable
 	}
 
 	/// <summary>
-	/// Levels 3 and 4: the tutorial leaves only its group to tap; the tap makes the group's
-	/// power-up, the tutorial points at it, and using it ends the tutorial with every token free.
+	/// Levels 2, 3 and 4: the tutorial leaves only its group to tap (a tap elsewhere is no move);
+	/// the tap makes the group's power-up, the tutorial points at it, and using it ends the
+	/// tutorial with every token free.
 	/// </summary>
 	[Theory]
+	[InlineData(2, 5)]
 	[InlineData(3, 7)]
 	[InlineData(4, 9)]
 	public void PowerupTutorialLevelsMakeTheirPowerupAndGoOn(int level, int groupSize)
@@ -99,16 +101,19 @@ public class LevelsTests : IDisposable
 		var unlocked = game.GetGroup(GameMatcher.StandardToken).GetEntities().Where(t => t.isInteractive).ToArray();
 		Assert.Equal(groupSize, unlocked.Length);
 		Assert.Single(unlocked.Select(t => t.tokenColor.Value).Distinct());
+		var moves = game.gameBoardEntity.turnLimit.Value;
+		Tap(game.GetGroup(GameMatcher.StandardToken).GetEntities()
+			.First(t => !t.isInteractive && CollapseMatchLogic.FindStandardTokensToCollapse(t).Count > 1).position.Pos);
+		Assert.Equal(moves, game.gameBoardEntity.turnLimit.Value);
 
 		Tap(unlocked[0].position.Pos);
 		var powerup = Assert.Single(game.GetGroup(GameMatcher.Powerup).GetEntities());
-		Assert.True(level == 3 ? powerup.isAreaKiller : powerup.hasRainbow);
+		Assert.True(level == 2 ? powerup.hasLineKiller : level == 3 ? powerup.isAreaKiller : powerup.hasRainbow);
 		Assert.True(powerup.isInteractive);
-		var moves = game.gameBoardEntity.turnLimit.Value;
 
 		Tap(powerup.position.Pos);
 		Assert.False(game.isInIngameTutorial);
-		Assert.Equal(moves - 1, game.gameBoardEntity.turnLimit.Value);
+		Assert.Equal(moves - 2, game.gameBoardEntity.turnLimit.Value);
 		Assert.All(game.GetGroup(GameMatcher.StandardToken).GetEntities(), t => Assert.True(t.isInteractive));
 	}
 }

@@ -104,11 +104,14 @@ public class MechanicsTests : IDisposable
         HostRun.Stop();
 
         // Level 192: its refills spawn mugs as its settings say: one colourless mug (limit 1),
-        // then blue ones (the only colour weighted).
+        // then blue ones (the only colour weighted, limit 3); its goal of 3 mugs counts the blue.
         game = HostRun.PlayLevel(192);
         Assert.Empty(Tokens(game, t => t.isMug));
         Play(new IntVector2(0, 0));
         Assert.Equal(new[] { (int)TokenColorId.None, (int)TokenColorId.Blue }, Tokens(game, t => t.isMug).Select(t => t.tokenColor.Value).OrderBy(c => c));
+        Play(new IntVector2(1, 0));
+        Play(new IntVector2(2, 8));
+        Assert.Equal(3, Goal(game, Target.MUG).Amount);
     }
 
     [Fact]
@@ -151,6 +154,16 @@ public class MechanicsTests : IDisposable
         Play(new IntVector2(4, 0), 3f);
         var lives = game.GetGroup(GameMatcher.PinataBig).GetEntities().Select(p => p.pinataBig.Lives).OrderBy(l => l).ToArray();
         Assert.Equal(new[] { 2, 2, 3, 3 }, lives);
+
+        // Two hammers on the left one: its last stage shows its third sprite, then it breaks.
+        BoosterHelpers.SetBoosterCount(BoosterId.Hammer, 2);
+        HostRun.Run("click Hammer", "seconds 1");
+        Play(new IntVector2(2, 0), 3f);
+        var cake = game.GetGroup(GameMatcher.PinataBig).GetEntities().Single(p => p.pinataBig.Lives == 1);
+        Assert.True(cake.spriteRenderersArray.Component.SpriteRenderers[2].enabled);
+        HostRun.Run("click Hammer", "seconds 1");
+        Play(new IntVector2(2, 0), 3f);
+        Assert.Equal(1, Goal(game, Target.BIG_PINATA).Amount);
     }
 
     [Fact]

@@ -67,6 +67,7 @@ public class LineKillerIngameTutorialSystem : IngameTutorialSystem
 
                     HighlightElements(tokensToHighlight);
                     HighlightElements(gridsToHighlight);
+                    SetTokensInteractivity(GetAllTokens(), false);
                     SetTokensInteractivity(GetTokensToActivate(0), true);
 
                     OpenDialog("tut_slicer_1");

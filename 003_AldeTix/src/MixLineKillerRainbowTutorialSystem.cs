@@ -49,6 +49,7 @@ public class MixLineKillerRainbowTutorialSystem : IngameTutorialSystem
 
                     HighlightElements(tokensToHighlight);
                     HighlightElements(gridsToHighlight);
+                    SetTokensInteractivity(GetAllTokens(), false);
                     SetTokensInteractivity(GetTokensToActivate(0), true);
 
                     // The popup opens from the top, unlike the default used by the single-power-up
