@@ -138,6 +138,25 @@ public class ChaptersTests : IDisposable
 	}
 
 	[Fact]
+	public void TheQuestAfterTheDecisionEndsAfterARestart()
+	{
+		string folder = SaveWithQuestsBefore("ch_02_q_06");
+		HostRun.StartOnMap(folder);
+		PlayFirstTask("Option3", 8);
+		HostRun.Stop();
+
+		// Ch2_TasteSouffle: its lines, the one of the decision kept in the save, its discovery, its last line.
+		HostRun.StartOnMap(folder);
+		HostRun.Run("click TaskButton", "seconds 5", "click ButtonContainer/Button", "seconds 10");
+		for (int i = 0; i < 8; i++)
+		{
+			HostRun.Run("tap 540 960", "seconds 1");
+		}
+		HostRun.Run("seconds 5", "click DiscoveryItem/CloseButton", "seconds 3", "tap 540 960", "seconds 5");
+		Assert.Equal(QuestStatusId.JustFinished, ServiceLocator.UserState.Quests["ch_02_q_07"].Status);
+	}
+
+	[Fact]
 	public void WithNoQuestLeftTheQuestsListShowsTheOutOfQuestsTask()
 	{
 		HostRun.StartOnMap(SaveWithQuestsBefore("ch_99"));
@@ -167,6 +186,19 @@ public class ChaptersTests : IDisposable
 		HostRun.Run("seconds 3");
 		Assert.True(MapObjectsController.Instance.IsLoadedAndVisible("Kitchen_WineFridge"));
 		Assert.Equal(MapObjectStates.NotVisible, ServiceLocator.UserState.MapObjects["Kitchen_WineFridge_New"].Visibility);
+	}
+
+	[Fact]
+	public void EditModeBeforeQuestTwoOffersNoChangeToThePrepTableAndQuestTwoPlays()
+	{
+		HostRun.StartOnMap(SaveWithQuestsDone("ch_01_q_01"));
+		HostRun.Run("click EditModeButton", "seconds 2");
+		Assert.True(IsShown<EditModeDialog>());
+		Assert.Null(MapObjectsController.Instance.Get("Kitchen_PrepTable").GetComponentInChildren<EditModeIconBehaviour>());
+		HostRun.Run("click EditModeDialog/CloseButton", "seconds 2");
+
+		PlayFirstTask("Option1");
+		Assert.Equal(QuestStatusId.JustFinished, ServiceLocator.UserState.Quests["ch_01_q_02"].Status);
 	}
 
 	[Fact]

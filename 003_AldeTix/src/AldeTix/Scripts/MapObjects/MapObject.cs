@@ -72,6 +72,7 @@ namespace AldeTix.Scripts.MapObjects
             {
                 IsVisible = true;
                 ShowLatestSelectedVersion();
+                VersionApplied = true;
             }
             else if (state.Visibility == MapObjectStates.NotSpecified)
             {
