@@ -162,8 +162,8 @@ public class SettingsTests
 			HostRun.Run("click SendLivesButton", "seconds 1");
 			Assert.True(FB.IsLoggedIn);
 			HostRun.Run("click SendLivesButton", "seconds 2");
-			// Select all, then none: the send button sends nothing.
-			HostRun.Run("click SendLivesDialog/Panel/SelectAll", "click SendLivesDialog/Panel/SelectAll", "click SendLivesDialog/Panel/SendButton", "seconds 1");
+			// Every friend starts selected and ticked; SelectAll clicked off selects none: the send button sends nothing.
+			HostRun.Run("click SendLivesDialog/Panel/SelectAll", "click SendLivesDialog/Panel/SendButton", "seconds 1");
 			Assert.Empty(Sent(folder));
 
 			HostRun.Run("click SendLivesDialog/Panel/SelectAll", "click SendLivesDialog/Panel/SendButton", "seconds 1");

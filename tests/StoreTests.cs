@@ -100,6 +100,24 @@ public class StoreTests
 	}
 
 	[Fact]
+	public void HeartDialogBelowFullLivesShowsTheNextLifesTimeAndTheRefillPrice()
+	{
+		try
+		{
+			HostRun.StartOnMap();
+			GameData.Lives = 2;
+			HostRun.Run("click Hearts", "seconds 1");
+			var dialog = Object.FindObjectOfType<HeartDialog>().transform;
+			Assert.Matches(@"^Next life in \d+m \d+s$", dialog.Find("LivesInfo/LivesText").GetComponent<TMPro.TextMeshProUGUI>().text);
+			Assert.Matches(@"^Refill lives for\s+900$", dialog.Find("RefillGroup/RefillText").GetComponent<TMPro.TextMeshProUGUI>().text);
+		}
+		finally
+		{
+			HostRun.Stop();
+		}
+	}
+
+	[Fact]
 	public void WithNoLivesTheMapStartAndTheBriefingsPlayButtonOpenHeartDialog()
 	{
 		try
