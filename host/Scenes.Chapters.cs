@@ -1,6 +1,6 @@
-// The chapters' objects in the map scene: the locations the quests' sequences reach with their
-// map objects, the decision objects of the DecisionsScene, and what the chapter end, discoveries
-// and edit mode show.
+// The chapters' objects: the locations the quests' sequences reach with their map objects (the
+// dining room, lounge bar and lobby each in its own scene), the decision objects of the
+// DecisionsScene, and in the map scene what the chapter end, discoveries and edit mode show.
 using System.Collections.Generic;
 using System.Linq;
 using AldeTix.Map;
@@ -10,6 +10,7 @@ using AldeTix.Scripts.Discovery;
 using AldeTix.Scripts.MapObjects;
 using TMPro;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 namespace AldeTix.Host
@@ -68,12 +69,29 @@ namespace AldeTix.Host
             return Locations[location].Split(' ').Select(id => new LocationObjectsLoader.Entry { ObjectId = id, LoadedByDefault = !id.StartsWith("CINE_") }).ToList();
         }
 
-        static partial void MapChapters(SceneBuilder b, GameObject ui, GameObject layer)
+        /// <summary>
+        /// The dining room, lounge bar and lobby: each the scene (DiningRoomScene, ...) that its
+        /// location bundle holds (its scenes.txt), which the game loads additively once a quest
+        /// reaches it. The location is kept while a level plays; its objects are in a container that
+        /// MapObjectsController collects when the map loads again.
+        /// </summary>
+        static partial void RegisterLocations()
         {
             foreach (var location in Locations.Keys.Skip(1))
             {
-                KitchenLocation(b, location);
+                SceneManager.RegisterScene(location + "Scene", s =>
+                {
+                    var b = new SceneBuilder();
+                    KitchenLocation(b, location);
+                    KeptRoot(b.FindRoot(location), location + "Scene");
+                    b.FindRoot(location).transform.Find("Objects").gameObject.AddComponent<MapObjectsContainer>();
+                    b.Finish();
+                });
             }
+        }
+
+        static partial void MapChapters(SceneBuilder b, GameObject ui, GameObject layer)
+        {
             ChapterComplete(b, layer);
             FadeAndOverlay(b, layer);
             Discovery(b, layer);

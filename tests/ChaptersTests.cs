@@ -30,7 +30,7 @@ public class ChaptersTests : IDisposable
 	}
 
 	/// <summary>The save with every quest before the given one (by id) finished.</summary>
-	private static string SaveWithQuestsBefore(string questId)
+	internal static string SaveWithQuestsBefore(string questId)
 	{
 		return SaveWithQuestsDone(() => QuestsTool.Instance.QuestsInfoProvider.GetAllDescriptions().Select(q => q.Id).Where(id => string.CompareOrdinal(id, questId) < 0).ToArray());
 	}
@@ -51,7 +51,7 @@ public class ChaptersTests : IDisposable
 	}
 
 	/// <summary>The quests list's first task started, its version chosen, its lines tapped.</summary>
-	private static void PlayFirstTask(string option, int lines = 10)
+	internal static void PlayFirstTask(string option, int lines = 10)
 	{
 		HostRun.Run("click TaskButton", "seconds 5", "click ButtonContainer/Button", "seconds 6", "click " + option, "seconds 1", "click OkButton", "seconds 3");
 		for (int i = 0; i < lines; i++)

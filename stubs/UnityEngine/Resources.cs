@@ -137,8 +137,13 @@ namespace UnityEngine
         }
         public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (var b in loadedBundles.ToArray()) b.Unload(unloadAllObjects); }
 
-        public bool isStreamedSceneAssetBundle { get { return false; } }
-        public string[] GetAllScenePaths() { return new string[0]; }
+        /// <summary>A bundle holds the scenes that its scenes.txt names, one path a line.</summary>
+        public bool isStreamedSceneAssetBundle { get { return GetAllScenePaths().Length > 0; } }
+        public string[] GetAllScenePaths()
+        {
+            var file = Path.Combine(folder, "scenes.txt");
+            return File.Exists(file) ? File.ReadAllLines(file).Where(l => l.Trim().Length > 0).ToArray() : new string[0];
+        }
 
         public Object LoadAsset(string assetName, Type type)
         {
