@@ -31,6 +31,14 @@ public class ClubsTests : IDisposable
 		var data = HostRun.StartOnMap();
 		GameData.MaxLevel = 25;
 		GameData.CurrentLevel = 25;
+		Restart(data, seed);
+		HostRun.Run("click ClaimButton", "seconds 3");
+		return data;
+	}
+
+	/// <summary>Ends the run, changes the saved game server store (when seed is given) and starts again on the map.</summary>
+	private static void Restart(string data, Action<JObject> seed)
+	{
 		HostRun.Stop();
 		if (seed != null)
 		{
@@ -40,8 +48,25 @@ public class ClubsTests : IDisposable
 			File.WriteAllText(file, saved.ToString());
 		}
 		HostRun.StartOnMap(data);
-		HostRun.Run("click ClaimButton", "seconds 3");
-		return data;
+	}
+
+	/// <summary>
+	/// The player's club asks for lives; then, while the program is not running, another member
+	/// (baker) joins it and fulfils the request, and a minute on the map collects the club's gifts.
+	/// </summary>
+	private static void LivesAskedAndFulfilledByAMember(Action beforeFulfilled = null)
+	{
+		var data = OnClubMap();
+		CreateClub("Pie Makers");
+		HostRun.Run("click RequestButton", "click ClansHomeDialog/CloseButton", "seconds 61");
+		beforeFulfilled?.Invoke();
+		Restart(data, server =>
+		{
+			var clan = (JProperty)server["clans"].First;
+			clan.Value["players"]["baker"] = JObject.FromObject(new { rank = 2 });
+			((JProperty)server["gifts"][clan.Name].First).Value["fulfillment"]["baker"] = DateTime.UtcNow.Ticks;
+		});
+		HostRun.Run("seconds 61");
 	}
 
 	/// <summary>Another player's club in the game server's store, as it keeps the clubs it was sent.</summary>
@@ -188,11 +213,14 @@ public class ClubsTests : IDisposable
 	}
 
 	[Fact]
-	public void TheInboxListsTheLivesTheClubGaveAndCollectsThem()
+	public void TheInboxHoldsNoGiftUntilAMemberFulfilledTheRequestThenCollectsIt()
 	{
-		OnClubMap();
-		CreateClub("Pie Makers");
-		HostRun.Run("click RequestButton", "click ClansHomeDialog/CloseButton", "seconds 61");
+		// No gift before a member fulfilled the request.
+		LivesAskedAndFulfilledByAMember(() =>
+		{
+			HostRun.Run("click InboxButton", "seconds 2");
+			Assert.Empty(Texts("InboxMessageRow(Clone)/SubjectText"));
+		});
 		GameData.Lives = 3;
 
 		HostRun.Run("click InboxButton", "seconds 2");
@@ -209,9 +237,7 @@ public class ClubsTests : IDisposable
 	[Fact]
 	public void TheInboxKeepsTheLivesWhileTheyAreFull()
 	{
-		OnClubMap();
-		CreateClub("Pie Makers");
-		HostRun.Run("click RequestButton", "click ClansHomeDialog/CloseButton", "seconds 61");
+		LivesAskedAndFulfilledByAMember();
 
 		HostRun.Run("click InboxButton", "seconds 2", "click InboxMessageRow(Clone)/CollectButton", "seconds 1");
 

@@ -235,7 +235,7 @@ public class SettingsTests
 	}
 
 	[Fact]
-	public void AMinimumVersionAboveTheAppsShowsTheForcedUpdatePopupThatOpensTheStore()
+	public void AMinimumVersionAboveTheAppsShowsTheForcedUpdatePopupThatOpensTheStoreAndStaysOpen()
 	{
 		HostRun.Start();
 		try
@@ -251,6 +251,10 @@ public class SettingsTests
 			Application.OpenedUrls.Clear();
 			HostRun.Run("click StandardSmallPopup/AcceptButton", "seconds 1");
 			Assert.Equal(new[] { "market://details?id=com.aldetix.game" }, Application.OpenedUrls);
+			Assert.True(Shown<StandardSmallPopup>("StandardSmallPopup") != null);
+			// Once the intro's chat is open behind it (the map's ClickBg takes taps), a tap over it
+			// reaches the popup, not that background.
+			HostRun.Run("seconds 5", "tap 540 960", "seconds 1");
 			Assert.True(Shown<StandardSmallPopup>("StandardSmallPopup") != null);
 		}
 		finally

@@ -1,7 +1,8 @@
 // Stand-in for TouchScript (touch gestures): gestures are raised from the Unity stand-in's mouse
 // input. A press counts on a gesture when its screen point falls on the gesture's RectTransform or
-// on a 2D/3D collider of its object (or a child); TapGesture fires Tapped on release over the
-// object, LongPressGesture fires LongPressed once the press has lasted TimeToPress.
+// on a 2D/3D collider of its object (or a child), and no UI graphic drawn over that RectTransform
+// takes the point; TapGesture fires Tapped on release over the object, LongPressGesture fires
+// LongPressed once the press has lasted TimeToPress.
 using System;
 using UnityEngine;
 using TouchScript.Hit;
@@ -69,13 +70,33 @@ namespace TouchScript.Layers
             return (graphic == null || graphic.raycastTarget) && (collider == null || collider.enabled);
         }
 
+        /// <summary>Whether a raycast-target graphic drawn after root (later in its hierarchy, not inside it) holds the point.</summary>
+        private static bool Covered(Vector2 position, Transform root)
+        {
+            var after = false;
+            foreach (var t in root.root.GetComponentsInChildren<Transform>())
+            {
+                var graphic = t.GetComponent<UnityEngine.UI.Graphic>();
+                if (t.IsChildOf(root))
+                {
+                    after = true;
+                }
+                else if (after && graphic != null && graphic.isActiveAndEnabled && graphic.raycastTarget
+                    && RectTransformUtility.RectangleContainsScreenPoint(graphic.rectTransform, position))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary>The object under the point within root (root itself or a child), or null.</summary>
         internal static Transform Find(Vector2 position, Transform root)
         {
             var rect = root as RectTransform;
             if (rect != null && RectTransformUtility.RectangleContainsScreenPoint(rect, position) && Hittable(root))
             {
-                return root;
+                return Covered(position, root) ? null : root;
             }
             var camera = Camera.main;
             if (camera == null)

@@ -493,7 +493,7 @@ namespace gs.gifting
 
         public void GetItems(string clanId, Action<bool, IDictionary<string, object>> callback)
         {
-            callback(true, new Dictionary<string, object>(Requests(clanId)));
+            callback(true, Requests(clanId).Where(r => Data.Get<IDictionary<string, object>>(r.Value, "fulfillment").Count > 0).ToDictionary(r => r.Key, r => r.Value));
         }
 
         public void Accept(string clanId, string requestId, Action<bool, IDictionary<string, object>> callback)
