@@ -78,7 +78,12 @@ public class StoreTests
 		{
 			HostRun.StartOnMap();
 			GameData.Lives = 2;
-			HostRun.Run("click Hearts", "seconds 1", "click RefillButton", "seconds 2");
+			HostRun.Run("click Hearts", "seconds 1");
+			// Below full lives it shows the next life's time and the refill price.
+			var dialog = Object.FindObjectOfType<HeartDialog>().transform;
+			Assert.Matches(@"^Next life in \d+m \d+s$", dialog.Find("LivesInfo/LivesText").GetComponent<TMPro.TextMeshProUGUI>().text);
+			Assert.Matches(@"^Refill lives for\s+900$", dialog.Find("RefillGroup/RefillText").GetComponent<TMPro.TextMeshProUGUI>().text);
+			HostRun.Run("click RefillButton", "seconds 2");
 			Assert.Equal(2, GameData.Lives);
 			Assert.True(Shows<CoinsDialog>());
 			Assert.False(Shows<HeartDialog>());
@@ -92,24 +97,6 @@ public class StoreTests
 			Assert.True(Object.FindObjectOfType<HeartDialog>().transform.Find("LivesAreFullTextGroup").gameObject.activeSelf);
 			HostRun.Run("click HeartDialog/CloseButton", "seconds 1");
 			Assert.True(Shows<BriefingDialog>());
-		}
-		finally
-		{
-			HostRun.Stop();
-		}
-	}
-
-	[Fact]
-	public void HeartDialogBelowFullLivesShowsTheNextLifesTimeAndTheRefillPrice()
-	{
-		try
-		{
-			HostRun.StartOnMap();
-			GameData.Lives = 2;
-			HostRun.Run("click Hearts", "seconds 1");
-			var dialog = Object.FindObjectOfType<HeartDialog>().transform;
-			Assert.Matches(@"^Next life in \d+m \d+s$", dialog.Find("LivesInfo/LivesText").GetComponent<TMPro.TextMeshProUGUI>().text);
-			Assert.Matches(@"^Refill lives for\s+900$", dialog.Find("RefillGroup/RefillText").GetComponent<TMPro.TextMeshProUGUI>().text);
 		}
 		finally
 		{
