@@ -226,7 +226,7 @@ namespace UnityEngine
 
     public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
 
-    /// <summary>The screen; a phone in portrait by default, host-settable.</summary>
+    /// <summary>The screen; a 16:9 phone in landscape by default, host-settable.</summary>
     public static class Screen
     {
         public static int width { get; set; }
@@ -236,7 +236,7 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; }
         public static ScreenOrientation orientation { get; set; }
 
-        static Screen() { width = 1080; height = 1920; dpi = 420f; fullScreen = true; orientation = ScreenOrientation.Portrait; }
+        static Screen() { width = 1920; height = 1080; dpi = 420f; fullScreen = true; orientation = ScreenOrientation.LandscapeLeft; }
     }
 
     /// <summary>Device answers, host-settable.</summary>
