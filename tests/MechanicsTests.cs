@@ -193,8 +193,13 @@ public class MechanicsTests : IDisposable
         // Level 101: step 1 unlocks only columns 1-2 of rows 4-6; the red group there paints the
         // flowers (paintable breakers) of column 0 red. Step 2 unlocks columns 2-3; the blue group
         // paints column 4's flowers blue. A red collapse beside a red flower then breaks it.
+        // Before step 1's move, a tap on the red pair (0, 7)-(0, 8) outside its cells is no move.
         var game = HostRun.PlayLevel(101);
         Func<IntVector2, GameEntity> at = p => game.GetTokenAt(p);
+        var moves = game.gameBoardEntity.turnLimit.Value;
+        var pair = at(new IntVector2(0, 7)).creationIndex;
+        Play(new IntVector2(0, 7));
+        Assert.Equal((moves, pair), (game.gameBoardEntity.turnLimit.Value, at(new IntVector2(0, 7)).creationIndex));
         Assert.True(at(new IntVector2(1, 4)).isInteractive);
         Play(new IntVector2(1, 4));
         Assert.All(new[] { 4, 5, 6 }, y => Assert.Equal((1, 4), (at(new IntVector2(0, y)).paintableBreaker.Lives, at(new IntVector2(0, y)).tokenColor.Value)));

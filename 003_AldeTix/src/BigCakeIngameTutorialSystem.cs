@@ -34,8 +34,8 @@ public class BigCakeIngameTutorialSystem : IngameTutorialSystem
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
                 if (LoadingImageMediator.IsAnyStillShown)
                 {
-                    // All tokens are locked just once, on the transition; the big cakes are
-                    // unlocked again in the next state.
+                    // All tokens are locked on the transition and again in the next state, which
+                    // then unlocks the big cakes.
                     SetTokensInteractivity(GetAllTokens(), false);
                     tutorialState = TutorialState.HIGHLIGHTING_BIGCAKE;
                 }
@@ -45,6 +45,7 @@ public class BigCakeIngameTutorialSystem : IngameTutorialSystem
                 // yet are excluded.
                 tokensToHighlight = GetTokens();
                 HighlightElements(tokensToHighlight);
+                SetTokensInteractivity(GetAllTokens(), false);
                 SetTokensInteractivity(tokensToHighlight, true);
 
                 tutorialSequencePopup = OpenDialog( "tut_bigCake", showContinueButton: true, setBackground: true, showType: TutorialSequencePopUpShowType.FromTop );

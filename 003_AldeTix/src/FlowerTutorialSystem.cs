@@ -73,6 +73,7 @@ public class FlowerTutorialSystem : IngameTutorialSystem
                 HighlightElements(tokensToHighlight);
                 HighlightElements(gridsToHighlight);
                 
+                SetTokensInteractivity(GetAllTokens(), false);
                 // Unlocking only step 0's tokens leaves the highlighted move as the only move the
                 // player can make.
                 SetTokensInteractivity(GetTokensToActivate(0), true);
