@@ -44,7 +44,7 @@ public class HostStartTests
 			Assert.False(settings.interactable);
 
 			// A tap on the pair collapses it; the tutorial's second message waits for its continue button.
-			HostRun.Run("tap 540 838", "seconds 3");
+			HostRun.Run("tap 960 529", "seconds 3");
 			Assert.Equal(2, Assert.Single(game.GetGroup(GameMatcher.Goal).GetEntities()).goal.Amount);
 			Assert.Equal(19, game.gameBoardEntity.turnLimit.Value);
 			HostRun.Run("click ContinueButton", "seconds 1");
@@ -53,7 +53,7 @@ public class HostStartTests
 			Assert.All(game.GetGroup(GameMatcher.StandardToken).GetEntities(), t => Assert.True(t.isInteractive));
 
 			// The three red groups at the bottom of the board complete the goal.
-			HostRun.Run("tap 191 663", "seconds 3", "tap 1063 489", "seconds 3", "tap 191 314", "seconds 15");
+			HostRun.Run("tap 744 421", "seconds 3", "tap 1284 313", "seconds 3", "tap 744 205", "seconds 15");
 			Assert.Equal(1, Contexts.sharedInstance.gameState.GetGroup(GameStateMatcher.LevelWon).count);
 			// The level-complete dialog's goal view shows the goal met.
 			Assert.Equal("12", GameObject.Find("UIManager/UILayer/LevelCompleteDialog/Goals/GoalsContainer/Goal0").GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
