@@ -189,13 +189,9 @@ public class BoostersTests : IDisposable
 		Assert.False(Contexts.sharedInstance.gameState.isLoseGame);
 
 		// The first tap on the board folds the settings panel; the same tap again plays.
-		// (A 9-column board is wider than the host's portrait screen: the cell is one a tap reaches.)
 		var game = Contexts.sharedInstance.game;
 		var moves = game.gameBoardEntity.turnLimit.Value;
-		var cell = game.GetGroup(GameMatcher.StandardToken).GetEntities()
-			.First(t => Camera.main.WorldToScreenPoint((Vector2)t.position.Pos).x > 0f
-				&& Camera.main.WorldToScreenPoint((Vector2)t.position.Pos).x < Screen.width
-				&& CollapseMatchLogic.FindStandardTokensToCollapse(t).Count > 1).position.Pos;
+		var cell = Part003PuzzleFixture.BiggestGroup(game, c => true)[0].position.Pos;
 		HostRun.Run(Tap(cell.x, cell.y), "seconds 2");
 		Assert.Equal(moves, game.gameBoardEntity.turnLimit.Value);
 		HostRun.Run(Tap(cell.x, cell.y), "seconds 3");

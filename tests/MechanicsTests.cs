@@ -155,14 +155,18 @@ public class MechanicsTests : IDisposable
         var lives = game.GetGroup(GameMatcher.PinataBig).GetEntities().Select(p => p.pinataBig.Lives).OrderBy(l => l).ToArray();
         Assert.Equal(new[] { 2, 2, 3, 3 }, lives);
 
-        // Two hammers on the left one: its last stage shows its third sprite, then it breaks.
+        // Two hammers on the left one, tapped at its middle (its collider is one cell square,
+        // centred between its four cells): its last stage shows its third sprite, then it breaks.
+        var middle = Camera.main.WorldToScreenPoint(new Vector3(2.5f, 0.5f, 0f));
         BoosterHelpers.SetBoosterCount(BoosterId.Hammer, 2);
         HostRun.Run("click Hammer", "seconds 1");
-        Play(new IntVector2(2, 0), 3f);
+        Input.Click(middle);
+        EngineLoop.RunFor(3f);
         var cake = game.GetGroup(GameMatcher.PinataBig).GetEntities().Single(p => p.pinataBig.Lives == 1);
         Assert.True(cake.spriteRenderersArray.Component.SpriteRenderers[2].enabled);
         HostRun.Run("click Hammer", "seconds 1");
-        Play(new IntVector2(2, 0), 3f);
+        Input.Click(middle);
+        EngineLoop.RunFor(3f);
         Assert.Equal(1, Goal(game, Target.BIG_PINATA).Amount);
     }
 
