@@ -76,7 +76,7 @@ public class EocTests : IDisposable
 		PlayTheEventLevel();
 
 		// The red block at the bottom left completes the goal; the first win of a streak gives 50.
-		HostRun.Run("tap 16.5 314.5", "seconds 15");
+		HostRun.Run("tap 636 205", "seconds 15");
 		Assert.Equal(1, Contexts.sharedInstance.gameState.GetGroup(GameStateMatcher.LevelWon).count);
 		Assert.Equal(50, ServiceLocator.UserState.EndOfContentScore);
 		IDictionary<string, object> posted = null;
@@ -160,8 +160,8 @@ public class EocTests : IDisposable
 		PlayTheEventLevel();
 
 		// Five pairs (the level's 5 moves), none of them red.
-		HostRun.Run("tap 1063.5 314.5", "seconds 3", "tap 714.5 314.5", "seconds 3", "tap 365.5 314.5", "seconds 3",
-			"tap 540 314.5", "seconds 3", "tap 889 314.5", "seconds 5");
+		HostRun.Run("tap 1284 205", "seconds 3", "tap 1068 205", "seconds 3", "tap 852 205", "seconds 3",
+			"tap 960 205", "seconds 3", "tap 1176 205", "seconds 5");
 		Assert.Equal(0, Contexts.sharedInstance.game.gameBoardEntity.turnLimit.Value);
 		Assert.True(IsOpen<EocNoMovesDialog>());
 		Assert.Equal("Goal", UIManager.Instance.GetDialog<EocNoMovesDialog>().GetGO().transform.Find("GoalTitle").GetComponent<TMPro.TextMeshProUGUI>().text);
