@@ -35,9 +35,9 @@ public class InputTests : IDisposable
 		var camera = Camera.main.transform;
 		var start = holder.position;
 
-		// A finger moving left by 400 of the screen's 1080 pixels moves the view right as much.
+		// A finger moving left by 400 of the screen's 1920 pixels moves the view right as much.
 		HostRun.Run("drag 700 960 300 960", "seconds 1");
-		Assert.Equal(start.x + 400f / 1080f, holder.position.x, 2);
+		Assert.Equal(start.x + 400f / 1920f, holder.position.x, 2);
 		Assert.Equal(start.z, holder.position.z, 3);
 
 		// Fingers opening zoom in, down to the holder itself.
