@@ -38,7 +38,7 @@ public class MechanicsTests : IDisposable
     /// The level's tutorial: its popup is open over the board with every token locked and the
     /// cells it names raised; its continue button closes it and unlocks the board.
     /// </summary>
-    private static void PlayTutorial(GameContext game, Func<GameEntity, bool> mechanic, bool locks = true)
+    private static void PlayTutorial(GameContext game, Func<GameEntity, bool> mechanic)
     {
         var popup = TutorialManager.Instance.GetTutorialSequencePopup();
         Assert.True(popup.gameObject.activeInHierarchy);
@@ -46,7 +46,7 @@ public class MechanicsTests : IDisposable
             .Where(e => e.viewLink.ViewLinkGameObject.gameObject.layer == LayerMask.NameToLayer("IngameTutorialTop")).ToList();
         Assert.NotEmpty(raised);
         Assert.All(raised, t => Assert.True(mechanic(t)));
-        Assert.True(!locks || Tokens(game, t => t.isStandardToken).All(t => !t.isInteractive));
+        Assert.True(Tokens(game, t => t.isStandardToken).All(t => !t.isInteractive));
         HostRun.Run("click ContinueButton", "seconds 2");
         Assert.False(popup.gameObject.activeInHierarchy);
         Assert.All(Tokens(game, t => t.isStandardToken), t => Assert.True(t.isInteractive));
@@ -149,24 +149,19 @@ public class MechanicsTests : IDisposable
 
         // Level 181: the bomb between the two bottom big cakes takes a life off each.
         game = HostRun.PlayLevel(181);
-        // (Its lock runs before the board's views exist; see the README.)
-        PlayTutorial(game, t => t.hasPinataBig, false);
+        PlayTutorial(game, t => t.hasPinataBig);
         Play(new IntVector2(4, 0), 3f);
         var lives = game.GetGroup(GameMatcher.PinataBig).GetEntities().Select(p => p.pinataBig.Lives).OrderBy(l => l).ToArray();
         Assert.Equal(new[] { 2, 2, 3, 3 }, lives);
 
-        // Two hammers on the left one, tapped at its middle (its collider is one cell square,
-        // centred between its four cells): its last stage shows its third sprite, then it breaks.
-        var middle = Camera.main.WorldToScreenPoint(new Vector3(2.5f, 0.5f, 0f));
+        // Two hammers on the left one: its last stage shows its third sprite, then it breaks.
         BoosterHelpers.SetBoosterCount(BoosterId.Hammer, 2);
         HostRun.Run("click Hammer", "seconds 1");
-        Input.Click(middle);
-        EngineLoop.RunFor(3f);
+        Play(new IntVector2(2, 0), 3f);
         var cake = game.GetGroup(GameMatcher.PinataBig).GetEntities().Single(p => p.pinataBig.Lives == 1);
         Assert.True(cake.spriteRenderersArray.Component.SpriteRenderers[2].enabled);
         HostRun.Run("click Hammer", "seconds 1");
-        Input.Click(middle);
-        EngineLoop.RunFor(3f);
+        Play(new IntVector2(2, 0), 3f);
         Assert.Equal(1, Goal(game, Target.BIG_PINATA).Amount);
     }
 
