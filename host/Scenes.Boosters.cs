@@ -120,9 +120,7 @@ namespace AldeTix.Host
             var settings = hud.AddComponent<SettingsMediator>();
             var expander = hud.AddComponent<IngameSettingsGroupExpander>();
             b.Child(hud, "ButtonSettings", typeof(Image), typeof(Button), typeof(UIButton));
-            var background = b.Child(hud, "SettingsButtonBg", typeof(RectTransform), typeof(TapGesture)).GetComponent<RectTransform>();
-            background.sizeDelta = new Vector2(Screen.width, Screen.height);
-            background.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
+            FullScreen(b.Child(hud, "SettingsButtonBg", typeof(RectTransform), typeof(TapGesture)));
             SceneBuilder.Set(expander, "panel", b.Child(hud, "Panel", typeof(Image)).GetComponent<Image>());
             foreach (var name in new[] { "Music", "Sound", "Exit" })
             {

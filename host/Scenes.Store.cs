@@ -35,9 +35,7 @@ namespace AldeTix.Host
             var popupObject = b.Child(layer, "StandardSmallPopup", typeof(RectTransform), typeof(CanvasGroup), typeof(StandardSmallPopup));
             var popup = popupObject.GetComponent<StandardSmallPopup>();
             // Its full-screen background, as the prefab's: a tap over the popup stops there, not on the map's ClickBg.
-            var background = b.Child(popupObject, "Background", typeof(RectTransform), typeof(Image)).GetComponent<RectTransform>();
-            background.sizeDelta = new Vector2(Screen.width, Screen.height);
-            background.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
+            FullScreen(b.Child(popupObject, "Background", typeof(RectTransform), typeof(Image)));
             SceneBuilder.Set(popup, "titleText", StoreText(b, popupObject, "TitleText"));
             SceneBuilder.Set(popup, "descText", StoreText(b, popupObject, "DescText"));
             SceneBuilder.Set(popup, "acceptButton", b.Child(popupObject, "AcceptButton", typeof(UIButton)).GetComponent<UIButton>());
