@@ -24,12 +24,16 @@ namespace VelvoVik.Core.Component
 
         public void Dispatch()
         {
-            // While a dispatch is pending, further calls do nothing until it is cancelled.
+            // While a dispatch is pending, further calls do nothing until it fires or is cancelled.
             if (coroutine == null)
             {
                 // The delay is in seconds and starts now; the event's current listeners run when
                 // it ends.
-                coroutine = asyncService.AfterDelay(delay, events.Invoke);
+                coroutine = asyncService.AfterDelay(delay, () =>
+                {
+                    coroutine = null;
+                    events.Invoke();
+                });
             }
         }
 
