@@ -45,6 +45,9 @@ namespace VelvoVik.Core.Service.Analytics.Data
         // Backend client.
         private Client backend;
 
+        // Session type worked out on the first read.
+        private string cachedSessionType;
+
         [Inject]
         public SessionDataSource(IEventService eventService, Future<Client> futureBackend, IAsyncService asyncService)
         {
@@ -160,6 +163,11 @@ namespace VelvoVik.Core.Service.Analytics.Data
 
         private string GetSessionType()
         {
+            if (cachedSessionType != null)
+            {
+                return cachedSessionType;
+            }
+
             string sessionType = SESSION_TYPE_DEFAULT;
             string bundleVer = Application.version;
             string lastBundleVer = user.Sessions.LastAppVersion;
@@ -178,6 +186,7 @@ namespace VelvoVik.Core.Service.Analytics.Data
             }
 
             user.Sessions.LastAppVersion = bundleVer;
+            cachedSessionType = sessionType;
             return sessionType;
         }
     }
