@@ -37,7 +37,7 @@ namespace VelvoVik.Core.Service.Asset.Metadata
         /// <summary>
         /// The name used to refer to this bundle.
         /// </summary>
-        public string BundleName => bundleName ?? name;
+        public string BundleName => string.IsNullOrEmpty(bundleName) ? name : bundleName;
 
         /// <summary>
         /// Asset bundle metadata values.
