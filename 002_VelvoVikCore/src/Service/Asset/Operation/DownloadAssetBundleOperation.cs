@@ -144,14 +144,14 @@ namespace VelvoVik.Core.Service.Asset.Operation
 
         private bool WriteJob(byte[] bytes, int bytesDownloaded)
         {
-            var directory = new FileInfo(bundlePath).DirectoryName;
-            if (!Directory.Exists(directory))
-            {
-                Directory.CreateDirectory(directory);
-            }
-
             try
             {
+                var directory = new FileInfo(bundlePath).DirectoryName;
+                if (!Directory.Exists(directory))
+                {
+                    Directory.CreateDirectory(directory);
+                }
+
                 // An existing file is kept as it is and still counts as success.
                 if (!File.Exists(bundlePath))
                 {
@@ -159,9 +159,8 @@ namespace VelvoVik.Core.Service.Asset.Operation
                     // appears at bundlePath.
                     string tempBundlePath = string.Format("{0}.tmp", bundlePath);
 
-                    // CreateNew throws IOException if an earlier .tmp is still there, and that
-                    // ends as a failure.
-                    using (FileStream stream = File.Open(tempBundlePath, FileMode.CreateNew, FileAccess.Write, FileShare.Write))
+                    // Create overwrites any .tmp left over from an earlier attempt.
+                    using (FileStream stream = File.Open(tempBundlePath, FileMode.Create, FileAccess.Write, FileShare.Write))
                     {
                         stream.Write(bytes, 0, bytesDownloaded);
                     }
@@ -171,7 +170,7 @@ namespace VelvoVik.Core.Service.Asset.Operation
 
                 Successful = true;
             }
-            catch(IOException e)
+            catch(Exception e)
             {
                 logger.Error("Failed to write to disk: {0}", e);
             }
