@@ -139,7 +139,7 @@ namespace VelvoVik.Core.Service.Asset.Source  {
     }
 
     public AssetBundle GetBundle(AssetManifest.BundleManifest bundleManifest) {
-      return bundles.ContainsKey(bundleManifest) ? bundles[bundleManifest].bundle : null;
+      return bundleManifest != null && bundles.ContainsKey(bundleManifest) ? bundles[bundleManifest].bundle : null;
     }
 
     public void LoadBundleAsync(string name, Action<AssetBundle> gameCallback) {
