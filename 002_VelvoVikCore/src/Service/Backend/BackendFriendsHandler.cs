@@ -20,7 +20,7 @@ namespace VelvoVik.Core.Service.Backend {
     protected Client backend;
 
     public override void OnBoot() {
-      // Friends requests sent before the backend exists would find backend null.
+      // Keeps the resolved backend for later use.
       futureBackend.WithValue(backend => this.backend = backend);
 
       eventService.Persistent.AddEventHandler<FriendsPopulatedEvent>(OnFriendsPopulated);
@@ -32,7 +32,7 @@ namespace VelvoVik.Core.Service.Backend {
         key, facebookProfile.Friends.IDs
       );
 
-      backend.AsyncOp(asyncOperation, request, PopulateFriends);
+      futureBackend.WithValue(client => client.AsyncOp(asyncOperation, request, PopulateFriends));
     }
 
     public abstract bool ProcessFriendsData(IDictionary<string, object> data);
