@@ -87,6 +87,7 @@ namespace VelvoVik.Core.Service.CRM
         private void PrepareAndShowPopup(CustomerRelationshipEvent crEvent)
         {
             gs.popup.Popup popup = crEvent.popup;
+            lastCREvent = crEvent;
             
             // Each handler captures crEvent, so the events it dispatches carry that event's data
             // even after lastCREvent changes.
