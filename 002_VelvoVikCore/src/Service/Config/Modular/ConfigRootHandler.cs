@@ -42,7 +42,9 @@ namespace VelvoVik.Core.Service.Config.Modular
             {
                 // Data is reset to a copy of the defaults first, so fields dropped by the server
                 // go back to their local values.
-                OnEnable();
+                Data = baseData != null
+                    ? Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(baseData))
+                    : null;
 
                 T resultingConfig = config.GetConfig<T>(RootName);
                 if (resultingConfig != null)
