@@ -36,7 +36,8 @@ namespace VelvoVik.Core.Service.Config
             if (lookup.TryGetValue(typeof(T), out value))
             {
                 // Returns null when no handler was registered for T.
-                result = (value as ConfigRootHandler<T>).Data;
+                ConfigRootHandler<T> typed = value as ConfigRootHandler<T>;
+                result = typed != null ? typed.Data : value.GetType().GetProperty("Data").GetValue(value, null) as T;
             }
             
             return result;
