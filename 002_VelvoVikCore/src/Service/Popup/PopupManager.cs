@@ -176,13 +176,13 @@ namespace VelvoVik.Core.Service.Popup {
 
                     System.Action<bool> connectionCheck = (connected) => {
                         // Check if we're still showing this popup.
-                        if (config == queue[NextPopUp]) {
+                        if (config == currentPopup) {
                             // Check if connection is still valid
                             if (!connected) {
-                                eventService.Dispatch<PopupSkippedEvent>(e => e.PopupConfig = queue[NextPopUp]);
+                                eventService.Dispatch<PopupSkippedEvent>(e => e.PopupConfig = config);
                                 // The offline notice replaces the config in place, keeping its
                                 // slot, and becomes current.
-                                queue[NextPopUp] = currentPopup = new NoConnectionPopupConfig();
+                                queue[queue.IndexOf(config)] = currentPopup = new NoConnectionPopupConfig();
                             }
 
                             CreateAndShow(currentPopup);
