@@ -49,7 +49,10 @@ namespace VelvoVik.Core.Service.Reward
         private IReward GetReward(string rewardType)
         {
             var reward = Create(rewardType);
-            diContainer.Inject(reward);
+            if (reward != null)
+            {
+                diContainer.Inject(reward);
+            }
             return reward;
         }
 
