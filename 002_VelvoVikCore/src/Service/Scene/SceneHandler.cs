@@ -105,6 +105,8 @@ namespace VelvoVik.Core.Service.Scene {
 			// Lets listeners of SceneEventLoadingStarted run for one frame before the load begins.
 			yield return null;
 			asyncOp = sceneAdapter.LoadSceneAsync(sceneName);
+			asyncOp.allowSceneActivation = false;
+			Progress = 0;
 
 			// Activation is decided only after SceneChange blockades clear, so blockers can hold
 			// the swap.
@@ -112,7 +114,7 @@ namespace VelvoVik.Core.Service.Scene {
 				yield return null;
 			}
 
-			asyncOp.allowSceneActivation = startImmediately;
+			asyncOp.allowSceneActivation |= startImmediately;
 
 			while (!asyncOp.isDone) {
 				yield return null;
