@@ -132,9 +132,12 @@ namespace VelvoVik.Core.Service.Sound {
 		}
 
 		/// <summary>
-		/// Moves active channels back to the free list without touching activeSoundCounts.
+		/// Moves active channels back to the free list and lowers activeSoundCounts for their clips.
 		/// </summary>
 		public void ClearChannels() {
+			foreach (AudioSource activeChannel in activeChannels) {
+				activeSoundCounts[activeChannel.clip]--;
+			}
 			freeChannels.AddRange(activeChannels);
 			activeChannels.Clear();
 		}
@@ -188,6 +191,7 @@ namespace VelvoVik.Core.Service.Sound {
 			if (source != null) {
 				source.clip = clip;
 				source.loop = false;
+				source.mute = false;
 				source.Play();
 				activeChannels.Add(source);
 				int value;
