@@ -71,6 +71,7 @@ namespace VelvoVik.Core.Service.Timebox
             // Taken before a new state is created, so only a name with no unexpired events counts
             // as a first instance.
             var isFirstInstance = !previousEvents.Any();
+            var created = false;
 
             if (IsValid(config))
             {
@@ -87,15 +88,16 @@ namespace VelvoVik.Core.Service.Timebox
                     eventState.ID = config.ID;
                     eventState.EndTime = endTime;
                     eventState.Source = config.Source;
+                    created = true;
                 }
             }
 
-            if (isFirstInstance)
+            if (isFirstInstance && created)
             {
                 DispatchStartedEvent(config.Name);
             }
 
-            return isFirstInstance;
+            return isFirstInstance && created;
         }
 
         public void RemoveEvent(string id)
