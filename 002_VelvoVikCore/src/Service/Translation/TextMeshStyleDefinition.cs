@@ -38,7 +38,8 @@ namespace VelvoVik.Core.Service.Translation
 
         public Future<TMP_FontAsset> GetFont(string locale, IAssetService assetService)
         {
-            if (!futureFonts.ContainsKey(locale))
+            Future<TMP_FontAsset> future;
+            if (!futureFonts.TryGetValue(locale, out future))
             {
                 // SingleOrDefault throws if two bindings share a LangID, so each LangID must be
                 // unique.
@@ -46,13 +47,14 @@ namespace VelvoVik.Core.Service.Translation
                 // A locale with no binding, or a binding without a font, uses defaultFont.
                 bool shouldUseDefault = binding == null || binding.Font == null;
                 var reference = shouldUseDefault ? defaultFont : binding.Font;
-                futureFonts.Add(locale, assetService.Load<TMP_FontAsset>(reference.Name));
+                future = assetService.Load<TMP_FontAsset>(reference.Name);
+                futureFonts.Add(locale, future);
 
                 // The entry is dropped once the font arrives. Later requests start a new load
                 // through the asset service.
-                futureFonts[locale].WithValue(f => futureFonts.Remove(locale));
+                future.WithValue(f => futureFonts.Remove(locale));
             }
-            return futureFonts[locale];
+            return future;
         }
     }
 }
