@@ -69,7 +69,7 @@ namespace UnityCore.Service.Quest.Model
             {
                 // Null when the config is missing. The subquests entries must be strings, or Cast
                 // fails when enumerated.
-                return Config?.Opt<List<object>>("subquests", null).Cast<string>();
+                return Config?.Opt<List<object>>("subquests", null)?.Cast<string>();
             }
         }
 
