@@ -19,6 +19,7 @@ namespace VelvoVik.Core.Utilities
 
 		private float interval;
 		private YieldInstruction delay;
+		private bool running;
 		// PRIVATE_FIELDS_END
 		#endregion
 
@@ -59,10 +60,11 @@ namespace VelvoVik.Core.Utilities
 		public void Add(ItemType item)
 		{
 			queue.Add(item);
-			// Only the first item starts a routine; later items are picked up by the running loop,
+			// A routine starts only when none is running; later items are picked up by the running loop,
 			// which drains until empty.
-			if (queue.Count == 1)
+			if (!running)
 			{
+				running = true;
 				asyncService.Run(ProcessItems());
 			}
 		}
@@ -88,6 +90,7 @@ namespace VelvoVik.Core.Utilities
 				action(item);
 				yield return delay;
 			}
+			running = false;
 		}
 		// PRIVATE_METHODS_END
 		#endregion
