@@ -36,7 +36,7 @@ namespace VelvoVik.Core.Utilities
 		public static void WriteFile(string path, object target, JsonSerializer serializer = null) 
 		{
 			// Missing parent directories are created so writing to a new path works.
-			var packageDirectory = new DirectoryInfo(Path.GetDirectoryName(path));
+			var packageDirectory = new DirectoryInfo(Path.GetDirectoryName(Path.GetFullPath(path)));
 			if (!packageDirectory.Exists) 
 			{
 				packageDirectory.Create();
