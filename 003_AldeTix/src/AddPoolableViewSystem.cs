@@ -46,16 +46,17 @@ public sealed class AddPoolableViewSystem : ReactiveSystem<GameEntity>, IInitial
 
             var viewComponent = GetFromPool(e.asset.name);
 
+            if (viewComponent == null) {
+                Debug.LogError("AddPoolableViewSystem: GameObject found in pool does not exist!");
+                continue;
+            }
+
             e.AddViewLink(viewComponent);
 
             ViewLinksCheck.CheckViewLink(e.viewLink.ViewLinkGameObject, e);
 
             // This flags the view for reset, since a reused instance keeps its old state.
             e.isResetPoolable = true;
-
-            if (viewComponent == null) {
-                Debug.LogError("AddPoolableViewSystem: GameObject found in pool does not exist!");
-            }
 
             // false keeps the view's local position, rotation and scale when it is moved under the
             // Pool container.
@@ -87,6 +88,7 @@ public sealed class AddPoolableViewSystem : ReactiveSystem<GameEntity>, IInitial
         if (prefab == null)
         {
             Debug.LogError("Asset is null. Name: " + name);
+            return null;
         }
 
         var instanceGo = Object.Instantiate(prefab);
