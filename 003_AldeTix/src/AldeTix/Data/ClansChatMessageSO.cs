@@ -17,7 +17,7 @@ namespace AldeTix.Data
 			/// A self row uses selfPrefab when set and otherwise the shared prefab.
 			/// </summary>
 			public ClansChatRow Prefab (bool self) =>
-				self ? selfPrefab ?? prefab : prefab;
+				self ? (selfPrefab != null ? selfPrefab : prefab) : prefab;
 		}
 
 		[SerializeField] private gs.chat.ChatMessageType[] nonDisplayedTypes = null;
@@ -31,7 +31,10 @@ namespace AldeTix.Data
 		public bool ShouldDisplay (gs.chat.ChatMessageType mt, bool admin) =>
 			(!nonDisplayedTypes.Contains(mt) && (admin || !adminOnlyTypes.Contains(mt)));
 
-		public ClansChatRow PrefabForType (gs.chat.ChatMessageType mt, bool self) => 
-			messageTypes.FirstOrDefault(x => x.type == mt)?.Prefab(self) ?? defaultPrefab;
+		public ClansChatRow PrefabForType (gs.chat.ChatMessageType mt, bool self)
+		{
+			var row = messageTypes.FirstOrDefault(x => x.type == mt)?.Prefab(self);
+			return row != null ? row : defaultPrefab;
+		}
 	}
 }
