@@ -70,11 +70,13 @@ namespace AldeTix.Facebook
             else {
                 sendersAvatar.transform.parent.gameObject.SetActive(false);
             }
+            requestButton.onClick.RemoveListener(SendLive);
+            requestButton.onClick.RemoveListener(CollectLive);
             if (typedData.ReceivedData.Equals(FacebookData.LIVES_KEY + FacebookData.REQUEST_KEY))
             {
                 buttonText.text = "Help";
-                // Adds a listener on every SetData call; a reused row keeps the listeners from
-                // earlier data.
+                // The listeners from earlier data are removed above, so a reused row keeps one
+                // action.
                 requestButton.onClick.AddListener(SendLive);
             }
             else if (typedData.ReceivedData.Equals(FacebookData.LIVES_KEY + FacebookData.SEND_KEY))
