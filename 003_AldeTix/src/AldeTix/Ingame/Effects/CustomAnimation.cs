@@ -53,9 +53,9 @@ namespace AldeTix.Ingame.Effects
             {
                 // Frame 0 is never assigned here, so the image keeps its current sprite until the
                 // first step passes.
-                int currentSpriteIndex = (int)(timer / step); 
+                int currentSpriteIndex = Mathf.Min((int)(timer / step), animationSprites.Count - 1); 
 
-                // When timer equals animationTime, the index can reach Count, one past the last
+                // When timer equals animationTime, the index is held at the last
                 // sprite.
                 if(currentSpriteIndex > prevSpriteIndex)
                 {
