@@ -78,6 +78,11 @@ namespace DG.Tweening
             TweenManager.Kill(t);
         }
 
+        public static bool IsActive(this Tween t)
+        {
+            return t != null && t.active;
+        }
+
         public static bool IsPlaying(this Tween t)
         {
             return t.active && t.playing;

@@ -9,8 +9,8 @@ namespace AldeTix.Ingame.Effects
         
         public void StartShaking()
         {
-            // Calls do nothing while a sequence exists.
-            if (animationSequence == null)
+            // Calls do nothing while an active sequence exists.
+            if (animationSequence == null || !animationSequence.IsActive())
             {
                 animationSequence = DOTween.Sequence();
                 animationSequence.Append(transform.DORotate(new Vector3(0, 0, 10), 0.08f));
