@@ -118,8 +118,8 @@ namespace AldeTix.Ingame.UI
                 goalMediators[index].MakeGoalBounce();
             }
             goalMediators[index].UpdateGoalText((component.Max - amount).ToString());
-            // A win needs every goal's tick to have started. The flags are sized to all goal
-            // mediators, so a mediator never given a goal keeps this false.
+            // A win needs every shown goal's tick to have started. Mediators never given a goal
+            // stay inactive and are skipped.
             if (GoalsAreReached())
             {
                 SetGameWonStatus();
@@ -135,7 +135,7 @@ namespace AldeTix.Ingame.UI
 
         private bool GoalsAreReached()
         {
-            return isTickStartedAppearing.All(tick => tick);
+            return isTickStartedAppearing.Where((tick, i) => goalMediators[i].gameObject.activeSelf).All(tick => tick);
         }
 
         private void UpdateScoreByOne()
