@@ -129,16 +129,20 @@ namespace AldeTix.Ingame.UI
             {
                 // Runs after the close animation, and checks the flag then rather than now, so a
                 // purchase made before that moment still cancels the exit.
-                OnDialogClosed += () =>
-                {
-                    if (canShowEocExit)
-                    {
-                        var game = Contexts.sharedInstance.game;
-                        GameEntity entity = game.CreateEntity();
-                        entity.isShowEocExit = true;
-                        entity.AddLastOpendDialog(this);
-                    }
-                };
+                OnDialogClosed -= QueueEocExit;
+                OnDialogClosed += QueueEocExit;
+            }
+        }
+
+        private void QueueEocExit()
+        {
+            OnDialogClosed -= QueueEocExit;
+            if (canShowEocExit)
+            {
+                var game = Contexts.sharedInstance.game;
+                GameEntity entity = game.CreateEntity();
+                entity.isShowEocExit = true;
+                entity.AddLastOpendDialog(this);
             }
         }
     }

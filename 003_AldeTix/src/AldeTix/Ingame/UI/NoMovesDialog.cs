@@ -101,16 +101,20 @@ namespace AldeTix.Ingame.UI
             {
                 // The flag is read when the close finishes, so a purchase made in the meantime
                 // still cancels the exit.
-                OnDialogClosed += () =>
-                {
-                    if (canShowEocExit)
-                    {
-                        var game = Contexts.sharedInstance.game;
-                        GameEntity entity = game.CreateEntity();
-                        entity.isShowEocExit = true;
-                        entity.AddLastOpendDialog(this);
-                    }
-                };
+                OnDialogClosed -= QueueEocExit;
+                OnDialogClosed += QueueEocExit;
+            }
+        }
+
+        private void QueueEocExit()
+        {
+            OnDialogClosed -= QueueEocExit;
+            if (canShowEocExit)
+            {
+                var game = Contexts.sharedInstance.game;
+                GameEntity entity = game.CreateEntity();
+                entity.isShowEocExit = true;
+                entity.AddLastOpendDialog(this);
             }
         }
     }
