@@ -61,6 +61,9 @@ namespace AldeTix.Map.Characters
 
         private float baseAgentSpeed;
 
+        private Coroutine randomActionCoroutine;
+        private Coroutine rotationCoroutine;
+
 
         public bool AgentEnabled
         {
@@ -145,7 +148,7 @@ namespace AldeTix.Map.Characters
                 }
                 else if (randomWalking)
                 {
-                    StartCoroutine(DoRandomActionAndGoNextPoint());
+                    randomActionCoroutine = StartCoroutine(DoRandomActionAndGoNextPoint());
                 }
             }
         }
@@ -263,7 +266,7 @@ namespace AldeTix.Map.Characters
             // StopCoroutine with a fresh IEnumerator does not match the running one, so an earlier
             // rotation coroutine keeps running alongside the new one.
             StopCoroutine(SetRotationAfterReachingDestination(rotation.y));
-            StartCoroutine(SetRotationAfterReachingDestination(rotation.y));
+            rotationCoroutine = StartCoroutine(SetRotationAfterReachingDestination(rotation.y));
         }
 
         private IEnumerator SetRotationAfterReachingDestination(float angle)
@@ -370,8 +373,15 @@ namespace AldeTix.Map.Characters
             {
                 Initialize();
             }
-            // Also stops fade and rotation coroutines on this component.
-            StopAllCoroutines();
+            // Also stops the rotation coroutine; fade coroutines keep running.
+            if (randomActionCoroutine != null)
+            {
+                StopCoroutine(randomActionCoroutine);
+            }
+            if (rotationCoroutine != null)
+            {
+                StopCoroutine(rotationCoroutine);
+            }
             // Setting a destination off the NavMesh throws, so the agent is only halted when it is
             // active and on the mesh.
             if (gameObject.activeSelf && Agent.isOnNavMesh)
