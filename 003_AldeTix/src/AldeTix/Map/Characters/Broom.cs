@@ -11,6 +11,8 @@ namespace AldeTix.Map.Characters
         private const float SET_NOT_VISIBLE_DELAY = 1.3f;
         
         private ICharacterWithBroom characterWithBroom;
+        private Tween enableTween;
+        private Tween disableTween;
 
         void Start()
         {
@@ -32,6 +34,8 @@ namespace AldeTix.Map.Characters
 
         private void OnDestroy()
         {
+            enableTween?.Kill();
+            disableTween?.Kill();
             if (characterWithBroom == null)
             {
                 return;
@@ -43,9 +47,9 @@ namespace AldeTix.Map.Characters
 
         private void SetAsEnabledAfterDelay()
         {
-            // The delayed calls are not killed on destroy or when a swipe ends early, so a late
-            // call can still toggle the object afterwards.
-            DOVirtual.DelayedCall(SET_VISIBLE_DELAY, () =>
+            // The delayed calls are killed on destroy, and a new swipe cancels a pending hide.
+            disableTween?.Kill();
+            enableTween = DOVirtual.DelayedCall(SET_VISIBLE_DELAY, () =>
             {
                 gameObject.SetActive(true);
             });
@@ -53,7 +57,7 @@ namespace AldeTix.Map.Characters
 
         private void SetAsDisabledAfterDelay()
         {
-            DOVirtual.DelayedCall(SET_NOT_VISIBLE_DELAY, () =>
+            disableTween = DOVirtual.DelayedCall(SET_NOT_VISIBLE_DELAY, () =>
             {
                 gameObject.SetActive(false);
             });
