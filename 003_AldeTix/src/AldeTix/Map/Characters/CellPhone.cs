@@ -46,18 +46,19 @@ namespace AldeTix.Map.Characters
             
             characterWithPhone.OnPhonecallStart -= SetAsEnabledAfterDelay;
             characterWithPhone.OnPhonecallFinish -= SetAsDisabledAfterDelay;
+            DOTween.Kill(this);
         }
 
         private void SetAsEnabledAfterDelay()
         {
-            // The tween is not tied to this object, so it can still fire after a finish callback
-            // has queued a hide.
-            DOVirtual.DelayedCall(SET_VISIBLE_DELAY, () => gameObject.SetActive(true));
+            // A new call cancels a hide still pending from the previous one.
+            DOTween.Kill(this);
+            DOVirtual.DelayedCall(SET_VISIBLE_DELAY, () => gameObject.SetActive(true)).SetTarget(this);
         }
 
         private void SetAsDisabledAfterDelay()
         {
-            DOVirtual.DelayedCall(SET_NOT_VISIBLE_DELAY, () => gameObject.SetActive(false));
+            DOVirtual.DelayedCall(SET_NOT_VISIBLE_DELAY, () => gameObject.SetActive(false)).SetTarget(this);
         }
     }
 }
