@@ -527,6 +527,7 @@ namespace AldeTix.Map
                 SequenceManager.Instance.AnimateHUDVisibility(OutgameHudState.Visible);
             }
             KillDoubletapZooming();
+            GenericEventHandlerHelper.Fire(handler);
         }
 
         /// <summary>
