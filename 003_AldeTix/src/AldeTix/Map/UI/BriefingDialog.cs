@@ -134,13 +134,13 @@ namespace AldeTix.Map.UI
                 return;
             }
 
-            // Closing runs before enteringIngame is set, so the close path fires the "closed
-            // without ingame" event and shows the HUD even when play follows.
+            // enteringIngame is set before closing, so the close path skips the "closed
+            // without ingame" event and the HUD restore when play follows.
+            enteringIngame = GameData.Lives > 0;
             OnCallCloseDialog();
 
             if (GameData.Lives > 0)
             {
-                enteringIngame = true;
                 // GameManager starts the level only once the close has finished, through the
                 // dialog's closed callback.
                 OnDialogClosed += GameManager.Instance.OnPlayPressed;
