@@ -34,6 +34,12 @@ namespace AldeTix.Map.UI
                 // popup.
                 SelectIcon(current);
             }
+            else
+            {
+                chosen = null;
+                icons.ForEach(x => x.Value.Interactable = true);
+                iconPreview.sprite = null;
+            }
         }
         
         protected override void Setup()
@@ -67,6 +73,7 @@ namespace AldeTix.Map.UI
             BackButtonListenerSystem.OnBackButton -= OnCrossClicked;
             
             closeButton.RemoveAllPressedListeners();
+            confirmButton.RemoveAllPressedListeners();
             icons.ForEach(x => x.Value.RemoveAllPressedListeners());
         }
 
