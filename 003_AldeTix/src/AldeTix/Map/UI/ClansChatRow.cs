@@ -95,7 +95,9 @@ namespace AldeTix.Map.UI
             base.gameObject.SetActive(value: false);
             // Safe to repeat, since removing a handler that is not attached does nothing.
             // OnDestroy relies on this.
-            lookup.RequestsUpdated -= SetLabel;
+            if (lookup != null) {
+                lookup.RequestsUpdated -= SetLabel;
+            }
         }
 
         protected void SetLabelName(int part, string userId) {
@@ -120,6 +122,7 @@ namespace AldeTix.Map.UI
             // If any name is missing, the label waits and retries on each RequestsUpdated, which
             // fires once names arrive.
             if (labelParts.Values.Any((LabelPart p) => !p.IsKnown) && !FillLabelParts()) {
+                lookup.RequestsUpdated -= SetLabel;
                 lookup.RequestsUpdated += SetLabel;
                 return;
             }
