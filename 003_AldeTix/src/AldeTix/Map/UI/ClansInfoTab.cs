@@ -125,7 +125,13 @@ namespace AldeTix.Map.UI
             {
                 // Lower Rank values are higher ranks, with LEADER being 0, so Min picks the top
                 // rank among the other members.
-                var topOtherRank = playerRanks.Where(kvp => kvp.Key != adminService.UserId).Select(kvp => kvp.Value).Min();
+                var otherRanks = playerRanks.Where(kvp => kvp.Key != adminService.UserId && kvp.Value < Rank.UNACCEPTED).Select(kvp => kvp.Value).ToList();
+                if (otherRanks.Count == 0)
+                {
+                    ShowSubPopup("LeaveClubConfirmation", CallLeaveClan);
+                    return;
+                }
+                var topOtherRank = otherRanks.Min();
                 if (topOtherRank == Rank.LEADER)
                 {
                     // A second leader already exists, so no handover is needed and a plain leave
