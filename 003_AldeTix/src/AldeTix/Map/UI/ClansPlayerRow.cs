@@ -59,6 +59,7 @@ namespace AldeTix.Map.UI
             var showAdmin = operatorRank <= Rank.OFFICER && operatorRank < playerRank;
             adminButton.gameObject.SetActive(showAdmin);
             adminDecoration.SetActive(showAdmin); //Yeah, yeah, it's a button... it -looks- better this way though
+            adminButton.RemoveAllPressedListeners();
             if (showAdmin)
                 adminButton.AddPressedListener(() => { adminAction(playerId, playerRank, transform); });
             selfDecoration.SetActive(playerId == operatorId);
