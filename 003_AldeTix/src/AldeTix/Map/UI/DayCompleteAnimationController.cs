@@ -147,6 +147,7 @@ namespace AldeTix.Map.UI
 			// through the booster service.
 			GameData.WhiskBoosterCount += rewardsProvided.Shuffle;
 			GameData.HammerBoosterCount += rewardsProvided.Hammer;
+			GameData.Coins += rewardsProvided.Coins;
 
 			if (rewardsProvided.Slicer > 0)
 			{
@@ -269,13 +270,7 @@ namespace AldeTix.Map.UI
 				// Each coin i needs a matching curve, so the curves array must be at least as long
 				// as _coins.
 				_coins[i].DOMove(_coinsTarget.position, _coinsAndIngredientsFlightDuration)
-					.SetEase(_coinsAndIngredientsAnimationCurves[i])
-					.OnComplete(() =>
-					{
-						// Adds 50 coins per flying coin on arrival; this is separate from
-						// rewardsProvided.Coins, which only sets the label.
-						GameData.Coins += 50;
-					});
+					.SetEase(_coinsAndIngredientsAnimationCurves[i]);
 			}
 		}
 	}
