@@ -99,6 +99,7 @@ namespace AldeTix.Map.UI
         {
             // The dialog closes before the lives check; the game starts only after the close
             // completes, through OnDialogClosed.
+            enteringIngame = GameData.Lives > 0;
             OnCallCloseDialog(true);
 
             if (GameData.Lives > 0)
