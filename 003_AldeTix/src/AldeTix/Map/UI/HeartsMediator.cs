@@ -76,6 +76,8 @@ namespace AldeTix.Map.UI {
             if (!canShow && !timerTextSet) {
                 timerTextSet = true;
                 timer.text = ServiceLocator.TranslationService.Translate("FullDesc");
+            } else if (canShow) {
+                timerTextSet = false;
             }
         }
 
