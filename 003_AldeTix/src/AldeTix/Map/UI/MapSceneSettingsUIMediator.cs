@@ -9,13 +9,22 @@ namespace AldeTix.Map.UI
         UIButton settingsButton;
 
         /// <summary>
-        /// The settings button listener is added once in Setup but removed on disable, so after a
-        /// re-enable the button does nothing.
+        /// The settings button listener is added in Setup, removed on disable and added again on
+        /// re-enable.
         /// </summary>
         protected override void Setup()
         {
             settingsButton = GetUIComponent<UIButton>();
             settingsButton.AddPressedListener(OnSettingsButtonClicked);
+        }
+
+        private void OnEnable()
+        {
+            if (settingsButton != null)
+            {
+                settingsButton.RemoveAllPressedListeners();
+                settingsButton.AddPressedListener(OnSettingsButtonClicked);
+            }
         }
 
         private void OnDisable()
