@@ -111,6 +111,7 @@ namespace AldeTix.Map.UI
                     clickableBackground.AddPressedListener(OnBackgroundClicked, this.name);
             }
 
+            BackButtonListenerSystem.OnBackButton -= OnClose;
             BackButtonListenerSystem.OnBackButton += OnClose;
 
 
