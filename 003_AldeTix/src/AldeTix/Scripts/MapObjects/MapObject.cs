@@ -35,8 +35,8 @@ namespace AldeTix.Scripts.MapObjects
         public bool IsVisible { get; private set; }
 
         /// <summary>
-        /// Visibility is restored in Awake, which runs before Start; the lookup below uses the
-        /// serialized id field directly.
+        /// Visibility is restored in Awake, which runs before Start; the lookup below uses Id,
+        /// which falls back to the object name.
         /// </summary>
         private void Awake() {
             animationControllers = GetComponentsInChildren<IAnimationController>();
@@ -62,7 +62,7 @@ namespace AldeTix.Scripts.MapObjects
         /// </summary>
         private void LoadAndApplyVisibilityState()
         {
-            var state = GameData.UserState.MapObjects[MapObjectId];
+            var state = GameData.UserState.MapObjects[Id];
             if (state.Visibility == MapObjectStates.NotVisible)
             {
                 IsVisible = false;
@@ -110,7 +110,7 @@ namespace AldeTix.Scripts.MapObjects
                 itemQty = 1
             });
             CurrentVersion = version;
-            GameData.UserState.MapObjects[MapObjectId].CurrentSelection = CurrentVersion;
+            GameData.UserState.MapObjects[Id].CurrentSelection = CurrentVersion;
             VersionApplied = true;
         }
 
@@ -127,7 +127,7 @@ namespace AldeTix.Scripts.MapObjects
 
         public void ShowLatestSelectedVersion()
         {
-            CurrentVersion = (int) GameData.UserState.MapObjects[MapObjectId].CurrentSelection;
+            CurrentVersion = (int) GameData.UserState.MapObjects[Id].CurrentSelection;
             Show();
         }
 
