@@ -62,12 +62,12 @@ namespace AldeTix.Scripts.MapObjects
 
         /// <summary>
         /// "Appearing" and "Disappearing" are reserved keys; any other key is passed on as a custom
-        /// animation. Nothing is loaded here, so an object that is not loaded gives a null
-        /// reference.
+        /// animation. Nothing is loaded here, so an object that is not loaded is skipped.
         /// </summary>
         public void PlayAnimationIfLoaded(string objectId, string animationId)
         {
             var mapObject = GetIfLoaded(objectId);
+            if (mapObject == null) return;
             switch (animationId)
             {
                 case "Appearing":
