@@ -29,7 +29,7 @@ namespace AldeTix.Scripts.Quests
 
 	        if (areaUnlockDialog != null)
 	        {
-	            areaUnlockDialog.Setview(_titleText, _descText);
+	            areaUnlockDialog.Setview(titleTextInProperLanguage, descTextInProperLanguage);
 	        }
 	    }
 
