@@ -27,7 +27,7 @@ namespace AldeTix.Scripts.Quests
 
 		private void OnAnyQuestStatusChange(QuestData qd)
 		{
-			if (qd.Status == QuestStatusId.JustFinished)
+			if (qd.Status == QuestStatusId.JustFinished && !stateChangedFromSequenceFlag)
 			{
 				float completionOfChapter = QuestsTool.Instance.QuestsInfoProvider.GetCompletionStateOfChapter(ServiceLocator.UserState.ChapterNumber);
 				// Uses 0.99 rather than 1 so a completion value just under 1 still counts as done.
