@@ -87,12 +87,13 @@ namespace AldeTix.Services
 					// A null list is treated as an empty inbox rather than keeping stale messages.
 					this.messages = messageList.Select(m => new ClansInboxMessage(m)).ToList();
 				}
-				// Null callbacks are allowed in the queue and skipped here.
-				this.updateCallbacks.ForEach(x => x?.Invoke());
-				this.updateCallbacks.Clear();
-				// The flag clears only after callbacks run, so an UpdateContents call from inside
-				// a callback only queues itself and is never notified.
+				var callbacks = this.updateCallbacks;
+				this.updateCallbacks = new List<Action>();
+				// The flag clears before callbacks run, so an UpdateContents call from inside
+				// a callback starts a new request and is notified when it returns.
 				this.updating = false;
+				// Null callbacks are allowed in the queue and skipped here.
+				callbacks.ForEach(x => x?.Invoke());
 			});
 		}
 
