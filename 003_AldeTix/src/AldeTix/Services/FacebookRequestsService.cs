@@ -35,9 +35,8 @@ namespace AldeTix.Services
 
             if (dataFromFriends != null && dataFromFriends.List != null && dataFromFriends.List.Count > 0)
             {
-                // Invoked directly here, so this throws if no handler is subscribed, unlike the
-                // Fire call below.
-                OnLivesLoaded(dataFromFriends.List.Count);
+                // Fired through the Fire helper, like the call below.
+                GenericEventHandlerHelper.Fire(OnLivesLoaded, dataFromFriends.List.Count);
             }
             else
             {
@@ -129,7 +128,7 @@ namespace AldeTix.Services
         {
             string updatedList = JsonUtility.ToJson(dataFromFriends);
             PlayerPrefs.SetString(DATA_FROM_FRIENDS_KEY, updatedList);
-            OnLivesLoaded(dataFromFriends.List.Count);
+            GenericEventHandlerHelper.Fire(OnLivesLoaded, dataFromFriends.List.Count);
         }
 
         /// <summary>
