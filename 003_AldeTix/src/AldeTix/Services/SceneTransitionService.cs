@@ -61,10 +61,10 @@ namespace AldeTix.Services
                 }
 
                 var bundlesProgress = bundledLocationsLoader.Progress;
-                // scenesTotal is never zero during a switch, because the last scene is added to
-                // loadedBuiltInScenes only when it finishes.
+                // scenesTotal is zero while the loading scene or a single last scene is still
+                // loading, because the last scene is added to loadedBuiltInScenes only when it finishes.
                 var scenesTotal = builtInScenesLeftToLoad.Count + loadedBuiltInScenes.Count;
-                var scenesProgress = (float) loadedBuiltInScenes.Count / scenesTotal;
+                var scenesProgress = scenesTotal > 0 ? (float) loadedBuiltInScenes.Count / scenesTotal : 0f;
                 
                 var progress = Mathf.Lerp(0, loadingSubProgressReservedForBundledScenes, bundlesProgress) +
                                Mathf.Lerp(0, 0.45f, scenesProgress);
