@@ -29,6 +29,7 @@ namespace AldeTix
         private bool CanShowNotification()
         {
             delay = 0f;
+            var affordable = false;
 
             var questID = ServiceLocator.UserState.Quests.GetActiveQuest();
             if (!string.IsNullOrEmpty(questID))
@@ -38,6 +39,7 @@ namespace AldeTix
                 // Fires only when the current stars can pay for the active quest.
                 if(GameData.Stars >= description.Cost)
                 {
+                    affordable = true;
                     var notificationInfo = ServiceLocator.Config.Get<NotificationsConfig>().data.Find(x => x.id == ID);
                     // A config entry that is not found comes back as the default value, which
                     // counts as having no extra delay.
@@ -49,9 +51,9 @@ namespace AldeTix
             }
 
             // The config delay is added to the asset's own delay. If the quest is not affordable,
-            // only secondsToDelay decides whether it queues.
+            // or no quest is active, it does not queue.
             delay = secondsToDelay + delay;
-            return delay > 0;
+            return affordable && delay > 0;
         }
     }
 }
