@@ -34,6 +34,10 @@ namespace AldeTix
             if (!string.IsNullOrEmpty(questID))
             {
                 var description = QuestsTool.Instance.QuestsInfoProvider.GetDescription(questID);
+                if (GameData.Stars >= description.Cost)
+                {
+                    return false;
+                }
 
                 // The opposite check to TaskEnergyNotification: fires only when stars fall short
                 // of the quest cost.
