@@ -112,7 +112,7 @@ namespace AldeTix.UI.Leaderboards
 				if( currentScore + milestonesRewardsList[milestoneIndex].ScoreToBeat <= score )
 				{
 					// Claimed milestones only move the baseline forward. An unclaimed reached one
-					// opens the popup, and the loop goes on to later ones.
+					// opens the popup and ends the update.
 					if (highestFinishedMilestoneRewardIndex > milestoneIndex)
 					{
 						currentScore += milestonesRewardsList[milestoneIndex].ScoreToBeat;
@@ -121,6 +121,7 @@ namespace AldeTix.UI.Leaderboards
 					{
 						SetRewardToClaim(milestonesRewardsList[milestoneIndex]);
 						SetProgressInfo(  milestonesRewardsList[milestoneIndex].ScoreToBeat,  milestonesRewardsList[milestoneIndex].ScoreToBeat, highestFinishedMilestoneRewardIndex);
+						return;
 					}
 				}
 				else
