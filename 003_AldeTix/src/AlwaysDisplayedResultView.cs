@@ -18,7 +18,12 @@ public class AlwaysDisplayedResultView : MonoBehaviour
         // Only the instantiated copy is destroyed; the row in the leaderboard belongs to its
         // layout.
         if (this.resultView != null)
+        {
             Destroy(resultView.gameObject);
+            resultView = null;
+            resultTransform = null;
+            resultFromLeaderBoardTransform = null;
+        }
     }
 
     public void SetResult(EocResultView prefab, EocResultView resultFromLeaderBoardLayoutGroup, EocResultData data)
