@@ -86,7 +86,7 @@ public class AnimateLandingTokenSystem : ReactiveSystem<GameEntity> {
             e.tokenLandingTweeners.TokenTweenSequence.Kill();
         }
 
-        var bounceFactor = GetBounceFactor(e);
+        var bounceFactor = e.hasFallingIteration ? GetBounceFactor(e) : tokenOptionsSo.TokenShortBounceFactor;
         // A single jump back to its own position, so the token hops in place.
         var tweenSequence = go.DOJump(go.position,
             1f * landingDistance * bounceFactor,
