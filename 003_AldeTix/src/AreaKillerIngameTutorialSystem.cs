@@ -55,9 +55,9 @@ public class AreaKillerIngameTutorialSystem : IngameTutorialSystem
                 // during the scene transition.
                 MarkTutorialActiveness(true);
                 SetTokensInteractivity(GetAllTokens(), false);
-                // The move to highlighting happens while the loading image is still reported as
-                // shown, not after it is hidden.
-                if ( LoadingImageMediator.IsAnyStillShown )
+                // The move to highlighting happens once the loading image is no longer reported as
+                // shown.
+                if ( !LoadingImageMediator.IsAnyStillShown )
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_TOKENS;
                 }
