@@ -9,13 +9,14 @@ public class AskLivesFromScrollServiceProvider : IServiceListDataProvider
     private IGroup<SharedLibraryEntity> friends;
 
     /// <summary>
-    /// The count covers all profiles, while GetSomeElements drops friends already asked, so the two
-    /// numbers can differ.
+    /// The count leaves out friends already asked, matching the rows GetSomeElements returns.
     /// </summary>
     public void GetElementCount(Action<int> _onElementCountReceived)
     {
+        RemoteLivesStoredData storedData = RequestedLivesStoredData.LoadRequestedLives();
         friends = Contexts.sharedInstance.sharedLibrary.GetGroup(SharedLibraryMatcher.FBProfile);
-        int count = friends.GetEntities().Length;
+        List<SharedLibraryEntity> entities = RequestedLivesStoredData.FilterOutFriendsWithRequestSent(friends.GetEntities(), storedData);
+        int count = entities == null ? 0 : entities.Count;
 
         _onElementCountReceived(count);
     }

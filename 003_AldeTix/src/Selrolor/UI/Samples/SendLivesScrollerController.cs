@@ -72,8 +72,10 @@ namespace Selrolor.UI.Samples
 
         public void GetElementCount(System.Action<int> _onElementCountReceived)
         {
+            RemoteLivesStoredData storedData = StoredSentLivesHandler.LoadSentLives();
             friends = Contexts.sharedInstance.sharedLibrary.GetGroup(SharedLibraryMatcher.FBProfile);
-            int count = friends.GetEntities().Length;
+            System.Collections.Generic.List<SharedLibraryEntity> entities = StoredSentLivesHandler.FilterOutFriendsWithLiveSent(friends.GetEntities(), storedData);
+            int count = entities == null ? 0 : entities.Count;
 
             _onElementCountReceived(count);
         }
@@ -84,8 +86,7 @@ namespace Selrolor.UI.Samples
 
             friends = Contexts.sharedInstance.sharedLibrary.GetGroup(SharedLibraryMatcher.FBProfile);
 
-            // Friends with a life already sent are dropped, so the list can be shorter than
-            // GetElementCount reported.
+            // Friends with a life already sent are dropped, as GetElementCount drops them.
             System.Collections.Generic.List<SharedLibraryEntity> entities = StoredSentLivesHandler.FilterOutFriendsWithLiveSent(friends.GetEntities(), storedData);
 
             if (entities == null || entities.Count == 0)
