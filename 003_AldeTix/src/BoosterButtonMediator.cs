@@ -61,10 +61,12 @@ public class BoosterButtonMediator : BaseUI
 
     private void SetupAsUnlocked() {
         // Pressed listeners.
+        button.RemoveAllPressedListeners();
         button.AddPressedListener(OnPressed);
         buttonImage.color = Color.white;
         boosterImage.color = Color.white;
-        // Only unlocked buttons subscribe, so the listener is dropped only when the level is won.
+        // Only unlocked buttons subscribe; the subscription is dropped when this object is destroyed.
+        WinGameSystem.OnWinAction -= OnWinLevel;
         WinGameSystem.OnWinAction += OnWinLevel;
 
         //UI
@@ -102,6 +104,10 @@ public class BoosterButtonMediator : BaseUI
 
     private void OnWinLevel() {
         button.RemoveAllPressedListeners();
+    }
+
+    private void OnDestroy() {
+        WinGameSystem.OnWinAction -= OnWinLevel;
     }
 
     #region Color Change for Mood
@@ -156,8 +162,9 @@ public class BoosterButtonMediator : BaseUI
 
         foreach (Image image in childImages)
         {
-            // Every child image is set to white or half-transparent white, whether or not the
-            // booster is locked.
+            // Every child image is set to white or half-transparent white, except that a locked
+            // booster keeps its transparent button and booster images.
+            if (!isBoostActive && (image == buttonImage || image == boosterImage)) continue;
             image.color = isInteractable ? Color.white : new Color(1f, 1f, 1f, 0.5f);
         }
     }
