@@ -136,7 +136,7 @@ public abstract class BoosterIngameTutorialSystem : IngameTutorialSystem
     {
         // Tokens are locked every frame until the scene check succeeds.
         SetTokensInteractivity( GetAllTokens(), false );
-        if ( LoadingImageMediator.IsAnyStillShown )
+        if ( !LoadingImageMediator.IsAnyStillShown )
         {
             tutorialState = TutorialState.HighlightingBooster;
         }
