@@ -161,6 +161,7 @@ public class BoostersHudMediator
     /// </summary>
     public void OnBoosterUsed(GameEntity entity)
     {
+        BackButtonListenerSystem.OnBackButton -= UnclickAndSetDefaultStatesForButtons;
         GenericEventHandlerHelper.Fire(FinishHighlight);
 
         ActivateAllBoosterButtons();
