@@ -44,9 +44,9 @@ public class BubbleIngameTutorialSystem : IngameTutorialSystem
         switch(tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                // The lesson moves on once the loading image reports it is still shown; the
+                // The lesson moves on once no loading image reports it is still shown; the
                 // highlighting then runs on the next frame.
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_BUBBLE;
                 }
