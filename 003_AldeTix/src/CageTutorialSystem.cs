@@ -58,7 +58,7 @@ public class CageTutorialSystem : IngameTutorialSystem
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
                 // The same visibility check as the other lessons; highlighting starts on the frame
                 // after it passes.
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHT_TOKEN;
                 }
