@@ -8,8 +8,17 @@ using UnityEngine;
 /// not been collected yet.
 /// </summary>
 public class ChapterCompleteChecker : MonoBehaviour {
+  private bool started;
+
   private void Start() {
+    started = true;
     ServiceRegistry.Get<ChapterFinishedEventDispatcherService>().OnChapterFinished += OpenRewardDialog;
+  }
+
+  private void OnEnable() {
+    if (started) {
+      ServiceRegistry.Get<ChapterFinishedEventDispatcherService>().OnChapterFinished += OpenRewardDialog;
+    }
   }
 
   private void OnDisable() {
