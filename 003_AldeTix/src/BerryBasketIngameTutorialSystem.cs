@@ -32,7 +32,7 @@ public class BerryBasketIngameTutorialSystem : IngameTutorialSystem
         switch (tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_COCONUTS;
                 }

@@ -32,7 +32,7 @@ public class BigCakeIngameTutorialSystem : IngameTutorialSystem
         switch (tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     // All tokens are locked on the transition and again in the next state, which
                     // then unlocks the big cakes.

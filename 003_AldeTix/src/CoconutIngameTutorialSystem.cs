@@ -40,7 +40,7 @@ public class CoconutIngameTutorialSystem : IngameTutorialSystem
         switch(tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_COCONUTS;
                 }
