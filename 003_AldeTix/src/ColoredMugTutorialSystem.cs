@@ -42,9 +42,9 @@ public class ColoredMugTutorialSystem : IngameTutorialSystem
         switch (tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                // The move on depends only on this flag being true, so the highlight step waits
-                // until the mediator reports a loading image.
-                if (LoadingImageMediator.IsAnyStillShown)
+                // The move on depends only on this flag being false, so the highlight step waits
+                // until the mediator reports no loading image.
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_CRATES;
                 }
