@@ -41,7 +41,7 @@ public class ColoredCrateTutorialSystem : IngameTutorialSystem
         switch(tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_CRATES;
                 }
