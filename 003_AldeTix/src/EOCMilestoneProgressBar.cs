@@ -10,6 +10,8 @@ public class EOCMilestoneProgressBar : MonoBehaviour
 {
 	[SerializeField] private Slider progressBar;
 
+	private Coroutine fillCoroutine;
+
 	private void Awake()
 	{
 		progressBar.onValueChanged.AddListener(PreserveFillBarMinimumAspectRatio);
@@ -26,13 +28,18 @@ public class EOCMilestoneProgressBar : MonoBehaviour
 	public void SetValue( float value )
 	{
 		// A drop is applied at once; only a rise is animated.
+		if (fillCoroutine != null)
+		{
+			StopCoroutine( fillCoroutine );
+			fillCoroutine = null;
+		}
 		if (progressBar.value > value)
 		{
 			progressBar.value = value;
 		}
 		else
 		{
-			StartCoroutine( _FillBarCoroutine(value) );
+			fillCoroutine = StartCoroutine( _FillBarCoroutine(value) );
 		}
 	}
 
