@@ -497,6 +497,7 @@ public class EndOfContentFetcher : MonoBehaviour
         var startTime = (long)eocEventInfo.leaderBoard[START_TIME_KEY];
         var endTime = (long)eocEventInfo.leaderBoard[END_TIME_KEY];
 
+        this.rewardsTiers = eocEventInfo.leaderBoardRewards;
         this.ActivateEoc(startTime, endTime, eocEventInfo.eventId, status);
     }
 }
