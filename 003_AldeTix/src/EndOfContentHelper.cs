@@ -100,9 +100,9 @@ public static class EndOfContentHelper
 
         foreach (var reward in rewards)
         {
-            // A reward matches only when the place equals the bottom of its range; the top of the
+            // A reward matches when the place is at or above the bottom of its range; the top of the
             // range is exclusive.
-            if (place == reward.BottomOfRange && place < reward.TopOfRange)
+            if (place >= reward.BottomOfRange && place < reward.TopOfRange)
             {
                 return reward;
             }
