@@ -55,9 +55,10 @@ public class EocRewardView : MonoBehaviour
 
 		if (type == RewardType.UnlimitedLivesMinutes)
 		{
-			// Unlimited-lives amounts get an "hr" suffix; all other amounts show as "x" followed
+			// Unlimited-lives amounts are minutes, shown in whole hours with an "hr" suffix when they
+			// divide evenly, else with an "m" suffix; all other amounts show as "x" followed
 			// by the count.
-			rewardText.text = $"{amount}hr";
+			rewardText.text = amount > 0 && amount % 60 == 0 ? $"{amount / 60}hr" : $"{amount}m";
 		}
 		else
 		{
