@@ -36,8 +36,8 @@ public class FadeFlyTokenSystem : ReactiveSystem<GameEntity> {
                 }
             });
 
-            // The helper entity lives 0.1 seconds longer than the fade.
-            delayedAction.AddDestroyAfterTimeToEntity(timeOfFading + 0.1f);
+            // The helper entity lives 0.1 seconds past the end of the fade.
+            delayedAction.AddDestroyAfterTimeToEntity(startFade + timeOfFading + 0.1f);
         }
     }
 }
