@@ -56,12 +56,12 @@ public class FlowerTutorialSystem : IngameTutorialSystem
         switch (tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                // This runs every frame until the loading image flag is set, so the board stays
+                // This runs every frame until the loading image flag is cleared, so the board stays
                 // locked while the scene appears.
                 MarkTutorialActiveness(true);
                 SetTokensInteractivity(GetAllTokens(), false);
                 
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_FLOWER_BEFORE_CHANGE;
                 }
