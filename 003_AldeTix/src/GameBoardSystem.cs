@@ -363,18 +363,31 @@ public sealed class GameBoardSystem : ReactiveSystem<GameStateEntity>, IOnEnterG
 	}
 
 	/// <summary>
-	/// This loops until the checker finds a move, recolouring every standard token with new random
-	/// weighted colours on each pass, predefined ones included. There is no retry cap.
+	/// This loops until the checker finds a move, recolouring every non-predefined standard token with
+	/// new random weighted colours on each pass. After 100 passes it stops and leaves the later pass to act.
 	/// </summary>
 	private void EnsureMovesAreAvailable()
 	{
 		var group = gameContext.GetGroup(GameMatcher.StandardToken);
+		int safetyCheck = 0;
 
 		while (NoMovesChecker.ThereAreNoMoves())
 		{
+			safetyCheck++;
+			if (safetyCheck > 100)
+			{
+				Debug.LogError("Safety-check hit!");
+				break;
+			}
+
 			Debug.Log("No moves available on start, changing tokens colors");
 			foreach (var gameEntity in group.GetEntities())
 			{
+				if (gameEntity.isPredefinedToken)
+				{
+					continue;
+				}
+
 				var color = gameContext.GetRandomTokenColorFromAllowedColors(allowedColorsWeights);
 				gameEntity.ReplaceTokenColor((int) color);
 			}
