@@ -1356,8 +1356,8 @@ public static class GameExtensions
         float max = allowedColors.Sum(entry => entry.Weight);
         float randomValue = UnityEngine.Random.Range(0.0f, max);
         int counter = -1;
-        // A roll of exactly 0 never enters the loop, leaving counter at -1. Indexing the array
-        // with that throws.
+        // A roll of exactly 0 never enters the loop, leaving counter at -1. That case falls back
+        // to the first colour.
         while (randomValue > 0)
         {
             ++counter;
@@ -1371,6 +1371,9 @@ public static class GameExtensions
                 break;
             }
         }
+
+        if (counter < 0)
+            counter = 0;
 
         return allowedColors[counter].ColorId;
     }
