@@ -45,7 +45,7 @@ public class GasStoveIngameTutorialSystem : IngameTutorialSystem
         switch (tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_GAS_STOVES;
                 }
