@@ -102,7 +102,8 @@ public class GenericDialogVc : MonoBehaviour
 
     public void Hide()
     {
-        // Only animates; the object stays active and its buttons stay clickable.
+        // The object stays active and its buttons stay clickable, but no callbacks remain to fire.
+        ClearCallbacks();
         StartHideAnim();
     }
 
@@ -129,6 +130,8 @@ public class GenericDialogVc : MonoBehaviour
 
     void StartShowAnim()
     {
+        alphaRoot.DOKill();
+        scaleRoot.DOKill();
         alphaRoot.alpha = 0f;
         // The fade ends 0.1 s before the punch, e.g. 0.4 s against 0.5 s, so it is opaque before
         // the scale settles; a duration under 0.1 gives a negative fade time.
@@ -140,6 +143,8 @@ public class GenericDialogVc : MonoBehaviour
 
     void StartHideAnim()
     {
+        alphaRoot.DOKill();
+        scaleRoot.DOKill();
         alphaRoot.alpha = 1f;
         // Fades 0.1 s faster than the scale-out, same as the show fade.
         alphaRoot.DOFade(0f, 
