@@ -36,7 +36,8 @@ public class GiftBoxDamageSystem : ReactiveSystem<GameEntity>
 
         foreach (GameEntity e in entities)
         {
-            int newLives = e.giftBoxToken.Lives - e.damage.Hits;
+            int oldLives = e.giftBoxToken.Lives;
+            int newLives = Mathf.Max(0, oldLives - e.damage.Hits);
             e.RemoveDamage();
 
             // Stored token data is carried over unchanged because the box must release it later.
@@ -50,19 +51,22 @@ public class GiftBoxDamageSystem : ReactiveSystem<GameEntity>
                 OnBreakingGiftBox?.Fire(false, new[] {"SFX_CrateBreaks"});
             }
 
-            if (e.giftBoxToken.Lives < 1)
+            if (e.giftBoxToken.Lives < 1 && oldLives >= 1)
             {
                 // Replacement waits for the Spine animation to complete so the new token does not
-                // appear mid-animation. The handler stays subscribed, so each later completion on
-                // this state runs it again.
-                e.skeletonAnimation.Component.AnimationState.Complete +=
+                // appear mid-animation. The handler removes itself, so it runs only once.
+                Spine.AnimationState animState = e.skeletonAnimation.Component.AnimationState;
+                Spine.AnimationState.TrackEntryDelegate onComplete = null;
+                onComplete =
                     (TrackEntry x) =>
                     {
+                        animState.Complete -= onComplete;
                         e.isDestroyed = true;
                         gameContext.CraeteFallingExclusionAtPosForTime(e.position.Pos,
                             SettingsService.FallingDelays.GridExclusionTimeAfterTokenCrushed);
                         gameContext.CreateToken(e.position.Pos, e.giftBoxToken.InsideTokenData);
                     };
+                animState.Complete += onComplete;
             }
 
             e.isToBeDamaged = false;
