@@ -38,7 +38,7 @@ public class GrantSoftCurrencyPurchasedTransactionSystem : ReactiveSystem<StateE
 
 		ClansConfig.SoftCurrencyItem[] items = AldeTix.Core.Service.State.ServiceLocator.Config.Get<ClansConfig>().clanStore.items;
 		string currentID = entity.softCurrencyTransactionRequest.skuId;
-		// The matched store item is kept in a field, and Execute reads it from there.
+		// The matched store item is kept in a field; Execute looks it up again for each entity.
 		currencyItem = items.FirstOrDefault(item => item.sku == currentID);
 
         // An SKU missing from the clan store config skips the entity.
@@ -49,6 +49,7 @@ public class GrantSoftCurrencyPurchasedTransactionSystem : ReactiveSystem<StateE
 	{
 		foreach (var entity in entities)
 		{
+			currencyItem = AldeTix.Core.Service.State.ServiceLocator.Config.Get<ClansConfig>().clanStore.items.FirstOrDefault(item => item.sku == entity.softCurrencyTransactionRequest.skuId);
             // Only clan currency is deducted here; other cost types subtract nothing in this
             // system.
             switch (currencyItem.costType)
