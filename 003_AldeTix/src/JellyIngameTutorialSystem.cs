@@ -46,7 +46,7 @@ public class JellyIngameTutorialSystem : IngameTutorialSystem
         switch (tutorialState)
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_JELLY;
                 }
