@@ -211,9 +211,10 @@ public class LevelCompleteDialog : BaseDialog
     {
         SendAnalyticsEvent();
 
-        // Listeners are removed at once so a second tap cannot start the fly sequence again;
-        // OnDisable later drops the back-button handler.
+        // Listeners are removed at once so a second tap or back press cannot start the fly
+        // sequence again.
         continueButton.onClick.RemoveAllListeners();
+        BackButtonListenerSystem.OnBackButton -= OnContinueButton;
         FlyObjectAndCoins(CloseAfterDelay);
     }
 
