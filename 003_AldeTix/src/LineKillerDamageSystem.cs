@@ -120,8 +120,8 @@ public class LineKillerDamageSystem : ReactiveSystem<GameEntity>
             {
                 //this line killer was creatred by the collapse and needs to combine with another
                 entity.isCreatingBigPowerup = true;
-                // The wait is the combine duration scaled by the per-cell kill delay.
-                entity.AddDestroyAfterTimeToEntity(SettingsService.TokenOptions.BombCombineDuration * SettingsService.LineKiller.KillingTokensDelay);
+                // The wait is the combine duration.
+                entity.AddDestroyAfterTimeToEntity(SettingsService.TokenOptions.BombCombineDuration);
             }
         }
     }
