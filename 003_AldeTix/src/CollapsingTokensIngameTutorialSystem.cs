@@ -52,7 +52,7 @@ public class CollapsingTokensIngameTutorialSystem : IngameTutorialSystem
 					// played before the lesson starts.
 					MarkTutorialActiveness(true);
 					SetTokensInteractivity(GetAllTokens(), false);
-					if(LoadingImageMediator.IsAnyStillShown)
+					if(!LoadingImageMediator.IsAnyStillShown)
 					{
 						tutorialState = TutorialState.HIGHLIGHTING_TOKENS;
 					}

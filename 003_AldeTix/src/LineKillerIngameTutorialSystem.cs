@@ -50,9 +50,9 @@ public class LineKillerIngameTutorialSystem : IngameTutorialSystem
                     MarkTutorialActiveness(true);
                     SetTokensInteractivity(GetAllTokens(), false);
 
-                    // The state only advances while the loading image is still shown. Until then
+                    // The state only advances once no loading image is shown. Until then
                     // every token is locked again on each frame.
-                    if (LoadingImageMediator.IsAnyStillShown)
+                    if (!LoadingImageMediator.IsAnyStillShown)
                     {
                         tutorialState = TutorialState.HIGHLIGHTING_TOKENS;
                     }
