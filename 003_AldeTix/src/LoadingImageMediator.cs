@@ -39,6 +39,12 @@ public class LoadingImageMediator : MonoBehaviour
         Hide();
     }
 
+    void OnDestroy()
+    {
+        canvasGroup.DOKill();
+        IsShown = false;
+    }
+
     public void Show(Action onShown)
     {
         canvasGroup.DOFade(1.0f, fromHiddenToShownChangeTime).OnComplete(() =>
