@@ -101,6 +101,12 @@ public class LocationObjectsLoader : MonoBehaviour
                 }
             });
         }
+
+        if (objectsList.Count == 0)
+        {
+            onCompleted?.Invoke();
+            LocationLoaded?.Invoke(ObjectsRoot.gameObject);
+        }
     }
 
     public bool AwareOf(string objectId)
@@ -175,6 +181,8 @@ public class LocationObjectsLoader : MonoBehaviour
             else
             {
                 Debug.LogError($"Failed to load an asset ('{closure_assetName}') from bundles");
+                pendingObjects.Remove(closure_future);
+                callback?.Invoke(null);
             }
         });
     }
