@@ -49,8 +49,10 @@ public class MarmaladeJarDamageSystem : ReactiveSystem<GameEntity>
             skeleton.AnimationState.SetAnimation(0, MARMALADE_JAR_ANIMATION_CRACK, false);
             // Destruction waits for two completions: the explode handler is only attached once
             // crack completes.
-            skeleton.AnimationState.Complete += (TrackEntry x) =>
+            Spine.AnimationState.TrackEntryDelegate onCrackComplete = null;
+            onCrackComplete = (TrackEntry x) =>
             {
+                skeleton.AnimationState.Complete -= onCrackComplete;
                 skeleton.AnimationState.SetAnimation(0, MARMALADE_JAR_ANIMATION_EXPLODE, false);
                 skeleton.AnimationState.Complete += (TrackEntry y) =>
                 {
@@ -63,6 +65,7 @@ public class MarmaladeJarDamageSystem : ReactiveSystem<GameEntity>
                     }
                 };
             };
+            skeleton.AnimationState.Complete += onCrackComplete;
         }
     }
 }
