@@ -29,7 +29,7 @@ namespace MetaSheetDataTypes {
 			// and chapter02. Star costs per chapter: chapter01 1+1+2+2+2+2 = 10, chapter02 29,
 			// chapter03 43. A "\n" in a title is a display line break.
 			_rows = new Quests[] {
-				new Quests( "  ", new string[] {  }, "NormalQuest", "Clear the Smoke", 1, 0, 0, 0, "Get rid of smoke", "chapter01", string.Empty ),
+				new Quests( "ch_01_q_01", new string[] {  }, "NormalQuest", "Clear the Smoke", 1, 0, 0, 0, "Get rid of smoke", "chapter01", string.Empty ),
 				new Quests( "ch_01_q_02", new string[] { "ch_01_q_01" }, "NormalQuest", "Replace Shelves", 1, 0, 0, 0, "Replace broken shelves", "chapter01", string.Empty ),
 				new Quests( "ch_01_q_03", new string[] { "ch_01_q_02" }, "NormalQuest", "Clean the Floor", 2, 0, 0, 0, "Crean the floor", "chapter01", string.Empty ),
 				new Quests( "ch_01_q_04", new string[] { "ch_01_q_03" }, "NormalQuest", "Hang Wallpaper", 2, 0, 0, 0, "Hang the wallpaper", "chapter01", string.Empty ),
