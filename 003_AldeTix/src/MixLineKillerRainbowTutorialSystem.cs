@@ -36,7 +36,7 @@ public class MixLineKillerRainbowTutorialSystem : IngameTutorialSystem
                     MarkTutorialActiveness(true);
                     SetTokensInteractivity(GetAllTokens(), false);
 
-                    if (LoadingImageMediator.IsAnyStillShown)
+                    if (!LoadingImageMediator.IsAnyStillShown)
                     {
                         tutorialState = TutorialState.HIGHLIGHTING_TOKENS;
                     }
