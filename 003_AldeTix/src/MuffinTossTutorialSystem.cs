@@ -37,7 +37,7 @@ public class MuffinTossTutorialSystem : IngameTutorialSystem
             // constructor does not set it.
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
 
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_MUFFINS;
                 }

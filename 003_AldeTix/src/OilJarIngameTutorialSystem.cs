@@ -35,7 +35,7 @@ public class OilJarIngameTutorialSystem : IngameTutorialSystem
         {
             case TutorialState.WAITING_FOR_SCENE_VISIBLE:
 
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_PLATES;
                 }
