@@ -85,6 +85,8 @@ public class PowerupUseSystem : ReactiveSystem<GameEntity> {
           foreach (var tok in powerupsToCollapse) {
             tok.isDestroyed = true;
           }
+
+          delayEnt.isDestroyed = true;
         });
       } else {
         foreach (var token in powerupsToCollapse) {
