@@ -172,8 +172,8 @@ public sealed class ProcessInputSystem : ReactiveSystem<InputEntity> {
             return true;
         }
 
-        // Input is ignored unless some loading image still counts as shown.
-        if (!LoadingImageMediator.IsAnyStillShown)
+        // Input is ignored while some loading image still counts as shown.
+        if (LoadingImageMediator.IsAnyStillShown)
         {
             return true;
         }
