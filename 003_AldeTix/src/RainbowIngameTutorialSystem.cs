@@ -54,7 +54,7 @@ public class RainbowIngameTutorialSystem : IngameTutorialSystem
                 MarkTutorialActiveness(true);
                 SetTokensInteractivity(GetAllTokens(), false);
 
-                if (LoadingImageMediator.IsAnyStillShown)
+                if (!LoadingImageMediator.IsAnyStillShown)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_TOKENS;
                 }
@@ -106,9 +106,9 @@ public class RainbowIngameTutorialSystem : IngameTutorialSystem
 
                 // Some time needed to shuffle the spawning of rainbow
                 waitingTimer += Time.deltaTime;
-                // The wait is a fixed 0.5 s of frame time, with no flow-finished check. If the
-                // rainbow is not spawned by then, indexing [0] at HIGHLIGHTING_RAINBOW throws.
-                if (waitingTimer > 0.5f)
+                // The wait is at least 0.5 s of frame time, with no flow-finished check. It also
+                // lasts until a power-up exists, so indexing [0] at HIGHLIGHTING_RAINBOW is safe.
+                if (waitingTimer > 0.5f && powerupEntities.Length > 0)
                 {
                     tutorialState = TutorialState.HIGHLIGHTING_RAINBOW;
 
