@@ -32,6 +32,7 @@ public class RewardCollection : MonoBehaviour {
   /// Disabling destroys the items, so each opening starts from an empty list.
   /// </summary>
   private void OnDisable() {
+    DOTween.Kill(this);
     ClearRewardItems();
   }
 
@@ -45,7 +46,7 @@ public class RewardCollection : MonoBehaviour {
       // Copy of the loop index so each delayed call uses its own item.
       int index = i;
 
-      DOVirtual.DelayedCall(i * animationDelay, () => rewardItems[index].PlayAnimation());
+      DOVirtual.DelayedCall(i * animationDelay, () => rewardItems[index].PlayAnimation()).SetTarget(this);
     }
   }
 
