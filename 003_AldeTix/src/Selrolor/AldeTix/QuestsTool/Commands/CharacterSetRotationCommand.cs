@@ -1,6 +1,7 @@
  using GameBase.Logging;
  using AldeTix.Map.Characters;
  using UnityEngine;
+ using System.Globalization;
  using Object = System.Object;
 
 namespace Selrolor.AldeTix.QuestsTool.Commands
@@ -24,9 +25,8 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
             var agent = ModelRegistry.Get<CharacterActionModel>().GetAgent(characterId);
             // The character is shown even when the angle then fails to parse.
             agent.Show();
-            // Parsed with the current culture, unlike the camera factories, which parse with the
-            // invariant culture.
-            if (!float.TryParse(rotation, out float rotationAngle))
+            // Parsed with the invariant culture, like the camera factories.
+            if (!float.TryParse(rotation, NumberStyles.Float, CultureInfo.InvariantCulture, out float rotationAngle))
             {
                 Log.Error("Not valid angle -> " + rotation);
                 return;
