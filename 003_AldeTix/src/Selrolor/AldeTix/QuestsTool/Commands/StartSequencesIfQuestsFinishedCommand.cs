@@ -5,7 +5,7 @@ using Zenject;
 namespace Selrolor.AldeTix.QuestsTool.Commands
 {
     /// <summary>
-    /// Starts a sequence only when every listed quest has a status above 6; finishes at once either
+    /// Starts a sequence only when every listed quest has a status of 6 or above; finishes at once either
     /// way.
     /// </summary>
     public class StartSequencesIfQuestsFinishedCommand : Command
@@ -35,9 +35,9 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
                         this.GetType().Name, questId));
                 }
 
-                // Any status of 6 or lower blocks the start, e.g. 6 blocks and 7 passes; this is
-                // stricter than WaitForQuestFinishedCommand's >= 6.
-                if ((int)ServiceLocator.UserState.Quests[questId].Status <= 6)
+                // Any status below 6 blocks the start, e.g. 5 blocks and 6 passes; this matches
+                // WaitForQuestFinishedCommand's >= 6.
+                if ((int)ServiceLocator.UserState.Quests[questId].Status < 6)
                     allFinished = false;
             }
 
@@ -68,7 +68,7 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
                         this.GetType().Name, questId));
                 }
 
-                if ((int)ServiceLocator.UserState.Quests[questId].Status <= 6)
+                if ((int)ServiceLocator.UserState.Quests[questId].Status < 6)
                     allFinished = false;
             }
 
