@@ -135,6 +135,7 @@ namespace Selrolor.UI
             if (dataList == null)
             {
                 Debug.LogError("The list from the service couldn't be retrieved!");
+                serviceBusy = false;
                 return;
             }
 
@@ -157,6 +158,7 @@ namespace Selrolor.UI
             if (dataList == null)
             {
                 Debug.LogError("The list from the service couldn't be retrieved!");
+                serviceBusy = false;
                 return;
             }
 
@@ -194,6 +196,7 @@ namespace Selrolor.UI
             if (dataList == null)
             {
                 Debug.LogError("The list from the service couldn't be retrieved!");
+                serviceBusy = false;
                 return;
             }
 
@@ -203,8 +206,8 @@ namespace Selrolor.UI
 
         private void AskForMoreAtTheEnd(OnReceivedListCallback onReceivedList)
         {
-            // Continues right after the last loaded number, or at 1 when nothing is loaded.
-            int first = LastNumber + 1;
+            // Continues right after the last loaded number, or at 0 when nothing is loaded.
+            int first = viewAndDataList.Count > 0 ? LastNumber + 1 : 0;
             int count = MinOutOfTheScrollDataElements;
             serviceBusy = true;
             listServiceProvider.GetSomeElements(count, first, onReceivedList);
