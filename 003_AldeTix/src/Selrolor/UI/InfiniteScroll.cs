@@ -78,6 +78,7 @@ namespace Selrolor.UI {
 		public void Init(OnNewElementCreated onNewElementCreated, int minElementNumber, int maxElementNumber, OnListInitialized onListInitialized, bool _reversed) {
 			if (initialized) {
 				Restart(); //if it's already initialized and someone call Init, then the script will restart from scratch
+				Init(onNewElementCreated, minElementNumber, maxElementNumber, onListInitialized, _reversed);
 				return;
 			}
 			if (initializing) {
@@ -266,6 +267,7 @@ namespace Selrolor.UI {
 			}
 			newItems.Clear();
 
+			Pause();
 			initialized = false;
 			initializing = false;
 		}
