@@ -85,6 +85,11 @@ namespace AldeTix.Facebook
                 requestButton.onClick.AddListener(CollectLive);
             }
             
+            // A reused row drops the previous sender's avatar until this sender's one is set.
+            sendersAvatar.sprite = null;
+            Color hiddenColor = avatarsMask.color;
+            hiddenColor.a = 0f;
+            avatarsMask.color = hiddenColor;
             var profilesGroup = Contexts.sharedInstance.sharedLibrary.GetGroup(SharedLibraryMatcher.FBProfile).GetEntities();
             var sendersProfileEntity = profilesGroup.FirstOrDefault(p => p.fBProfile.Name.Equals(sendersName));
             if (sendersProfileEntity != null && sendersProfileEntity.hasFBAvatar) 

@@ -58,6 +58,10 @@ namespace Selrolor.UI.Samples
             {
                 // If no avatar is cached yet, a fetch is requested; when it finishes,
                 // OnReceivedFriendsAvatar updates the row if it still shows that profile.
+                image.sprite = null;
+                Color hiddenColor = avatarsMask.color;
+                hiddenColor.a = 0f;
+                avatarsMask.color = hiddenColor;
                 FacebookExtensions.CreateGetFriendsAvatarEntity(Contexts.sharedInstance.sharedLibrary, data.ID);
             }
 
