@@ -38,7 +38,7 @@ public class SetPowerupGlowParentSystem : ReactiveSystem<GameEntity> {
         foreach (GameEntity effect in entities) {
             GameEntity powerup = gameContext.GetEntityWithId(effect.powerupGlowEffect.PowerupsId);
             if (powerup == null)
-                return;
+                continue;
 
             effect.viewLink.ViewLinkGameObject.transform.SetParent(powerup.viewLink.ViewLinkGameObject.transform);
             // Position and scale are set after parenting, so both are relative to the powerup's
