@@ -5,8 +5,8 @@ using Facebook.Unity;
 using UnityEngine;
 
 /// <summary>
-/// Stores an "fb"-prefixed social id with the client token, then tells every listener whether an id
-/// arrived.
+/// Stores an "fb"-prefixed social id with the client token when an id arrived, then tells every
+/// listener whether an id arrived.
 /// </summary>
 public class SetUserStateSocialIdOnFbLogin : ReactiveSystem<SharedLibraryEntity> {
     IGroup<SharedLibraryEntity> fetchedUserIdListeners;
@@ -29,7 +29,9 @@ public class SetUserStateSocialIdOnFbLogin : ReactiveSystem<SharedLibraryEntity>
             string socialId = "fb" + entity.fBFetchUserId.UserId;
             string token = FB.ClientToken;
             Debug.LogFormat("Settings social id and token: {0}", socialId);
-            ServiceLocator.UserState.SetSocialIdAndToken(socialId, token);
+            if (entity.fBFetchUserId.UserId != null) {
+                ServiceLocator.UserState.SetSocialIdAndToken(socialId, token);
+            }
 
             foreach (var listenerEntity in fetchedUserIdListeners) {
                 listenerEntity.fBFetchedUserIdListener.Listener.OnFetchedUserId(
