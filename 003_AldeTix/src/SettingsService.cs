@@ -13,7 +13,7 @@ public static class SettingsService
     /// Runs once on load, before any scene code reads these values; until then each setting reads a
     /// blank instance created in its static field.
     /// </summary>
-    [RuntimeInitializeOnLoadMethod]
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
     public static void Initialize()
     {
         // FallingDelays is never initialised here, so it keeps reading blank instances until its
