@@ -20,7 +20,7 @@ public class SpreadingJellyGoalAdjustSystem : ReactiveSystem<GameEntity>
     protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
         context.CreateCollector(GameMatcher.SpreadingJelly.Added());
 
-    protected override bool Filter(GameEntity entity) => true;
+    protected override bool Filter(GameEntity entity) => entity.hasSpreadingJelly;
 
     protected override void Execute(List<GameEntity> entities)
     {
