@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public static class StringHelper
@@ -7,6 +8,6 @@ public static class StringHelper
     /// </summary>
     public static string GetFormattedValue(int amount)
     {
-        return $"{amount:###\u00A0###\u00A0###}";
+        return amount.ToString("#,0", new NumberFormatInfo { NumberGroupSeparator = "\u00A0" });
     }
 }
