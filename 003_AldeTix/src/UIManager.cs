@@ -180,7 +180,10 @@ public class UIManager : Singleton<UIManager>  {
 
 		LastOpenedDialog = openedDialog;
 
-		if (openedDialog == destDialog) return destDialog;
+		if (openedDialog == destDialog) {
+			dialogToOpen = null;
+			return destDialog;
+		}
 
 		if (openedDialog != null && openedDialog.IsOpened) {
 			return dialogToOpen;
