@@ -84,9 +84,8 @@ public class WildcardTransitonSystem : ReactiveSystem<GameEntity>
             // changes.
             stamp.DOFade(0, STAMP_FADE_OUT_SPEED);
 
-            // Complete fires for every animation that completes on this state, including later
-            // ones.
-            skeleton.Complete += _ =>
+            // Complete fires only when this transition entry completes.
+            entry.Complete += _ =>
             {
                 // The wildcard may be destroyed or lose its wildcard flag before the animation
                 // ends, so this is checked again.
