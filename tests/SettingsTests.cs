@@ -262,4 +262,23 @@ public class SettingsTests
 			HostRun.Stop();
 		}
 	}
+
+	[Fact]
+	public void AFriendsListReopenedWithEveryFriendSentALifeShowsNoRows()
+	{
+		HostRun.StartOnMap(FolderWithFriends(null));
+		try
+		{
+			HostRun.Run("click SendLivesButton", "seconds 1", "click SendLivesButton", "seconds 2");
+			Assert.Equal(2, Shown<Transform>("SendLivesDialog/Panel/Friends/List/Content").Cast<Transform>().Count(r => r.gameObject.activeSelf));
+			HostRun.Run("click SendLivesDialog/Panel/SendButton", "seconds 1");
+			// Both friends had a life: the reopened list is empty and its scroller adds no blank rows.
+			HostRun.Run("tap 540 960", "seconds 2", "click SendLivesButton", "seconds 2");
+			Assert.Equal(0, Shown<Transform>("SendLivesDialog/Panel/Friends/List/Content").Cast<Transform>().Count(r => r.gameObject.activeSelf));
+		}
+		finally
+		{
+			HostRun.Stop();
+		}
+	}
 }
