@@ -175,4 +175,17 @@ public class EocTests : IDisposable
 		HostRun.Run("click EocIngamePregameDialog/CloseButton", "seconds 8");
 		Assert.Equal(SRScenes.MapScene.name, SceneManager.GetActiveScene().name);
 	}
+
+	[Fact]
+	public void WithTwoMilestonesReachedAndNoneClaimedTheFirstIsPaidFirst()
+	{
+		StartPastTheLimit();
+		// 150 points reach the first milestone (50, a bomb) and the second (100 more, 200 coins).
+		ServiceLocator.UserState.AddEocScore(150);
+		var bombs = PowerupHelper.GetPowerupCount(PowerupType.Bomb);
+
+		HostRun.Run("click EocEventDialog/CloseButton", "seconds 2", "click EocButton", "seconds 2",
+			"click EocLeaderboardDialog/MilestoneClaimButton", "seconds 1");
+		Assert.Equal(bombs + 1, PowerupHelper.GetPowerupCount(PowerupType.Bomb));
+	}
 }
