@@ -146,4 +146,25 @@ public class StoreTests
 			HostRun.Stop();
 		}
 	}
+
+	[Fact]
+	public void TheHudsLivesTimerShowsTheFullTextAgainWhenTheLivesRefill()
+	{
+		try
+		{
+			HostRun.StartOnMap();
+			var timer = Object.FindObjectOfType<HeartsMediator>().transform.Find("Container/HeartTimer").GetComponent<TMPro.TextMeshProUGUI>();
+			var full = timer.text;
+			GameData.Lives = 2;
+			HostRun.Run("seconds 1");
+			Assert.Matches(@"^\d+:\d\d$", timer.text);
+			GameData.Lives = GameData.HeartsConfig.maxLives;
+			HostRun.Run("seconds 1");
+			Assert.Equal(full, timer.text);
+		}
+		finally
+		{
+			HostRun.Stop();
+		}
+	}
 }
