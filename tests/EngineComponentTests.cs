@@ -53,17 +53,22 @@ public class EngineComponentTests
 		EngineLoop.RunFor(1.5f);
 		Assert.Equal(1, fired);
 
+		// A dispatch after the earlier one fired fires again.
+		dispatch.Dispatch();
+		EngineLoop.RunFor(1.2f);
+		Assert.Equal(2, fired);
+
 		dispatch.CancelDispatch();
 		dispatch.Dispatch();
 		dispatch.CancelDispatch();
 		EngineLoop.RunFor(1.5f);
-		Assert.Equal(1, fired);
+		Assert.Equal(2, fired);
 
 		dispatch.Dispatch();
 		EngineLoop.RunFor(0.5f);
 		Object.Destroy(go);
 		EngineLoop.RunFor(1.5f);
-		Assert.Equal(1, fired);
+		Assert.Equal(2, fired);
 	}
 
 	[Fact]
