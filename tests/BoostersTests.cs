@@ -231,4 +231,17 @@ public class BoostersTests : IDisposable
 			HostRun.Stop();
 		}
 	}
+
+	[Fact]
+	public void AfterABoosterIsUsedTheBackKeyOpensThePauseDialog()
+	{
+		// Level 14 (the safety level, no tutorial): the hammer armed and used on a token.
+		OnMapAt(14);
+		BoosterHelpers.SetBoosterCount(BoosterId.Hammer, 1);
+		EnterLevel();
+		HostRun.Run("click Hammer", "seconds 1", Tap(4, 4), "seconds 4");
+		Assert.Equal(0, BoosterHelpers.GetBoosterCount(BoosterId.Hammer));
+		HostRun.Run("back", "seconds 2");
+		Assert.True(IsOpen<PauseDialog>());
+	}
 }
