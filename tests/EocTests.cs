@@ -188,4 +188,31 @@ public class EocTests : IDisposable
 			"click EocLeaderboardDialog/MilestoneClaimButton", "seconds 1");
 		Assert.Equal(bombs + 1, PowerupHelper.GetPowerupCount(PowerupType.Bomb));
 	}
+
+	[Fact]
+	public void TheBackKeyRightAfterContinueDoesNotReportTheWinAgain()
+	{
+		StartPastTheLimit();
+		PlayTheEventLevel();
+		HostRun.Run("tap 636 205", "seconds 15");
+		var updates = 0;
+		Application.LogCallback onLog = (message, trace, type) =>
+		{
+			if (message.StartsWith("gs.analytics: game_task_update"))
+			{
+				updates++;
+			}
+		};
+		Application.logMessageReceived += onLog;
+		try
+		{
+			HostRun.Run("click LevelCompleteDialog/ContinueButton", "frames 2", "back", "seconds 6");
+		}
+		finally
+		{
+			Application.logMessageReceived -= onLog;
+		}
+		Assert.Equal(1, updates);
+		Assert.True(IsOpen<EocIngamePregameDialog>());
+	}
 }
