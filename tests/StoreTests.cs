@@ -148,11 +148,13 @@ public class StoreTests
 	}
 
 	[Fact]
-	public void TheHudsLivesTimerShowsTheFullTextAgainWhenTheLivesRefill()
+	public void TheMapHudShowsTheCoinDigitsAndTheFullLivesTextAgainWhenTheLivesRefill()
 	{
 		try
 		{
 			HostRun.StartOnMap();
+			// The starting balance (under a thousand) shows its digits alone, with no blank padding.
+			Assert.Equal(GameData.Coins.ToString(), Object.FindObjectOfType<CoinsUIMediator>().transform.Find("Container/CoinAmount").GetComponent<TMPro.TextMeshProUGUI>().text);
 			var timer = Object.FindObjectOfType<HeartsMediator>().transform.Find("Container/HeartTimer").GetComponent<TMPro.TextMeshProUGUI>();
 			var full = timer.text;
 			GameData.Lives = 2;
