@@ -13,22 +13,22 @@ public class BoosterService : BaseService
 	public BoosterVO GetBooster(int index)
 	{
 		// The cast does not check range, so an unknown index only misses the map.
-		PowerupType ptcls = (PowerupType)index;
+		PowerupType powerupType = (PowerupType)index;
 
 		BoosterModel m = ModelRegistry.Get<BoosterModel>();
-		if (m.BoosterMap.ContainsKey(ptcls))
+		if (m.BoosterMap.ContainsKey(powerupType))
 		{
-			return m.BoosterMap[ptcls];
+			return m.BoosterMap[powerupType];
 		}
 		return BoosterVO.None;
 	} // END GetBooster
 
 	public void SetBooster(int index, BoosterVO vo)
 	{
-		PowerupType ptcls = (PowerupType)index;
+		PowerupType powerupType = (PowerupType)index;
 
 		BoosterModel m = ModelRegistry.Get<BoosterModel>();
-		m.BoosterMap[ptcls] = vo;
+		m.BoosterMap[powerupType] = vo;
 	} // END SetBooster
 
 	public void SetQuantity(PowerupType type, int qty)
