@@ -110,22 +110,22 @@ namespace AldeTix.Map.UI
 
         private void OnHelpSupportClicked()
         {
-            HelpshiftSdk helspshift = HelpshiftSdk.getInstance();
+            HelpshiftSdk helpshift = HelpshiftSdk.getInstance();
             Dictionary<string, object> customOptions = new Dictionary<string, object>();
-            Dictionary<string, string[]> champagneProperties = new Dictionary<string, string[]>();
+            Dictionary<string, string[]> customIssueFields = new Dictionary<string, string[]>();
 
             // The social id is sent to support only when the account is connected.
             if (GameData.UserState.HasConnectedFacebook)
             {
                 // Each entry is a type code followed by the value, passed as custom issue fields.
-                champagneProperties.Add("facebook_id",new string[] {"sl", GameData.UserState.GetSocialId()});
+                customIssueFields.Add("facebook_id",new string[] {"sl", GameData.UserState.GetSocialId()});
             }
 
-            champagneProperties.Add("client_id", new[] {"sl",ServiceLocator.ClientID });
-            champagneProperties.Add("facebook_connected", new[] {"b",GameData.UserState.HasConnectedFacebook.ToString()});
+            customIssueFields.Add("client_id", new[] {"sl",ServiceLocator.ClientID });
+            customIssueFields.Add("facebook_connected", new[] {"b",GameData.UserState.HasConnectedFacebook.ToString()});
             
-            customOptions.Add("hs-custom-issue-field", champagneProperties);
-            helspshift.showFAQs(customOptions);
+            customOptions.Add("hs-custom-issue-field", customIssueFields);
+            helpshift.showFAQs(customOptions);
         }
 
         public void OnFetchedUserId(bool success, string id)
