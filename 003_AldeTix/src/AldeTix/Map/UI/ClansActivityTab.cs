@@ -26,8 +26,7 @@ namespace AldeTix.Map.UI
     public class ClansActivityTab : BaseClansTab, IClanChatContainer
     {
         /// <summary>
-        /// Not read anywhere here; the inbox limit in UpdateRequestButton uses the literal 10
-        /// instead.
+        /// The inbox limit: with this many gifts pending, UpdateRequestButton locks the request.
         /// </summary>
         private const int MAX_GIFTS_PENDING = 10;
 
@@ -333,8 +332,8 @@ namespace AldeTix.Map.UI
             if (chatService.PlayerHasOpenRequest(LocalId)) {
                 requestLockReason = translationService.Translate("RequestHeartsOpen");
             }
-            else if (inboxService.GiftMessageCount >= 10) {
-                requestLockReason = translationService.Translate("HeartsInbox", 10);
+            else if (inboxService.GiftMessageCount >= MAX_GIFTS_PENDING) {
+                requestLockReason = translationService.Translate("HeartsInbox", MAX_GIFTS_PENDING);
             }
             // Element state 0 is the enabled look and 1 the locked look. Pressing while locked
             // shows the reason rather than being ignored.
