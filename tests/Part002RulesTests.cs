@@ -4,6 +4,8 @@ using VelvoVik.Core.Service;
 using VelvoVik.Core.Service.Blockade;
 using VelvoVik.Core.Service.Facebook;
 using VelvoVik.Core.Service.Facebook.Analytics;
+using VelvoVik.Core.Service.Asset;
+using VelvoVik.Core.Service.Asset.Source;
 using VelvoVik.Core.Service.Scene;
 using VelvoVik.Core.Utilities;
 using Xunit;
@@ -126,5 +128,19 @@ public class Part002RulesTests
 		user = Part002Start.Run(data).Resolve<IUserStateService>();
 		Assert.Equal(100L, user.HasPaid);
 		Assert.Equal(installed, user.Sessions.InstallDate);
+	}
+
+	[Fact]
+	public void AnAssetNameTwoBundlesShareIsAmbiguousDownToItsFileName()
+	{
+		var aggregator = new ManifestAggregator(Part002Start.Run().Resolve<VelvoVik.Core.Service.Logging.ILogger>());
+		aggregator.Add(new AssetManifest(new[] {
+			new AssetManifest.BundleManifest("first", new string[0], new[] { "shared/clash-asset" }),
+			new AssetManifest.BundleManifest("second", new string[0], new[] { "shared/clash-asset" }) }));
+		aggregator.Rebuild();
+
+		Assert.Equal("first", aggregator.FindBundleForAsset("first/shared/clash-asset").Name);
+		Assert.Null(aggregator.FindBundleForAsset("shared/clash-asset"));
+		Assert.Null(aggregator.FindBundleForAsset("clash-asset"));
 	}
 }

@@ -53,15 +53,16 @@ namespace VelvoVik.Core.Service.Asset.Source {
                 }
                 else {
                     assetMap[key] = value;
+                }
 
-                    // Add an additional mapped asset keyed without a prefix
-                    int index = key.IndexOf('/');
+                // Add an additional mapped asset keyed without a prefix
+                int index = key.IndexOf('/');
 
-                    if (index > -1) {
-                        // Maps each shorter suffix too: "b/x/y" also maps "x/y" and "y", and each
-                        // suffix is checked for clashes on its own.
-                        MapAsset(key.Substring(index + 1), value);
-                    }
+                if (index > -1) {
+                    // Maps each shorter suffix too: "b/x/y" also maps "x/y" and "y", and each
+                    // suffix is checked for clashes on its own, so a clash on "x/y" also
+                    // disallows "y".
+                    MapAsset(key.Substring(index + 1), value);
                 }
             }
         }
