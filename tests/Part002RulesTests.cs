@@ -8,6 +8,7 @@ using VelvoVik.Core.Service.Asset;
 using VelvoVik.Core.Service.Asset.Source;
 using VelvoVik.Core.Service.Scene;
 using VelvoVik.Core.Utilities;
+using VelvoVik.Core.Utilities.Pool;
 using Xunit;
 
 public class Part002RulesTests
@@ -142,5 +143,19 @@ public class Part002RulesTests
 		Assert.Equal("first", aggregator.FindBundleForAsset("first/shared/clash-asset").Name);
 		Assert.Null(aggregator.FindBundleForAsset("shared/clash-asset"));
 		Assert.Null(aggregator.FindBundleForAsset("clash-asset"));
+	}
+
+	[Fact]
+	public void GameObjectsMadeByAnExplicitAllocatorCanBeReleasedToThePool()
+	{
+		var pool = new GameObjectPool();
+		var prefab = new UnityEngine.GameObject("Prefab");
+		GameObjectPool.Allocator allocator = key => new UnityEngine.GameObject("Made");
+
+		pool.Allocate(prefab, 2, allocator);
+		Assert.Equal(2, pool.Count(prefab));
+		var other = new UnityEngine.GameObject("Other");
+		pool.Release(pool.Get(other, allocator));
+		Assert.Equal(1, pool.Count(other));
 	}
 }

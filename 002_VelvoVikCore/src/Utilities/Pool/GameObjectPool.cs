@@ -28,6 +28,17 @@ namespace VelvoVik.Core.Utilities.Pool
             return UnityEngine.Object.Instantiate(key);
         }
 
+        public new void Allocate(GameObject key, int count, Allocator allocator)
+        {
+            // Explicit allocators are wrapped too, so their instances can be released.
+            base.Allocate(key, count, (k) => AllocatorWrapper(k, allocator));
+        }
+
+        public new GameObject Get(GameObject key, Allocator allocator)
+        {
+            return base.Get(key, (k) => AllocatorWrapper(k, allocator));
+        }
+
         public override void Release(GameObject item)
         {
             GameObject key;
