@@ -7,6 +7,7 @@ using VelvoVik.Core.Service.Facebook.Analytics;
 using VelvoVik.Core.Service.Asset;
 using VelvoVik.Core.Service.Asset.Source;
 using VelvoVik.Core.Service.Scene;
+using VelvoVik.Core.Service.Tutorial;
 using VelvoVik.Core.Utilities;
 using VelvoVik.Core.Utilities.Pool;
 using Xunit;
@@ -157,5 +158,30 @@ public class Part002RulesTests
 		var other = new UnityEngine.GameObject("Other");
 		pool.Release(pool.Get(other, allocator));
 		Assert.Equal(1, pool.Count(other));
+	}
+
+	[Fact]
+	public void ATutorialProgressControllerDestroyedWithItsSceneStopsSendingTriggers()
+	{
+		var c = Part002Start.Run();
+		var events = c.Resolve<IEventService>();
+		var triggers = new List<int>();
+		events.Persistent.AddEventHandler<TutorialProgressEvent>(e => triggers.Add(e.trigger));
+		for (int load = 0; load < 2; load++)
+		{
+			var go = new UnityEngine.GameObject("TutorialProgress");
+			go.SetActive(false);
+			EngineStart.Set(go.AddComponent<TutorialProgressController>(), "mappings", new List<TutorialProgressController.EventTriggerMapping> {
+				new TutorialProgressController.EventTriggerMapping { eventName = typeof(SocialDisconnectEvent).FullName, trigger = 7 } });
+			c.InjectGameObject(go);
+			go.SetActive(true);
+			UnityEngine.EngineLoop.RunFrames(1);
+			events.Dispatch<SocialDisconnectEvent>();
+			UnityEngine.Object.Destroy(go);
+			UnityEngine.EngineLoop.RunFrames(1);
+		}
+
+		events.Dispatch<SocialDisconnectEvent>();
+		Assert.Equal(new[] { 7, 7 }, triggers);
 	}
 }

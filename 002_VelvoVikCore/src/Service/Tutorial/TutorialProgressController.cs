@@ -12,9 +12,20 @@ namespace VelvoVik.Core.Service.Tutorial {
         [Inject]
         private IEventService eventService;
 
+        private readonly List<KeyValuePair<Type, Action>> handlers = new List<KeyValuePair<Type, Action>>();
+
 
         public void Start() {
             mappings.ForEach(m => RegisterMapping(m.eventName, m.trigger));
+        }
+
+
+        /// <summary>
+        /// The handlers are persistent, so they are removed here, or a reloaded scene adds them again.
+        /// </summary>
+        protected override void OnDestroy() {
+            base.OnDestroy();
+            handlers.ForEach(h => eventService.Persistent.RemoveEventHandler(h.Key, h.Value));
         }
 
 
@@ -24,7 +35,9 @@ namespace VelvoVik.Core.Service.Tutorial {
         /// </summary>
         private void RegisterMapping(string eventName, int trigger) {
             Type eventType = Type.GetType(eventName);
-            eventService.Persistent.AddEventHandler(eventType, () => DispatchTrigger(trigger));
+            Action handler = () => DispatchTrigger(trigger);
+            handlers.Add(new KeyValuePair<Type, Action>(eventType, handler));
+            eventService.Persistent.AddEventHandler(eventType, handler);
         }
 
 
