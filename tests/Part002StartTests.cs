@@ -145,6 +145,28 @@ public class Part002StartTests
 	}
 
 	[Fact]
+	public void TheEditorBindsTheEditorEnvironmentOfTheBackendInstaller()
+	{
+		var c = Part002Start.Run();
+		var installer = UnityEngine.Object.Instantiate(Resources.Load<VelvoVik.Core.Service.Installers.GSBackendInstaller>("Installers/GSBackendInstaller"));
+		var editor = UnityEngine.Object.Instantiate(c.Resolve<VelvoVik.Core.Config.EnvironmentData>());
+		installer.GetType().GetField("editor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(installer, editor);
+		var editorContainer = new DiContainer(c);
+		Application.isEditor = true;
+		try
+		{
+			editorContainer.Inject(installer);
+			installer.InstallBindings();
+		}
+		finally
+		{
+			Application.isEditor = false;
+		}
+
+		Assert.Same(editor, editorContainer.Resolve<VelvoVik.Core.Config.EnvironmentData>());
+	}
+
+	[Fact]
 	public void AssetsLoadByNameFromTheBundleTheManifestListsAndUnknownNamesGiveNull()
 	{
 		var assets = Part002Start.Run().Resolve<IAssetService>();

@@ -27,9 +27,9 @@ namespace VelvoVik.Core.Service.Installers
 		
 		protected override void BindDependencies()
 		{
-			// Only the production environment is bound here; the staging, orchestrator and editor
-			// fields are never read by this method.
-			Container.Bind<EnvironmentData>().FromInstance(production);
+			// The editor environment in the editor, else production; nothing in the build tells a
+			// staging or orchestrator build apart, so those fields are not read here.
+			Container.Bind<EnvironmentData>().FromInstance(Application.isEditor ? editor : production);
 			Container.Bind<PlatformData>().FromInstance(PlatformSelector.Select(platforms));
 			Container.Bind<List<string>>().FromInstance(currencies).WhenInjectedInto<IBackendService>();
 			
