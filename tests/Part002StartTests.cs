@@ -166,6 +166,30 @@ public class Part002StartTests
 		Assert.Same(editor, editorContainer.Resolve<VelvoVik.Core.Config.EnvironmentData>());
 	}
 
+	[Theory]
+	[InlineData(RuntimePlatform.IPhonePlayer, typeof(VelvoVik.Core.Service.Notifications.Local.Notifier.IOSNotifier))]
+	[InlineData(RuntimePlatform.OSXEditor, typeof(VelvoVik.Core.Service.Notifications.Local.Notifier.NullNotifier))]
+	public void TheLocalNotifierIsTheRunningPlatformsOne(RuntimePlatform platform, Type notifier)
+	{
+		var c = Part002Start.Run();
+		var installer = UnityEngine.Object.Instantiate(Resources.Load<VelvoVik.Core.Service.Notifications.Local.LocalNotificationsInstaller>("Installers/LocalNotificationsInstaller"));
+		var platformContainer = new DiContainer(c);
+		Application.platform = platform;
+		try
+		{
+			platformContainer.Inject(installer);
+			installer.InstallBindings();
+		}
+		finally
+		{
+			Application.platform = RuntimePlatform.Android;
+		}
+
+		Assert.IsType(notifier, platformContainer.Resolve<VelvoVik.Core.Service.Notifications.Local.Notifier.INotifier>());
+		// The Android start keeps the Android notifier.
+		Assert.IsType<VelvoVik.Core.Service.Notifications.Local.Notifier.AndroidNotifier>(c.Resolve<VelvoVik.Core.Service.Notifications.Local.Notifier.INotifier>());
+	}
+
 	[Fact]
 	public void AssetsLoadByNameFromTheBundleTheManifestListsAndUnknownNamesGiveNull()
 	{

@@ -23,10 +23,11 @@ namespace VelvoVik.Core.Service.Notifications.Local
 
         public override void InstallBindings()
         {
-            // The Android notifier is bound no matter which platform the app runs on.
+            // The running platform's notifier; other platforms, such as the editors, only log.
             Container
                 .Bind<INotifier>()
-                .To<AndroidNotifier>()
+                .To(Application.platform == RuntimePlatform.Android ? typeof(AndroidNotifier)
+                    : Application.platform == RuntimePlatform.IPhonePlayer ? typeof(IOSNotifier) : typeof(NullNotifier))
                 .AsSingle();
 
             //Give the available notifications to the local notifications scheduler
