@@ -170,6 +170,19 @@ public class Part003MetaTests : IDisposable
 	}
 
 	[Fact]
+	public void ResettingProgressFromALaterLevelBringsTheMaxLevelBackToOne()
+	{
+		Part003Meta.Start();
+		GameData.MaxLevel = 5;
+		GameData.CurrentLevel = 5;
+
+		ServiceLocator.UserState.ResetProgress();
+
+		Assert.Equal(1, GameData.CurrentLevel);
+		Assert.Equal(1, GameData.MaxLevel);
+	}
+
+	[Fact]
 	public void ClaimingTheDailyRewardRecordsItAndAddsTheCoinsWhenTheFlightLands()
 	{
 		Part003Meta.Start();

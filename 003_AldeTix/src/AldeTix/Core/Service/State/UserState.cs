@@ -99,9 +99,8 @@ namespace AldeTix.Core.Service.State
 
     public int MaxLevel
     {
-      // Writes lower than the current level are ignored, so ResetProgress sets MaxLevel before
-      // CurrentLevel and relies on CurrentLevel already being 1 or less for the reset to take
-      // effect.
+      // Writes lower than the current level are ignored, so ResetProgress sets CurrentLevel to 1
+      // before MaxLevel.
       get => (int)GetValue(MAX_LEVEL, 1L);
       set
       {
@@ -247,8 +246,8 @@ namespace AldeTix.Core.Service.State
     }
 
     /// <summary>
-    /// The order matters for MaxLevel, which is set while CurrentLevel may still be higher, in
-    /// which case that write is skipped.
+    /// The order matters for MaxLevel, which ignores writes below CurrentLevel, so CurrentLevel is
+    /// set to 1 first.
     /// </summary>
     public void ResetProgress()
     {
@@ -266,8 +265,8 @@ namespace AldeTix.Core.Service.State
       RateUsShownCount = 0;
       RateUsShownDate = 0;
       ShowRateUs = true;
-      MaxLevel = 1;
       CurrentLevel = 1;
+      MaxLevel = 1;
       EndOfContentScore = 0;
     }
 
