@@ -151,4 +151,33 @@ public class Part003PuzzleRulesTests : System.IDisposable
         systems.Execute();
         Assert.True(contexts.gameState.isLoseGame);
     }
+
+    [Fact]
+    public void BoosterFactorsSavedIntoTheAssetAreNotAppliedAgainAfterAReset()
+    {
+        SettingsService.BoostersSettings.Init();
+        var asset = Resources.Load<BoostersSO>("SO/BoostersSO");
+        float pinBase = asset.RollingPinDelayForFirstKill, graterBase = asset.GratedDelayForFirstKill;
+        try
+        {
+            // An asset whose saved factor is 2; the grater factor is set live to 2.
+            asset.RollingPinDelayForFirstKillFactor = 2f;
+            SettingsService.BoostersSettings.ResetFactors();
+            SettingsService.BoostersSettings.GratedDelayForFirstKillFactor = 2f;
+
+            SettingsService.BoostersSettings.ForceSave();
+            SettingsService.BoostersSettings.ResetFactors();
+            SettingsService.BoostersSettings.ForceSave();
+
+            Assert.Equal(pinBase * 2f, SettingsService.BoostersSettings.RollingPinDelayForFirstKill, 5);
+            Assert.Equal(graterBase * 2f, asset.GratedDelayForFirstKill, 5);
+        }
+        finally
+        {
+            asset.RollingPinDelayForFirstKill = pinBase;
+            asset.GratedDelayForFirstKill = graterBase;
+            asset.RollingPinDelayForFirstKillFactor = 1f;
+            SettingsService.BoostersSettings.ResetFactors();
+        }
+    }
 }

@@ -175,19 +175,20 @@ public static class SettingsService
         public float RollingPinDelayPerTokenKill => data.RollingPinDelayPerTokenKill * RollingPinDelayPerTokenKillFactor;
 
         /// <summary>
-        /// Only the rolling pin factors are restored from the asset; the grater factors keep their
-        /// current values.
+        /// The rolling pin factors are restored from the asset; the grater factors, which the asset
+        /// does not hold, go back to 1.
         /// </summary>
         public void ResetFactors()
         {
             RollingPinDelayForFirstKillFactor = data.RollingPinDelayForFirstKillFactor;
             RollingPinDelayPerTokenKillFactor = data.RollingPinDelayPerTokenKillFactor;
+            GratedDelayForFirstKillFactor = 1f;
+            GraterDelayPerTokenKillFactor = 1f;
         }
 
         /// <summary>
-        /// Multiplies the factors into the asset's base values in place. The factors are left
-        /// unchanged, so running this twice multiplies the base twice: 0.5 with factor 2 becomes 1,
-        /// then 2.
+        /// Bakes the factors into the asset's base values, then sets the asset factors to 1, so a
+        /// later ResetFactors does not apply them twice.
         /// </summary>
         public void ForceSave()
         {
@@ -195,6 +196,10 @@ public static class SettingsService
             data.GraterDelayPerTokenKill *= GraterDelayPerTokenKillFactor;
             data.RollingPinDelayForFirstKill *= RollingPinDelayForFirstKillFactor;
             data.RollingPinDelayPerTokenKill *= RollingPinDelayPerTokenKillFactor;
+
+            // Only the asset's factors are reset here; the live fields stay until ResetFactors.
+            data.RollingPinDelayForFirstKillFactor = 1f;
+            data.RollingPinDelayPerTokenKillFactor = 1f;
         }
     }
     
