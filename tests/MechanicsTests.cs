@@ -293,6 +293,19 @@ public class MechanicsTests : IDisposable
     }
 
     [Fact]
+    public void AGiftBoxShowsTheColourOfThePieceItHolds()
+    {
+        // Level 186's neutral gift box at (2, 4), holding a red piece, takes the red skin.
+        var game = HostRun.PlayLevel(186);
+        var box = game.GetGroup(GameMatcher.GiftBoxToken).GetEntities().Single();
+        box.giftBoxToken.InsideTokenData.itemColor = (int) TokenColorId.Red;
+        box.ReplaceGiftBoxToken(box.giftBoxToken.Lives, box.giftBoxToken.InsideTokenData);
+        EngineLoop.RunFrames(2);
+        Assert.Equal((int) TokenColorId.None, box.tokenColor.Value);
+        Assert.Equal("red", box.skeletonAnimation.Component.skeleton.SkinName);
+    }
+
+    [Fact]
     public void PortalsCrossSectionsWildcardsAndSwitchyRockets()
     {
         // Level 189: column 4 is cut at row 4; the piece on portal entrance A (4, 5) drops through

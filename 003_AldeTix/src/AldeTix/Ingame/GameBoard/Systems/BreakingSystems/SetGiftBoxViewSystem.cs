@@ -30,7 +30,7 @@ namespace AldeTix.Ingame.GameBoard.Systems.BreakingSystems
             {
                 SkeletonAnimation skeletonAnimation = entity.skeletonAnimation.Component;
                 // The skin follows the inside token's color, not the box's own tokenColor.
-                TokenColorId tokenColorId = entity.giftBoxToken.InsideTokenData.GiftBoxAdditionData.ColorId;
+                TokenColorId tokenColorId = (TokenColorId) entity.giftBoxToken.InsideTokenData.itemColor;
                 skeletonAnimation.skeleton.SetSkin(GetSkinName(tokenColorId));
 
                 int livesAmount = entity.giftBoxToken.Lives;
