@@ -77,4 +77,25 @@ public class HostStartTests
 			HostRun.Stop();
 		}
 	}
+
+	/// <summary>
+	/// A video that plays on waking keeps its input shown while it plays, for the taps that show
+	/// the skip message and skip it.
+	/// </summary>
+	[Fact]
+	public void AVideoPlayingOnAwakeKeepsItsInputShown()
+	{
+		EngineStart.Run();
+		var go = new GameObject("Video", typeof(UnityEngine.Video.VideoPlayer));
+		go.SetActive(false);
+		var video = go.AddComponent<VideoController>();
+		var input = new GameObject("Input");
+		EngineStart.Set(video, "video", go.GetComponent<UnityEngine.Video.VideoPlayer>());
+		EngineStart.Set(video, "clip", new UnityEngine.Video.VideoClip { length = 5 });
+		EngineStart.Set(video, "playOnAwake", true);
+		EngineStart.Set(video, "inputObject", input);
+		go.SetActive(true);
+		EngineLoop.RunFor(1f);
+		Assert.True(input.activeSelf);
+	}
 }

@@ -36,13 +36,11 @@ public class VideoController : MonoBehaviour
 
 	public virtual void Awake()
 	{
+		inputObject.SetActive(false);
 		if (playOnAwake)
 		{
-			// Runs before inputObject is hidden below, so StartVideo's SetActive(true) is undone
-			// when playOnAwake is set.
 			StartVideo();
 		}
-		inputObject.SetActive(false);
 	}
 
 	public virtual void StartVideo(System.Action callback = null)
