@@ -214,4 +214,15 @@ public class ChaptersTests : IDisposable
 		HostRun.Run("seconds 3");
 		Assert.True(IsShown<ChapterCompleteDialog>());
 	}
+
+	[Fact]
+	public void TheStartQuestCommandPlaysTheQuestsSequenceAndLeavesTheQuestOpen()
+	{
+		HostRun.StartOnMap(SaveWithQuestsDone());
+		new Selrolor.AldeTix.QuestsTool.Factories.StartQeustCommandFactory().Create(new CommandDescription { Arg1 = "ch_01_q_01" }).Start();
+		HostRun.Run("seconds 1");
+
+		Assert.True(QuestsTool.Instance.IsPlaying);
+		Assert.Equal(QuestStatusId.Active, ServiceLocator.UserState.Quests["ch_01_q_01"].Status);
+	}
 }

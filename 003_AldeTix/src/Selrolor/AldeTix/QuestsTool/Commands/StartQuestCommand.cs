@@ -4,7 +4,7 @@ using Zenject;
 namespace Selrolor.AldeTix.QuestsTool.Commands
 {
     /// <summary>
-    /// Marks the quest completed, to slide out of the quest list, despite the class name.
+    /// Starts the quest: its sequence plays, and the quest completes when that sequence ends.
     /// </summary>
     public class StartQuestCommand : Command
     {
@@ -17,7 +17,7 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
 
         public override void Start()
         {
-            QuestsManager.Instance.MarkQuestCompleted(questId, slideOut: true);
+            QuestsManager.Instance.StartQuest(questId);
         }
 
         public override void Update()
@@ -28,9 +28,8 @@ namespace Selrolor.AldeTix.QuestsTool.Commands
 
         public override void FastForward()
         {
-            // Fast-forward does the same as Start, so skipping leaves the same
-            // saved state.
-            QuestsManager.Instance.MarkQuestCompleted(questId, slideOut: true);
+            // Fast-forward starts the quest too, so it runs rather than being skipped.
+            QuestsManager.Instance.StartQuest(questId);
         }
     }
 }
