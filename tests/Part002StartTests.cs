@@ -151,19 +151,26 @@ public class Part002StartTests
 		var installer = UnityEngine.Object.Instantiate(Resources.Load<VelvoVik.Core.Service.Installers.GSBackendInstaller>("Installers/GSBackendInstaller"));
 		var editor = UnityEngine.Object.Instantiate(c.Resolve<VelvoVik.Core.Config.EnvironmentData>());
 		installer.GetType().GetField("editor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(installer, editor);
-		var editorContainer = new DiContainer(c);
-		Application.isEditor = true;
+		var editorContainer = InstallInChild(c, installer, () => Application.isEditor = true, () => Application.isEditor = false);
+
+		Assert.Same(editor, editorContainer.Resolve<VelvoVik.Core.Config.EnvironmentData>());
+	}
+
+	/// <summary>Installs the installer into a child of the started container while a setting is changed.</summary>
+	private static DiContainer InstallInChild(DiContainer parent, ScriptableObjectInstaller installer, Action change, Action restore)
+	{
+		var child = new DiContainer(parent);
+		change();
 		try
 		{
-			editorContainer.Inject(installer);
+			child.Inject(installer);
 			installer.InstallBindings();
 		}
 		finally
 		{
-			Application.isEditor = false;
+			restore();
 		}
-
-		Assert.Same(editor, editorContainer.Resolve<VelvoVik.Core.Config.EnvironmentData>());
+		return child;
 	}
 
 	[Theory]
@@ -173,17 +180,7 @@ public class Part002StartTests
 	{
 		var c = Part002Start.Run();
 		var installer = UnityEngine.Object.Instantiate(Resources.Load<VelvoVik.Core.Service.Notifications.Local.LocalNotificationsInstaller>("Installers/LocalNotificationsInstaller"));
-		var platformContainer = new DiContainer(c);
-		Application.platform = platform;
-		try
-		{
-			platformContainer.Inject(installer);
-			installer.InstallBindings();
-		}
-		finally
-		{
-			Application.platform = RuntimePlatform.Android;
-		}
+		var platformContainer = InstallInChild(c, installer, () => Application.platform = platform, () => Application.platform = RuntimePlatform.Android);
 
 		Assert.IsType(notifier, platformContainer.Resolve<VelvoVik.Core.Service.Notifications.Local.Notifier.INotifier>());
 		// The Android start keeps the Android notifier.
