@@ -137,6 +137,23 @@ public class ClubsTests : IDisposable
 	}
 
 	[Fact]
+	public void ACreateTheServerRefusesGivesTheFeeBack()
+	{
+		OnClubMap(server => BakersClub(server, 0));
+		ServiceLocator.Config.Get<AldeTix.Core.Service.Config.ClansConfig>().clanCreationCost = 100;
+		var coins = GameData.Coins;
+		HostRun.Run("click ClansButton", "seconds 2", "click CreateTabButton", "seconds 1");
+		// The player has meanwhile joined a club elsewhere, so the server refuses the create.
+		ServiceRegistry.Get<ClansSearchService>().NameSearch("bread").Search(found => found.Single().join(null, r => { }, e => { }), error => { });
+
+		HostRun.Run("type NameField Pie Makers", "click CreateButton", "seconds 2");
+
+		Assert.Equal("Could not create the club", Text("UniversalPopup/TitleText"));
+		Assert.Equal("bakers", Admin.CurrentClan.id);
+		Assert.Equal(coins, GameData.Coins);
+	}
+
+	[Fact]
 	public void SearchingByNameFindsAnotherPlayersClubAndItsJoinButtonJoinsIt()
 	{
 		OnClubMap(server => BakersClub(server, 0));

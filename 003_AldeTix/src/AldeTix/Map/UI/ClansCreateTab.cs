@@ -143,8 +143,8 @@ namespace AldeTix.Map.UI
                 },
                 (error) =>
                 {
-                    // The error callback only shows a message; the creation fee is not refunded
-                    // here.
+                    // The creation fee was charged before the request, so a refused create gives it back.
+                    ServiceRegistry.Get<SimpleSoftPurchaseService>().RefundCoinPurchase(createCost, "clan_create");
                     ShowError(ClanErrorMessaging.For(error, true));
                 });
 
