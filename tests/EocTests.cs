@@ -70,6 +70,19 @@ public class EocTests : IDisposable
 	}
 
 	[Fact]
+	public void ThePregameDialogsPlayStartsTheLevelOnceAndKeepsNoCloseHandler()
+	{
+		StartPastTheLimit();
+		HostRun.Run("click EocEventDialog/CloseButton", "seconds 2", "click EocButton", "seconds 2", "click EocLeaderboardDialog/PlayButton", "seconds 2");
+		var dialog = (BaseDialog)UIManager.Instance.GetDialog<EocPregameDialog>();
+
+		HostRun.Run("click EocPregameDialog/Content/Panel/PlayButton", "seconds 1");
+
+		// The level's start ran on this close; a later close of the dialog must not run it again.
+		Assert.Null(typeof(BaseDialog).GetField("OnDialogClosed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog));
+	}
+
+	[Fact]
 	public void AnEventLevelWonPostsItsScoreAndTheLeaderboardShowsTheRank()
 	{
 		StartPastTheLimit();

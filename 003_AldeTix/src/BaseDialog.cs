@@ -107,7 +107,7 @@ public abstract class BaseDialog : BaseUI, IDialog
     rectTransform.localScale = Vector3.one;
     GenericEventHandlerHelper.Fire(OnDialogClosed);
     // Close listeners are cleared after firing, so each subscription lasts for one close only.
-    GenericEventHandlerHelper.RemoveAllListeners(OnDialogClosed);
+    GenericEventHandlerHelper.RemoveAllListeners(ref OnDialogClosed);
     UIManager.Instance.CloseDialog(this);
   }
 }

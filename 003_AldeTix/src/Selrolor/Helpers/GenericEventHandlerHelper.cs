@@ -129,22 +129,22 @@ namespace Selrolor.Helpers
 
         #endregion
 
-        public static void RemoveAllListeners(this GenericAction genericActionToUnsubscribe)
+        public static void RemoveAllListeners(ref GenericAction genericActionToUnsubscribe)
         {
             genericActionToUnsubscribe = null;
         }
 
-        public static void RemoveAllListeners<T>(this GenericAction<T> genericActionToUnsubscribe)
+        public static void RemoveAllListeners<T>(ref GenericAction<T> genericActionToUnsubscribe)
         {
             genericActionToUnsubscribe = null;
         }
 
-        public static void RemoveAllListeners<T, U>(this GenericAction<T, U> genericActionToUnsubscribe)
+        public static void RemoveAllListeners<T, U>(ref GenericAction<T, U> genericActionToUnsubscribe)
         {
             genericActionToUnsubscribe = null;
         }
 
-        public static void RemoveAllListeners<T, U, V>(this GenericAction<T, U, V> genericActionToUnsubscribe)
+        public static void RemoveAllListeners<T, U, V>(ref GenericAction<T, U, V> genericActionToUnsubscribe)
         {
             genericActionToUnsubscribe = null;
         }

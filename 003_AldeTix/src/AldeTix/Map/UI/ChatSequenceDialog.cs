@@ -171,7 +171,7 @@ namespace AldeTix.Map.UI
             Singleton<UIManager>.Instance.CloseDialog(this);
             // Listeners fire once and are then cleared, so each chat line attaches its own.
             GenericEventHandlerHelper.Fire(OnDialogClosed);
-            GenericEventHandlerHelper.RemoveAllListeners(OnDialogClosed);
+            GenericEventHandlerHelper.RemoveAllListeners(ref OnDialogClosed);
         }
 
         protected override void OnPostEnable()
