@@ -183,6 +183,32 @@ public class SettingsTests
 	}
 
 	[Fact]
+	public void AFriendUntickedStaysUntickedWhenItsRowScrollsAwayAndBack()
+	{
+		var folder = HostRun.StartOnMap(FolderWithFriends(null));
+		try
+		{
+			HostRun.Run("click SendLivesButton", "seconds 1", "click SendLivesButton", "seconds 2");
+			var content = Shown<Transform>("SendLivesDialog/Panel/Friends/List/Content");
+			// Anna's row unticked.
+			HostRun.Run("click Row(0) T0/Toggle");
+			var start = content.localPosition;
+			// Scrolled far enough down for the rows to be recycled, then back up.
+			content.localPosition = start + new Vector3(0, 3 * Screen.height, 0);
+			HostRun.Run("frames 5");
+			content.localPosition = start;
+			HostRun.Run("frames 5");
+			HostRun.Run("click SendLivesDialog/Panel/SendButton", "seconds 1");
+
+			Assert.Equal(new object[] { "300" }, (List<object>)Assert.Single(Sent(folder))["to"]);
+		}
+		finally
+		{
+			HostRun.Stop();
+		}
+	}
+
+	[Fact]
 	public void ALifeFromAFriendIsReadAtLoginAndAcceptedFromTheReceivedLivesDialog()
 	{
 		var folder = HostRun.StartOnMap(FolderWithFriends("LivesSend"));

@@ -12,6 +12,8 @@ namespace Selrolor.UI.Samples
 
         public string ID;
         public string friendsName;
+        // Rows are recycled as the list scrolls, so the friend's tick is kept here.
+        public bool selected = true;
 
         /// <summary>
         /// Providers pass null here; rows read avatars from the FBAvatar component instead.

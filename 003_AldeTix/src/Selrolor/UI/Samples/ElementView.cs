@@ -65,9 +65,10 @@ namespace Selrolor.UI.Samples
                 FacebookExtensions.CreateGetFriendsAvatarEntity(Contexts.sharedInstance.sharedLibrary, data.ID);
             }
 
-            // Every row that gets data is marked as selected in the dialog, whatever state its
-            // toggle is in.
-            friendsDialog.AddOrRemoveFriendFromList(true, referencedElementData.ID);
+            // A friend starts ticked and selected; one the player unticked stays so when its row
+            // is shown again.
+            toggle.isOn = data.selected;
+            friendsDialog.AddOrRemoveFriendFromList(data.selected, referencedElementData.ID);
         }
 
         private void Awake()
@@ -112,6 +113,7 @@ namespace Selrolor.UI.Samples
         {
             if (referencedElementData != null)
             {
+                referencedElementData.selected = isOn;
                 friendsDialog.AddOrRemoveFriendFromList(isOn, referencedElementData.ID);
             }
         }
